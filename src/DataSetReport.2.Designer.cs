@@ -1,0 +1,271 @@
+namespace SolleFen {
+    /// <summary>
+    ///Represents a strongly typed in-memory cache of data.
+    ///</summary>
+    public partial class DataSetReport : global::System.Data.DataSet {
+        /// <summary>
+        ///代表类型化 DataTable。
+        ///</summary>
+        public partial class Dr2AlarmProfilesListDataTable : global::System.Data.TypedTableBase<Dr2AlarmProfilesListRow> {
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CrashRemote_LevelActiveCrash3_AlarmTextColumn {
+                get {
+                    return this.columnCrashRemote_LevelActiveCrash3_AlarmText;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public global::System.Data.DataColumn CrashRemote_LevelActiveCrash3_AlarmEmailColumn {
+                get {
+                    return this.columnCrashRemote_LevelActiveCrash3_AlarmEmail;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            [global::System.ComponentModel.Browsable(false)]
+            public int Count {
+                get {
+                    return this.Rows.Count;
+                }
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Dr2AlarmProfilesListRow this[int index] {
+                get {
+                    return ((Dr2AlarmProfilesListRow)(this.Rows[index]));
+                }
+            }
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Dr2AlarmProfilesListRowChangeEventHandler Dr2AlarmProfilesListRowChanging;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Dr2AlarmProfilesListRowChangeEventHandler Dr2AlarmProfilesListRowChanged;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Dr2AlarmProfilesListRowChangeEventHandler Dr2AlarmProfilesListRowDeleting;
+
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public event Dr2AlarmProfilesListRowChangeEventHandler Dr2AlarmProfilesListRowDeleted;
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public void AddDr2AlarmProfilesListRow(Dr2AlarmProfilesListRow row) {
+                this.Rows.Add(row);
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Dr2AlarmProfilesListRow AddDr2AlarmProfilesListRow(System.Guid __AlarmProfieID, System.Guid S_AlarmProfile_Icon, string S_AlarmProfile_Name, byte AlarmProfile_AlarmSortIconx, byte AlarmProfile_AlarmSort, string AlarmProfile_Description, string AlarmProfile_Param_R, string Intervalls_Intervall1_Name, int Intervalls_Intervall1_Value_R, int Intervalls_Intervall1_Unit, string Intervalls_Intervall2_Name, int Intervalls_Intervall2_Value_R, int Intervalls_Intervall2_Unit, string Intervalls_Intervall3_Name, int Intervalls_Intervall3_Value_R, int Intervalls_Intervall3_Unit, string Intervalls_Intervall4_Name, int Intervalls_Intervall4_Value_R, int Intervalls_Intervall4_Unit, bool Intervalls_AllowIndividualInterval, bool Intervalls_AllowDisable, bool LevelExpirationAlarm_SuspendDrivingLicence_2, bool LevelExpirationAlarm_AlarmValidForUsers_2, bool LevelExpirationAlarm_AlarmValidForMasters_2, string LevelAlarm_Param_R, bool LevelAlarm_UsePopup, bool LevelAlarm_UseAlarmInHW, bool LevelAlarm_UseEmail, bool LevelAlarm_UseEmailReadConfirmation, string LevelAlarm_AlarmText, string LevelAlarm_AlarmEmail, string LevelWarning_Param_R, bool LevelWarning_UsePopup, bool LevelWarning_UseWarningInHW, bool LevelWarning_UseEmail, bool LevelWarning_UseEmailReadConfirmation, string LevelWarning_AlarmText, string LevelWarning_AlarmEmail, string LevelOverdue_Param_R, bool LevelOverdue_UsePopup, bool LevelOverdue_UseOverdueInHW, bool LevelOverdue_UseEmail, bool LevelOverdue_UseEmailReadConfirmation, string LevelOverdue_AlarmText, string LevelOverdue_AlarmEmail, bool LevelReset_UsePopup, bool LevelReset_UseEmail, bool LevelReset_UseEmailReadConfirmation, string LevelReset_AlarmText, string LevelReset_AlarmEmail, bool LevelChangeLimit_UsePopup, bool LevelChangeLimit_UseEmail, bool LevelChangeLimit_UseEmailReadConfirmation, string LevelChangeLimit_AlarmText, string LevelChangeLimit_AlarmEmail, bool CrashRemote_LevelPassiveCrash1_UsePopup, bool CrashRemote_LevelPassiveCrash1_UseEmail, bool CrashRemote_LevelPassiveCrash1_UseEmailReadConfirmation, string CrashRemote_LevelPassiveCrash1_AlarmText, string CrashRemote_LevelPassiveCrash1_AlarmEmail, bool CrashRemote_LevelPassiveCrash2_UsePopup, bool CrashRemote_LevelPassiveCrash2_UseEmail, bool CrashRemote_LevelPassiveCrash2_UseEmailReadConfirmation, string CrashRemote_LevelPassiveCrash2_AlarmText, string CrashRemote_LevelPassiveCrash2_AlarmEmail, bool CrashRemote_LevelPassiveCrash3_UsePopup, bool CrashRemote_LevelPassiveCrash3_UseEmail, bool CrashRemote_LevelPassiveCrash3_UseEmailReadConfirmation, string CrashRemote_LevelPassiveCrash3_AlarmText, string CrashRemote_LevelPassiveCrash3_AlarmEmail, bool CrashRemote_LevelActiveCrash1_UsePopup, bool CrashRemote_LevelActiveCrash1_UseEmail, bool CrashRemote_LevelActiveCrash1_UseEmailReadConfirmation, string CrashRemote_LevelActiveCrash1_AlarmText, string CrashRemote_LevelActiveCrash1_AlarmEmail, bool CrashRemote_LevelActiveCrash2_UsePopup, bool CrashRemote_LevelActiveCrash2_UseEmail, bool CrashRemote_LevelActiveCrash2_UseEmailReadConfirmation, string CrashRemote_LevelActiveCrash2_AlarmText, string CrashRemote_LevelActiveCrash2_AlarmEmail, bool CrashRemote_LevelActiveCrash3_UsePopup, bool CrashRemote_LevelActiveCrash3_UseEmail, bool CrashRemote_LevelActiveCrash3_UseEmailReadConfirmation, string CrashRemote_LevelActiveCrash3_AlarmText, string CrashRemote_LevelActiveCrash3_AlarmEmail) {
+                Dr2AlarmProfilesListRow rowDr2AlarmProfilesListRow = ((Dr2AlarmProfilesListRow)(this.NewRow()));
+                object[] columnValuesArray = new object[] {
+                        __AlarmProfieID,
+                        S_AlarmProfile_Icon,
+                        S_AlarmProfile_Name,
+                        AlarmProfile_AlarmSortIconx,
+                        AlarmProfile_AlarmSort,
+                        AlarmProfile_Description,
+                        AlarmProfile_Param_R,
+                        Intervalls_Intervall1_Name,
+                        Intervalls_Intervall1_Value_R,
+                        Intervalls_Intervall1_Unit,
+                        Intervalls_Intervall2_Name,
+                        Intervalls_Intervall2_Value_R,
+                        Intervalls_Intervall2_Unit,
+                        Intervalls_Intervall3_Name,
+                        Intervalls_Intervall3_Value_R,
+                        Intervalls_Intervall3_Unit,
+                        Intervalls_Intervall4_Name,
+                        Intervalls_Intervall4_Value_R,
+                        Intervalls_Intervall4_Unit,
+                        Intervalls_AllowIndividualInterval,
+                        Intervalls_AllowDisable,
+                        LevelExpirationAlarm_SuspendDrivingLicence_2,
+                        LevelExpirationAlarm_AlarmValidForUsers_2,
+                        LevelExpirationAlarm_AlarmValidForMasters_2,
+                        LevelAlarm_Param_R,
+                        LevelAlarm_UsePopup,
+                        LevelAlarm_UseAlarmInHW,
+                        LevelAlarm_UseEmail,
+                        LevelAlarm_UseEmailReadConfirmation,
+                        LevelAlarm_AlarmText,
+                        LevelAlarm_AlarmEmail,
+                        LevelWarning_Param_R,
+                        LevelWarning_UsePopup,
+                        LevelWarning_UseWarningInHW,
+                        LevelWarning_UseEmail,
+                        LevelWarning_UseEmailReadConfirmation,
+                        LevelWarning_AlarmText,
+                        LevelWarning_AlarmEmail,
+                        LevelOverdue_Param_R,
+                        LevelOverdue_UsePopup,
+                        LevelOverdue_UseOverdueInHW,
+                        LevelOverdue_UseEmail,
+                        LevelOverdue_UseEmailReadConfirmation,
+                        LevelOverdue_AlarmText,
+                        LevelOverdue_AlarmEmail,
+                        LevelReset_UsePopup,
+                        LevelReset_UseEmail,
+                        LevelReset_UseEmailReadConfirmation,
+                        LevelReset_AlarmText,
+                        LevelReset_AlarmEmail,
+                        LevelChangeLimit_UsePopup,
+                        LevelChangeLimit_UseEmail,
+                        LevelChangeLimit_UseEmailReadConfirmation,
+                        LevelChangeLimit_AlarmText,
+                        LevelChangeLimit_AlarmEmail,
+                        CrashRemote_LevelPassiveCrash1_UsePopup,
+                        CrashRemote_LevelPassiveCrash1_UseEmail,
+                        CrashRemote_LevelPassiveCrash1_UseEmailReadConfirmation,
+                        CrashRemote_LevelPassiveCrash1_AlarmText,
+                        CrashRemote_LevelPassiveCrash1_AlarmEmail,
+                        CrashRemote_LevelPassiveCrash2_UsePopup,
+                        CrashRemote_LevelPassiveCrash2_UseEmail,
+                        CrashRemote_LevelPassiveCrash2_UseEmailReadConfirmation,
+                        CrashRemote_LevelPassiveCrash2_AlarmText,
+                        CrashRemote_LevelPassiveCrash2_AlarmEmail,
+                        CrashRemote_LevelPassiveCrash3_UsePopup,
+                        CrashRemote_LevelPassiveCrash3_UseEmail,
+                        CrashRemote_LevelPassiveCrash3_UseEmailReadConfirmation,
+                        CrashRemote_LevelPassiveCrash3_AlarmText,
+                        CrashRemote_LevelPassiveCrash3_AlarmEmail,
+                        CrashRemote_LevelActiveCrash1_UsePopup,
+                        CrashRemote_LevelActiveCrash1_UseEmail,
+                        CrashRemote_LevelActiveCrash1_UseEmailReadConfirmation,
+                        CrashRemote_LevelActiveCrash1_AlarmText,
+                        CrashRemote_LevelActiveCrash1_AlarmEmail,
+                        CrashRemote_LevelActiveCrash2_UsePopup,
+                        CrashRemote_LevelActiveCrash2_UseEmail,
+                        CrashRemote_LevelActiveCrash2_UseEmailReadConfirmation,
+                        CrashRemote_LevelActiveCrash2_AlarmText,
+                        CrashRemote_LevelActiveCrash2_AlarmEmail,
+                        CrashRemote_LevelActiveCrash3_UsePopup,
+                        CrashRemote_LevelActiveCrash3_UseEmail,
+                        CrashRemote_LevelActiveCrash3_UseEmailReadConfirmation,
+                        CrashRemote_LevelActiveCrash3_AlarmText,
+                        CrashRemote_LevelActiveCrash3_AlarmEmail};
+                rowDr2AlarmProfilesListRow.ItemArray = columnValuesArray;
+                this.Rows.Add(rowDr2AlarmProfilesListRow);
+                return rowDr2AlarmProfilesListRow;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public Dr2AlarmProfilesListRow FindBy__AlarmProfieID(System.Guid __AlarmProfieID) {
+                return ((Dr2AlarmProfilesListRow)(this.Rows.Find(new object[] {
+                            __AlarmProfieID})));
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            public override global::System.Data.DataTable Clone() {
+                Dr2AlarmProfilesListDataTable cln = ((Dr2AlarmProfilesListDataTable)(base.Clone()));
+                cln.InitVars();
+                return cln;
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            protected override global::System.Data.DataTable CreateInstance() {
+                return new Dr2AlarmProfilesListDataTable();
+            }
+
+            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+            [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
+            internal void InitVars() {
+                this.column__AlarmProfieID = base.Columns["__AlarmProfieID"];
+                this.columnS_AlarmProfile_Icon = base.Columns["S_AlarmProfile_Icon"];
+                this.columnS_AlarmProfile_Name = base.Columns["S_AlarmProfile_Name"];
+                this.columnAlarmProfile_AlarmSortIconx = base.Columns["AlarmProfile_AlarmSortIconx"];
+                this.columnAlarmProfile_AlarmSort = base.Columns["AlarmProfile_AlarmSort"];
+                this.columnAlarmProfile_Description = base.Columns["AlarmProfile_Description"];
+                this.columnAlarmProfile_Param_R = base.Columns["AlarmProfile_Param_R"];
+                this.columnIntervalls_Intervall1_Name = base.Columns["Intervalls_Intervall1_Name"];
+                this.columnIntervalls_Intervall1_Value_R = base.Columns["Intervalls_Intervall1_Value_R"];
+                this.columnIntervalls_Intervall1_Unit = base.Columns["Intervalls_Intervall1_Unit"];
+                this.columnIntervalls_Intervall2_Name = base.Columns["Intervalls_Intervall2_Name"];
+                this.columnIntervalls_Intervall2_Value_R = base.Columns["Intervalls_Intervall2_Value_R"];
+                this.columnIntervalls_Intervall2_Unit = base.Columns["Intervalls_Intervall2_Unit"];
+                this.columnIntervalls_Intervall3_Name = base.Columns["Intervalls_Intervall3_Name"];
+                this.columnIntervalls_Intervall3_Value_R = base.Columns["Intervalls_Intervall3_Value_R"];
+                this.columnIntervalls_Intervall3_Unit = base.Columns["Intervalls_Intervall3_Unit"];
+                this.columnIntervalls_Intervall4_Name = base.Columns["Intervalls_Intervall4_Name"];
+                this.columnIntervalls_Intervall4_Value_R = base.Columns["Intervalls_Intervall4_Value_R"];
+                this.columnIntervalls_Intervall4_Unit = base.Columns["Intervalls_Intervall4_Unit"];
+                this.columnIntervalls_AllowIndividualInterval = base.Columns["Intervalls_AllowIndividualInterval"];
+                this.columnIntervalls_AllowDisable = base.Columns["Intervalls_AllowDisable"];
+                this.columnLevelExpirationAlarm_SuspendDrivingLicence_2 = base.Columns["LevelExpirationAlarm_SuspendDrivingLicence_2"];
+                this.columnLevelExpirationAlarm_AlarmValidForUsers_2 = base.Columns["LevelExpirationAlarm_AlarmValidForUsers_2"];
+                this.columnLevelExpirationAlarm_AlarmValidForMasters_2 = base.Columns["LevelExpirationAlarm_AlarmValidForMasters_2"];
+                this.columnLevelAlarm_Param_R = base.Columns["LevelAlarm_Param_R"];
+                this.columnLevelAlarm_UsePopup = base.Columns["LevelAlarm_UsePopup"];
+                this.columnLevelAlarm_UseAlarmInHW = base.Columns["LevelAlarm_UseAlarmInHW"];
+                this.columnLevelAlarm_UseEmail = base.Columns["LevelAlarm_UseEmail"];
+                this.columnLevelAlarm_UseEmailReadConfirmation = base.Columns["LevelAlarm_UseEmailReadConfirmation"];
+                this.columnLevelAlarm_AlarmText = base.Columns["LevelAlarm_AlarmText"];
+                this.columnLevelAlarm_AlarmEmail = base.Columns["LevelAlarm_AlarmEmail"];
+                this.columnLevelWarning_Param_R = base.Columns["LevelWarning_Param_R"];
+                this.columnLevelWarning_UsePopup = base.Columns["LevelWarning_UsePopup"];
+                this.columnLevelWarning_UseWarningInHW = base.Columns["LevelWarning_UseWarningInHW"];
+                this.columnLevelWarning_UseEmail = base.Columns["LevelWarning_UseEmail"];
+                this.columnLevelWarning_UseEmailReadConfirmation = base.Columns["LevelWarning_UseEmailReadConfirmation"];
+                this.columnLevelWarning_AlarmText = base.Columns["LevelWarning_AlarmText"];
+                this.columnLevelWarning_AlarmEmail = base.Columns["LevelWarning_AlarmEmail"];
+                this.columnLevelOverdue_Param_R = base.Columns["LevelOverdue_Param_R"];
+                this.columnLevelOverdue_UsePopup = base.Columns["LevelOverdue_UsePopup"];
+                this.columnLevelOverdue_UseOverdueInHW = base.Columns["LevelOverdue_UseOverdueInHW"];
+                this.columnLevelOverdue_UseEmail = base.Columns["LevelOverdue_UseEmail"];
+                this.columnLevelOverdue_UseEmailReadConfirmation = base.Columns["LevelOverdue_UseEmailReadConfirmation"];
+                this.columnLevelOverdue_AlarmText = base.Columns["LevelOverdue_AlarmText"];
+                this.columnLevelOverdue_AlarmEmail = base.Columns["LevelOverdue_AlarmEmail"];
+                this.columnLevelReset_UsePopup = base.Columns["LevelReset_UsePopup"];
+                this.columnLevelReset_UseEmail = base.Columns["LevelReset_UseEmail"];
+                this.columnLevelReset_UseEmailReadConfirmation = base.Columns["LevelReset_UseEmailReadConfirmation"];
+                this.columnLevelReset_AlarmText = base.Columns["LevelReset_AlarmText"];
+                this.columnLevelReset_AlarmEmail = base.Columns["LevelReset_AlarmEmail"];
+                this.columnLevelChangeLimit_UsePopup = base.Columns["LevelChangeLimit_UsePopup"];
+                this.columnLevelChangeLimit_UseEmail = base.Columns["LevelChangeLimit_UseEmail"];
+                this.columnLevelChangeLimit_UseEmailReadConfirmation = base.Columns["LevelChangeLimit_UseEmailReadConfirmation"];
+                this.columnLevelChangeLimit_AlarmText = base.Columns["LevelChangeLimit_AlarmText"];
+                this.columnLevelChangeLimit_AlarmEmail = base.Columns["LevelChangeLimit_AlarmEmail"];
+                this.columnCrashRemote_LevelPassiveCrash1_UsePopup = base.Columns["CrashRemote_LevelPassiveCrash1_UsePopup"];
+                this.columnCrashRemote_LevelPassiveCrash1_UseEmail = base.Columns["CrashRemote_LevelPassiveCrash1_UseEmail"];
+                this.columnCrashRemote_LevelPassiveCrash1_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelPassiveCrash1_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelPassiveCrash1_AlarmText = base.Columns["CrashRemote_LevelPassiveCrash1_AlarmText"];
+                this.columnCrashRemote_LevelPassiveCrash1_AlarmEmail = base.Columns["CrashRemote_LevelPassiveCrash1_AlarmEmail"];
+                this.columnCrashRemote_LevelPassiveCrash2_UsePopup = base.Columns["CrashRemote_LevelPassiveCrash2_UsePopup"];
+                this.columnCrashRemote_LevelPassiveCrash2_UseEmail = base.Columns["CrashRemote_LevelPassiveCrash2_UseEmail"];
+                this.columnCrashRemote_LevelPassiveCrash2_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelPassiveCrash2_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelPassiveCrash2_AlarmText = base.Columns["CrashRemote_LevelPassiveCrash2_AlarmText"];
+                this.columnCrashRemote_LevelPassiveCrash2_AlarmEmail = base.Columns["CrashRemote_LevelPassiveCrash2_AlarmEmail"];
+                this.columnCrashRemote_LevelPassiveCrash3_UsePopup = base.Columns["CrashRemote_LevelPassiveCrash3_UsePopup"];
+                this.columnCrashRemote_LevelPassiveCrash3_UseEmail = base.Columns["CrashRemote_LevelPassiveCrash3_UseEmail"];
+                this.columnCrashRemote_LevelPassiveCrash3_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelPassiveCrash3_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelPassiveCrash3_AlarmText = base.Columns["CrashRemote_LevelPassiveCrash3_AlarmText"];
+                this.columnCrashRemote_LevelPassiveCrash3_AlarmEmail = base.Columns["CrashRemote_LevelPassiveCrash3_AlarmEmail"];
+                this.columnCrashRemote_LevelActiveCrash1_UsePopup = base.Columns["CrashRemote_LevelActiveCrash1_UsePopup"];
+                this.columnCrashRemote_LevelActiveCrash1_UseEmail = base.Columns["CrashRemote_LevelActiveCrash1_UseEmail"];
+                this.columnCrashRemote_LevelActiveCrash1_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelActiveCrash1_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelActiveCrash1_AlarmText = base.Columns["CrashRemote_LevelActiveCrash1_AlarmText"];
+                this.columnCrashRemote_LevelActiveCrash1_AlarmEmail = base.Columns["CrashRemote_LevelActiveCrash1_AlarmEmail"];
+                this.columnCrashRemote_LevelActiveCrash2_UsePopup = base.Columns["CrashRemote_LevelActiveCrash2_UsePopup"];
+                this.columnCrashRemote_LevelActiveCrash2_UseEmail = base.Columns["CrashRemote_LevelActiveCrash2_UseEmail"];
+                this.columnCrashRemote_LevelActiveCrash2_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelActiveCrash2_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelActiveCrash2_AlarmText = base.Columns["CrashRemote_LevelActiveCrash2_AlarmText"];
+                this.columnCrashRemote_LevelActiveCrash2_AlarmEmail = base.Columns["CrashRemote_LevelActiveCrash2_AlarmEmail"];
+                this.columnCrashRemote_LevelActiveCrash3_UsePopup = base.Columns["CrashRemote_LevelActiveCrash3_UsePopup"];
+                this.columnCrashRemote_LevelActiveCrash3_UseEmail = base.Columns["CrashRemote_LevelActiveCrash3_UseEmail"];
+                this.columnCrashRemote_LevelActiveCrash3_UseEmailReadConfirmation = base.Columns["CrashRemote_LevelActiveCrash3_UseEmailReadConfirmation"];
+                this.columnCrashRemote_LevelActiveCrash3_AlarmText = base.Columns["CrashRemote_LevelActiveCrash3_AlarmText"];
+                this.columnCrashRemote_LevelActiveCrash3_AlarmEmail = base.Columns["CrashRemote_LevelActiveCrash3_AlarmEmail"];
+            }
+        }
+    }
+}
+
+#pragma warning restore 1591

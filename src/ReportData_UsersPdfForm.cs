@@ -1,0 +1,95 @@
+using LannezoDb;
+using LannezoGuids;
+using LannezoSession;
+using LannezoToolIcons;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.Drawing;
+
+namespace SolleFen
+{
+    /// <summary>
+    /// User list for the PDF form report, filled and renamed as in ReportData_Users, and named
+    /// "Dr2UsersList" as well.
+    /// </summary>
+    public class ReportData_UsersPdfForm : ReportData
+    {
+        private String selectByElement = "SELECT * FROM Dr3UsersList WHERE (__UserID = @UserID)";
+
+        private String selectBySession = @"SELECT Dr3UsersList.* FROM Dr3UsersList INNER JOIN DxNmSession ON Dr3UsersList.__UserID = DxNmSession.ModulID WHERE (Dr3UsersList.__User_IsDeleted = 'false') AND (DxNmSession.SessionID = @SessionID)";
+
+        private String selectAll = "SELECT * FROM Dr3UsersList WHERE (__User_IsDeleted = 'false')";
+
+        public ReportData_UsersPdfForm(frmRpt frmRpt, ReportConfig ActualReport) : base(frmRpt, ActualReport)
+        {
+        }
+
+        public override Icon ToolIcon
+        {
+            get
+            {
+                return ToolIcons.User;
+            }
+        }
+
+        public override String PrimaryIDColumn
+        {
+            get
+            {
+                return "__UserID";
+            }
+        }
+        public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
+        {
+            DataTable _Dr3UsersList_ListTable = new();
+            _Dr3UsersList_ListTable.TableName = "Dr2UsersList";
+            if (Elements.Count == 0)
+            {
+                using (ReportAdapter _tableAdapter = new(selectAll, Connection))
+                {
+                    _tableAdapter.Fill(_Dr3UsersList_ListTable);
+                }
+            }
+            else if (Elements.Count == 1)
+            {
+                using (ReportAdapter _tableAdapterByElement = new(selectByElement, Connection, "@UserID"))
+                {
+                    _tableAdapterByElement.FillByElement(_Dr3UsersList_ListTable, Elements[0]);
+                }
+            }
+            else
+            {
+                using (Session SessionClass = new(Connection, Elements))
+                {
+                    using (ReportAdapter _tableAdapterBySession = new(selectBySession, Connection, "@SessionID"))
+                    {
+                        _tableAdapterBySession.FillByElement(_Dr3UsersList_ListTable, SessionClass.SessionID);
+                    }
+                }
+            }
+            // Runs before the renaming loop, while the columns still have their U_ and u_ names.
+            DeCryp_Users(Connection, _Dr3UsersList_ListTable);
+            foreach (DataColumn dataColumn in _Dr3UsersList_ListTable.Columns)
+            {
+
+                // This check must come before the u_ branch, or u_Notes would become "Notes";
+                // "__uNotes" starts with __ like the ID columns.
+                if (dataColumn.ColumnName == "u_Notes")
+                {
+                    dataColumn.ColumnName = "__uNotes";
+                }
+                else if (dataColumn.ColumnName.StartsWith("U_"))
+                {
+                    dataColumn.ColumnName = "S_" + dataColumn.ColumnName.Substring(2);
+                }
+                else if (dataColumn.ColumnName.StartsWith("u_"))
+                {
+                    dataColumn.ColumnName = dataColumn.ColumnName.Substring(2);
+                }
+            }
+            return _Dr3UsersList_ListTable;
+        }
+    }
+}
