@@ -89,13 +89,13 @@ namespace SolleFen
 
                 // The two Globals constants show as named settings; any other value is shown in
                 // millimetres.
-                if (val == LANNEZO3.Globals.LoadSensorThreshold_Default)
+                if (val == MEKM3.Globals.LoadSensorThreshold_Default)
                 {
-                    return LannezoTranslator.CommonTranslations.BLS_Standard;
+                    return MekmTranslator.CommonTranslations.BLS_Standard;
                 }
-                else if (val == LANNEZO3.Globals.LoadSensorThreshold_Long)
+                else if (val == MEKM3.Globals.LoadSensorThreshold_Long)
                 {
-                    return LannezoTranslator.CommonTranslations.BLS_Long;
+                    return MekmTranslator.CommonTranslations.BLS_Long;
                 }
                 else
                 {
@@ -246,27 +246,27 @@ namespace SolleFen
                 // and 6 show Yes.
                 if ((val & 1) == 0)
                 {
-                    return LannezoTranslator.CommonTranslations.No;
+                    return MekmTranslator.CommonTranslations.No;
                 }
 
                 if ((val & 6) == 0)
                 {
-                    return LannezoTranslator.CommonTranslations.No;
+                    return MekmTranslator.CommonTranslations.No;
                 }
 
                 if ((val & 6) == 2)
                 {
                     if (detailed)
                     {
-                        return string.Format(LannezoTranslator.CommonTranslations.FlashForXSeconds, (val >> 3).ToString());
+                        return string.Format(MekmTranslator.CommonTranslations.FlashForXSeconds, (val >> 3).ToString());
                     }
                     else
                     {
-                        return string.Format(LannezoTranslator.CommonTranslations.FlashForXSecondsShort, (val >> 3).ToString());
+                        return string.Format(MekmTranslator.CommonTranslations.FlashForXSecondsShort, (val >> 3).ToString());
                     }
                 }
 
-                return LannezoTranslator.CommonTranslations.Yes;
+                return MekmTranslator.CommonTranslations.Yes;
             }
             catch
             {
@@ -291,14 +291,14 @@ namespace SolleFen
                 // intern.
                 if (val == 0)
                 {
-                    return LannezoReportCommonTranslations.SmartLockV2SeatExternPlus;
+                    return MekmReportCommonTranslations.SmartLockV2SeatExternPlus;
                 }
                 if (val == 2)
                 {
-                    return LannezoReportCommonTranslations.SmartLockV2SeatExternMinus;
+                    return MekmReportCommonTranslations.SmartLockV2SeatExternMinus;
                 }
 
-                return LannezoReportCommonTranslations.SmartLockV2SeatIntern;
+                return MekmReportCommonTranslations.SmartLockV2SeatIntern;
             }
             catch
             {
@@ -353,7 +353,7 @@ namespace SolleFen
                     }
                     else
                     {
-                        return valueInEuro.ToString("0.00") + LannezoDB.LannezoDatabaseSettings.FinanceCurrencySign;
+                        return valueInEuro.ToString("0.00") + MekmDB.MekmDatabaseSettings.FinanceCurrencySign;
                     }
                 }
             }
@@ -389,10 +389,10 @@ namespace SolleFen
 
                     switch (unit)
                     {
-                        case 0: return amount.ToString("0.00") + LannezoDB.LannezoDatabaseSettings.FinanceCurrencySign;
-                        case 1: return amount.ToString("0.00") + " " + LannezoTranslator.CommonTranslations.Liter;
-                        case 2: return amount.ToString("0.00") + " " + LannezoTranslator.CommonTranslations.kg;
-                        case 3: return amount.ToString("0.00") + " " + LannezoTranslator.CommonTranslations.kWh;
+                        case 0: return amount.ToString("0.00") + MekmDB.MekmDatabaseSettings.FinanceCurrencySign;
+                        case 1: return amount.ToString("0.00") + " " + MekmTranslator.CommonTranslations.Liter;
+                        case 2: return amount.ToString("0.00") + " " + MekmTranslator.CommonTranslations.kg;
+                        case 3: return amount.ToString("0.00") + " " + MekmTranslator.CommonTranslations.kWh;
                         default: return amount.ToString("0.00") + " [" + unit.ToString() + "]";
                     }
                 }
@@ -423,12 +423,12 @@ namespace SolleFen
 
                     // An index outside LanguageNames throws and is shown as "[Language n]" by the
                     // catch.
-                    return LannezoDB.LannezoDatabaseSettings.DatabaseSettins.Language.LanguageNames[val];
+                    return MekmDB.MekmDatabaseSettings.DatabaseSettins.Language.LanguageNames[val];
                 }
             }
             catch
             {
-                return "[" + LannezoTranslator.CommonTranslations.Language + " " + obj.ToString() + "]";
+                return "[" + MekmTranslator.CommonTranslations.Language + " " + obj.ToString() + "]";
             }
         }
 
@@ -450,10 +450,10 @@ namespace SolleFen
 
                 switch (val)
                 {
-                    case 0: return LannezoTranslator.CommonTranslations.None;
-                    case 1: return LannezoTranslator.CommonTranslations.Diesel;
-                    case 2: return LannezoTranslator.CommonTranslations.Gas;
-                    case 3: return LannezoTranslator.CommonTranslations.Electric;
+                    case 0: return MekmTranslator.CommonTranslations.None;
+                    case 1: return MekmTranslator.CommonTranslations.Diesel;
+                    case 2: return MekmTranslator.CommonTranslations.Gas;
+                    case 3: return MekmTranslator.CommonTranslations.Electric;
                     default: return "[" + val.ToString() + "]";
                 }
             }
@@ -479,7 +479,7 @@ namespace SolleFen
                     // "##CostType." is 11 characters. The whole string goes in as the key and the
                     // remainder as the second argument. Text without the prefix is shown as
                     // stored.
-                    return LannezoTranslator.LannezoLanguages.Translate(val, val.Substring(11));
+                    return MekmTranslator.MekmLanguages.Translate(val, val.Substring(11));
                 }
                 // else Kundendefiniert
                 else
@@ -514,9 +514,9 @@ namespace SolleFen
 
                 switch (val)
                 {
-                    case "#50": return LannezoTranslator.CommonTranslations.KpiLoadTypeRegular50;
-                    case "#70": return LannezoTranslator.CommonTranslations.KpiLoadTypeHigh70;
-                    case "#30": return LannezoTranslator.CommonTranslations.KpiLoadTypeLow30;
+                    case "#50": return MekmTranslator.CommonTranslations.KpiLoadTypeRegular50;
+                    case "#70": return MekmTranslator.CommonTranslations.KpiLoadTypeHigh70;
+                    case "#30": return MekmTranslator.CommonTranslations.KpiLoadTypeLow30;
                     // Codes other than the three listed are shown as stored.
                     default: return val;
                 }
@@ -545,13 +545,13 @@ namespace SolleFen
                 // split text with "(4)".
                 if (val < 0)
                 {
-                    return LannezoTranslator.CommonTranslations.InvoiceCredit + " (" + (-1 * val).ToString() + ")";
+                    return MekmTranslator.CommonTranslations.InvoiceCredit + " (" + (-1 * val).ToString() + ")";
                 }
                 if (val == 0)
                 {
-                    return LannezoTranslator.CommonTranslations.Invoice;
+                    return MekmTranslator.CommonTranslations.Invoice;
                 }
-                return LannezoTranslator.CommonTranslations.InvoiceSplit + " (" + val.ToString() + ")";
+                return MekmTranslator.CommonTranslations.InvoiceSplit + " (" + val.ToString() + ")";
             }
             catch
             {
@@ -573,11 +573,11 @@ namespace SolleFen
 
                 switch (val)
                 {
-                    case -3: return LannezoTranslator.CommonTranslations.FullService;
-                    case -2: return LannezoTranslator.CommonTranslations.MBV;
-                    case -1: return LannezoTranslator.CommonTranslations.Leasing;
-                    case 0: return LannezoTranslator.CommonTranslations.Rent;
-                    case 1: return LannezoTranslator.CommonTranslations.Directly;
+                    case -3: return MekmTranslator.CommonTranslations.FullService;
+                    case -2: return MekmTranslator.CommonTranslations.MBV;
+                    case -1: return MekmTranslator.CommonTranslations.Leasing;
+                    case 0: return MekmTranslator.CommonTranslations.Rent;
+                    case 1: return MekmTranslator.CommonTranslations.Directly;
                     default:
                         // Values below -3 have no text. 12 gets the singular year, other multiples
                         // of 12 show years (36 gives 3), and the rest, such as 2 to 11 or 18, show
@@ -588,15 +588,15 @@ namespace SolleFen
                         }
                         else if (val == 12)
                         {
-                            return LannezoTranslator.CommonTranslations.Amortization + " (1 " + LannezoTranslator.CommonTranslations.Year + ")";
+                            return MekmTranslator.CommonTranslations.Amortization + " (1 " + MekmTranslator.CommonTranslations.Year + ")";
                         }
                         else if ((val % 12) == 0)
                         {
-                            return LannezoTranslator.CommonTranslations.Amortization + " (" + (val / 12).ToString() + " " + LannezoTranslator.CommonTranslations.Years + ")";
+                            return MekmTranslator.CommonTranslations.Amortization + " (" + (val / 12).ToString() + " " + MekmTranslator.CommonTranslations.Years + ")";
                         }
                         else
                         {
-                            return LannezoTranslator.CommonTranslations.Amortization + " (" + val.ToString() + " " + LannezoTranslator.CommonTranslations.Month + ")";
+                            return MekmTranslator.CommonTranslations.Amortization + " (" + val.ToString() + " " + MekmTranslator.CommonTranslations.Month + ")";
                         }
                 }
             }
@@ -657,13 +657,13 @@ namespace SolleFen
                 // Translations must not contain the digits 1 to 7, or a later Replace would
                 // rewrite them. "135" gives "Mo, We, Fr" once the trailing ", " is trimmed.
                 return obj.ToString()
-                    .Replace("1", LannezoTranslator.CommonTranslations.Weekday_Mo + ", ")
-                    .Replace("2", LannezoTranslator.CommonTranslations.Weekday_Tu + ", ")
-                    .Replace("3", LannezoTranslator.CommonTranslations.Weekday_We + ", ")
-                    .Replace("4", LannezoTranslator.CommonTranslations.Weekday_Th + ", ")
-                    .Replace("5", LannezoTranslator.CommonTranslations.Weekday_Fr + ", ")
-                    .Replace("6", LannezoTranslator.CommonTranslations.Weekday_Sa + ", ")
-                    .Replace("7", LannezoTranslator.CommonTranslations.Weekday_Su + ", ")
+                    .Replace("1", MekmTranslator.CommonTranslations.Weekday_Mo + ", ")
+                    .Replace("2", MekmTranslator.CommonTranslations.Weekday_Tu + ", ")
+                    .Replace("3", MekmTranslator.CommonTranslations.Weekday_We + ", ")
+                    .Replace("4", MekmTranslator.CommonTranslations.Weekday_Th + ", ")
+                    .Replace("5", MekmTranslator.CommonTranslations.Weekday_Fr + ", ")
+                    .Replace("6", MekmTranslator.CommonTranslations.Weekday_Sa + ", ")
+                    .Replace("7", MekmTranslator.CommonTranslations.Weekday_Su + ", ")
                     .TrimEnd(new char[] { ',', ' ' });
             }
             catch
@@ -728,7 +728,7 @@ namespace SolleFen
             {
                 DateTime dt = (System.DateTime)date;
 
-                if (dt <= LANNEZO3.Globals.NullDate)
+                if (dt <= MEKM3.Globals.NullDate)
                 {
                     return NullDateText;
                 }
@@ -792,13 +792,13 @@ namespace SolleFen
                 DateTime dtUTC = (System.DateTime)date;
 
                 // Darstellung des NullDate als Leere Zelle bzw NullDateText
-                if (dtUTC <= LANNEZO3.Globals.NullDate)
+                if (dtUTC <= MEKM3.Globals.NullDate)
                 {
                     return NullDateText;
                 }
 
                 // Darstellung des MaxData als MaxDateText
-                if (dtUTC >= LANNEZO3.Globals.MaxDate)
+                if (dtUTC >= MEKM3.Globals.MaxDate)
                 {
                     return MaxDateText;
                 }
@@ -807,13 +807,13 @@ namespace SolleFen
                 DateTime dtLocal = dtUTC.ToLocalTime();
 
                 // Darstellung des NullDate als Leere Zelle bzw NullDateText
-                if (dtLocal <= LANNEZO3.Globals.NullDate)
+                if (dtLocal <= MEKM3.Globals.NullDate)
                 {
                     return NullDateText;
                 }
 
                 // Darstellung des MaxData als MaxDateText
-                if (dtLocal >= LANNEZO3.Globals.MaxDate)
+                if (dtLocal >= MEKM3.Globals.MaxDate)
                 {
                     return MaxDateText;
                 }
@@ -843,7 +843,7 @@ namespace SolleFen
                 }
 
                 // val counts months after Globals.NullDate; zero or below shows NullText.
-                DateTime dt = LANNEZO3.Globals.NullDate.AddMonths(val);
+                DateTime dt = MEKM3.Globals.NullDate.AddMonths(val);
                 return dt.ToShortDateString();
             }
             catch
@@ -895,12 +895,12 @@ namespace SolleFen
 
                 switch (out_unit)
                 {
-                    case 0: return LannezoTranslator.CommonTranslations.Days;
-                    case 1: return LannezoTranslator.CommonTranslations.Weeks;
-                    case 2: return LannezoTranslator.CommonTranslations.Months;
-                    case 3: return LannezoTranslator.CommonTranslations.Years;
+                    case 0: return MekmTranslator.CommonTranslations.Days;
+                    case 1: return MekmTranslator.CommonTranslations.Weeks;
+                    case 2: return MekmTranslator.CommonTranslations.Months;
+                    case 3: return MekmTranslator.CommonTranslations.Years;
                     // Any code other than these five shows empty.
-                    case 0xFE: return LannezoTranslator.CommonTranslations.Hours;
+                    case 0xFE: return MekmTranslator.CommonTranslations.Hours;
                     default: return "";
                 }
             }
@@ -931,10 +931,10 @@ namespace SolleFen
 
                 switch (logmode)
                 {
-                    case 0: return LannezoTranslator.CommonTranslations.No;
-                    case 1: return LannezoTranslator.CommonTranslations.LogModeOnOnly;
-                    case 2: return LannezoTranslator.CommonTranslations.LogModeOffOnly;
-                    default: return LannezoTranslator.CommonTranslations.Yes;
+                    case 0: return MekmTranslator.CommonTranslations.No;
+                    case 1: return MekmTranslator.CommonTranslations.LogModeOnOnly;
+                    case 2: return MekmTranslator.CommonTranslations.LogModeOffOnly;
+                    default: return MekmTranslator.CommonTranslations.Yes;
                 }
 
             }
@@ -1052,12 +1052,12 @@ namespace SolleFen
                     if (Para1Values["Mic"] == "X")
                     {
                         if (sb.Length > 0) { sb.Append("+"); }
-                        sb.Append(LannezoTranslator.CommonTranslations.Mic);
+                        sb.Append(MekmTranslator.CommonTranslations.Mic);
                     }
                     if (Para1Values["Vib"] == "X")
                     {
                         if (sb.Length > 0) { sb.Append("+"); }
-                        sb.Append(LannezoTranslator.CommonTranslations.Vib);
+                        sb.Append(MekmTranslator.CommonTranslations.Vib);
                     }
 
                     Para1Values.Add("Trigger", sb.ToString());
@@ -1094,7 +1094,7 @@ namespace SolleFen
                 {
                     // In YesNo mode any non-empty value counts as Yes. The percentage keys always
                     // end in "%", so they always read Yes.
-                    return (Para1Values[part] != "") ? LannezoTranslator.CommonTranslations.Yes : LannezoTranslator.CommonTranslations.No;
+                    return (Para1Values[part] != "") ? MekmTranslator.CommonTranslations.Yes : MekmTranslator.CommonTranslations.No;
                 }
                 else
                 {
@@ -1198,7 +1198,7 @@ namespace SolleFen
         /// <param name="param"></param>
         /// <param name="level"></param>
         /// <returns></returns>
-        public static string FormatAlarmParam(object param, LannezoDB.DbAlarmLevel level)
+        public static string FormatAlarmParam(object param, MekmDB.DbAlarmLevel level)
         {
             // param must not be null, because this ToString runs outside the try. Empty text gives
             // an empty cell.
@@ -1223,61 +1223,61 @@ namespace SolleFen
                         Int32 P1 = Int32.Parse(split[1]);
                         Int32 P2 = Int32.Parse(split[2]);
 
-                        switch ((LANNEZO3.AlarmProfileSort)sort)
+                        switch ((MEKM3.AlarmProfileSort)sort)
                         {
-                            case LANNEZO3.AlarmProfileSort.Undefined:
+                            case MEKM3.AlarmProfileSort.Undefined:
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.SensorMatrix:
+                            case MEKM3.AlarmProfileSort.SensorMatrix:
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.CS_ConfigStandardConn:
+                            case MEKM3.AlarmProfileSort.CS_ConfigStandardConn:
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.CS_ConfigDeltaDetection:
+                            case MEKM3.AlarmProfileSort.CS_ConfigDeltaDetection:
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.Ef:
+                            case MEKM3.AlarmProfileSort.Ef:
 
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.Std:
+                            case MEKM3.AlarmProfileSort.Std:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "< " + P2.ToString() + LannezoTranslator.CommonTranslations.SingleLetterHour_h + " / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + P2.ToString() + LannezoTranslator.CommonTranslations.SingleLetterHour_h + " / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "< " + P2.ToString() + MekmTranslator.CommonTranslations.SingleLetterHour_h + " / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + P2.ToString() + MekmTranslator.CommonTranslations.SingleLetterHour_h + " / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.Crash:
+                            case MEKM3.AlarmProfileSort.Crash:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "> " + P2.ToString() + " " + LannezoTranslator.CommonTranslations.Crashes + " / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + P2.ToString() + " " + LannezoTranslator.CommonTranslations.Crashes + " / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "> " + P2.ToString() + " " + MekmTranslator.CommonTranslations.Crashes + " / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + P2.ToString() + " " + MekmTranslator.CommonTranslations.Crashes + " / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Overdue:
                                         // Bit 0 of P1 picks active crashes only (0) or active and
                                         // passive (1).
-                                        return ((P1 & 1) == 0) ? LannezoTranslator.CommonTranslations.ActiveCrashesOnly : LannezoTranslator.CommonTranslations.ActiveAndPassiveCrashes;
+                                        return ((P1 & 1) == 0) ? MekmTranslator.CommonTranslations.ActiveCrashesOnly : MekmTranslator.CommonTranslations.ActiveAndPassiveCrashes;
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.Eff:
+                            case MEKM3.AlarmProfileSort.Eff:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "< " + P2.ToString() + "% / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + P2.ToString() + "% / " + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "< " + P2.ToString() + "% / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + P2.ToString() + "% / " + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Overdue:
 
                                         // Bit 0 of P2 selects an automatic (0) or fixed (1)
                                         // threshold, and the rest is the value; fixed values are
@@ -1285,132 +1285,132 @@ namespace SolleFen
                                         // "1.50", and P2 = 20 gives automatic threshold 10.
                                         if ((P2 & 1) == 0)
                                         {
-                                            return (((P1 & 1) == 0) ? LannezoTranslator.CommonTranslations.ActiveCrashesOnly : LannezoTranslator.CommonTranslations.ActiveAndPassiveCrashes)
-                                                + ": " + string.Format(LannezoTranslator.CommonTranslations.CrashCountAlarmAutoThreshold, (P2 >> 1).ToString());
+                                            return (((P1 & 1) == 0) ? MekmTranslator.CommonTranslations.ActiveCrashesOnly : MekmTranslator.CommonTranslations.ActiveAndPassiveCrashes)
+                                                + ": " + string.Format(MekmTranslator.CommonTranslations.CrashCountAlarmAutoThreshold, (P2 >> 1).ToString());
                                             }
                                         else
                                         {
-                                            return (((P1 & 1) == 0) ? LannezoTranslator.CommonTranslations.ActiveCrashesOnly : LannezoTranslator.CommonTranslations.ActiveAndPassiveCrashes)
-                                                + ": " + string.Format(LannezoTranslator.CommonTranslations.CrashCountAlarmFixedThreshold, (((P2 >> 1) / 100.0)).ToString("0.00"));
+                                            return (((P1 & 1) == 0) ? MekmTranslator.CommonTranslations.ActiveCrashesOnly : MekmTranslator.CommonTranslations.ActiveAndPassiveCrashes)
+                                                + ": " + string.Format(MekmTranslator.CommonTranslations.CrashCountAlarmFixedThreshold, (((P2 >> 1) / 100.0)).ToString("0.00"));
                                         }
                                             default:
                                                 return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.BtrBat:
+                            case MEKM3.AlarmProfileSort.BtrBat:
 
-                                if (level == LannezoDB.DbAlarmLevel.Warning)
+                                if (level == MekmDB.DbAlarmLevel.Warning)
                                 {
                                     // P1 is in tenths of a year: 35 shows as "3.5".
-                                    return ((P1 / 10.0)).ToString("0.0") + " " + LannezoTranslator.CommonTranslations.Years;
+                                    return ((P1 / 10.0)).ToString("0.0") + " " + MekmTranslator.CommonTranslations.Years;
                                 }
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.BtrJk:
+                            case MEKM3.AlarmProfileSort.BtrJk:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "-" + P1.ToString() + " " + LannezoTranslator.CommonTranslations.BtrHours;
-                                    case LannezoDB.DbAlarmLevel.Error:
-                                        return "+" + P1.ToString() + " " + LannezoTranslator.CommonTranslations.BtrHours;
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "-" + P1.ToString() + " " + MekmTranslator.CommonTranslations.BtrHours;
+                                    case MekmDB.DbAlarmLevel.Error:
+                                        return "+" + P1.ToString() + " " + MekmTranslator.CommonTranslations.BtrHours;
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.HwTimeLoffset:
+                            case MEKM3.AlarmProfileSort.HwTimeLoffset:
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.HwTimediff:
+                            case MEKM3.AlarmProfileSort.HwTimediff:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Alarm:
+                                    case MekmDB.DbAlarmLevel.Alarm:
                                         // At Alarm level P1 is a time of day in minutes after
                                         // midnight, shown with AM/PM.
                                         return format_0_00_AM(P1);
 
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "-" + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Error:
-                                        return "+" + P1.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "-" + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Error:
+                                        return "+" + P1.ToString() + " " + MekmTranslator.CommonTranslations.Days;
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.HwTimediffSeconds:
+                            case MEKM3.AlarmProfileSort.HwTimediffSeconds:
 
-                                if (level == LannezoDB.DbAlarmLevel.Alarm)
+                                if (level == MekmDB.DbAlarmLevel.Alarm)
                                 {
                                     // format_0_00 splits P1 by 60: 90 shows as "+/- 1:30".
-                                    return "+/- " + format_0_00(P1) + " " + LannezoTranslator.CommonTranslations.Minutes;
+                                    return "+/- " + format_0_00(P1) + " " + MekmTranslator.CommonTranslations.Minutes;
                                 }
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.Btr:
+                            case MEKM3.AlarmProfileSort.Btr:
 
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.Btrh0:
+                            case MEKM3.AlarmProfileSort.Btrh0:
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         // P1 is in minutes: 150 shows as "< 2:30 h".
                                         return "< " + format_0_00(P1) + " h";
-                                    case LannezoDB.DbAlarmLevel.Alarm:
+                                    case MekmDB.DbAlarmLevel.Alarm:
                                         return "< " + format_0_00(P1) + " h";
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Overdue:
                                         return "< " + format_0_00(P1) + " h";
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.Btrh1:
+                            case MEKM3.AlarmProfileSort.Btrh1:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         return "> " + format_0_00(P1) + " h";
-                                    case LannezoDB.DbAlarmLevel.Alarm:
+                                    case MekmDB.DbAlarmLevel.Alarm:
                                         return "> " + format_0_00(P1) + " h";
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Overdue:
                                         return "> " + format_0_00(P1) + " h";
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.Btrh2:
+                            case MEKM3.AlarmProfileSort.Btrh2:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
-                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + LannezoTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + MekmTranslator.CommonTranslations.Days;
+                                    case MekmDB.DbAlarmLevel.Overdue:
+                                        return "< " + P1.ToString() + " % / " + P2.ToString() + " " + MekmTranslator.CommonTranslations.Days;
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.HwTimeDrift:
+                            case MEKM3.AlarmProfileSort.HwTimeDrift:
 
                                 return "";
 
-                            case LANNEZO3.AlarmProfileSort.GpsInstall:
+                            case MEKM3.AlarmProfileSort.GpsInstall:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         // P1 and P2 are divided by 1000 and shown with one
                                         // decimal: 12500 and 500 give "> 12.5 ± 0.5" followed by
                                         // km.
-                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + LannezoTranslator.CommonTranslations.km;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + LannezoTranslator.CommonTranslations.km;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
-                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + LannezoTranslator.CommonTranslations.km;
-                                    case LannezoDB.DbAlarmLevel.GpsInstalled:
+                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + MekmTranslator.CommonTranslations.km;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + MekmTranslator.CommonTranslations.km;
+                                    case MekmDB.DbAlarmLevel.Overdue:
+                                        return "> " + ((P1 / 1000.0)).ToString("0.0") + " ± " + ((P2 / 1000.0)).ToString("0.0") + MekmTranslator.CommonTranslations.km;
+                                    case MekmDB.DbAlarmLevel.GpsInstalled:
                                         // At this level P1 and P2 are coordinates for format_GPS,
                                         // not distances.
                                         return format_GPS(P1, P2);
@@ -1418,44 +1418,44 @@ namespace SolleFen
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.ActiveMonitorMe:
+                            case MEKM3.AlarmProfileSort.ActiveMonitorMe:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         // P1 is a duration in seconds.
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Alarm:
+                                    case MekmDB.DbAlarmLevel.Alarm:
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Overdue:
-                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    default:
-                                        return "";
-                                }
-
-                            case LANNEZO3.AlarmProfileSort.ErrorCounter:
-
-                                switch (level)
-                                {
-                                    case LannezoDB.DbAlarmLevel.Warning:
-                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Overdue:
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
                                     default:
                                         return "";
                                 }
 
-                            case LANNEZO3.AlarmProfileSort.MonitorMeLoggedTime:
+                            case MEKM3.AlarmProfileSort.ErrorCounter:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Alarm:
+                                    case MekmDB.DbAlarmLevel.Alarm:
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
-                                    case LannezoDB.DbAlarmLevel.Overdue:
+                                    case MekmDB.DbAlarmLevel.Overdue:
+                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
+                                    default:
+                                        return "";
+                                }
+
+                            case MEKM3.AlarmProfileSort.MonitorMeLoggedTime:
+
+                                switch (level)
+                                {
+                                    case MekmDB.DbAlarmLevel.Warning:
+                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + format_Seconds_to_Day_Hour_Min(P1);
+                                    case MekmDB.DbAlarmLevel.Overdue:
                                         return "> " + format_Seconds_to_Day_Hour_Min(P1);
                                     default:
                                         return "";
@@ -1464,50 +1464,50 @@ namespace SolleFen
 
 
 
-                            case LANNEZO3.AlarmProfileSort.FinanceAmount:
+                            case MEKM3.AlarmProfileSort.FinanceAmount:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         // P1 is in cents: 12345 shows as "> 123.45" with the
                                         // currency sign.
-                                        return "> " + (P1 / 100.0).ToString("0.00") + LannezoDB.LannezoDatabaseSettings.FinanceCurrencySign;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "> " + (P1 / 100.0).ToString("0.00") + LannezoDB.LannezoDatabaseSettings.FinanceCurrencySign;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
-                                        return "> " + (P1 / 100.0).ToString("0.00") + LannezoDB.LannezoDatabaseSettings.FinanceCurrencySign;
+                                        return "> " + (P1 / 100.0).ToString("0.00") + MekmDB.MekmDatabaseSettings.FinanceCurrencySign;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "> " + (P1 / 100.0).ToString("0.00") + MekmDB.MekmDatabaseSettings.FinanceCurrencySign;
+                                    case MekmDB.DbAlarmLevel.Overdue:
+                                        return "> " + (P1 / 100.0).ToString("0.00") + MekmDB.MekmDatabaseSettings.FinanceCurrencySign;
                                     default:
                                         return "";
                                 }
 
 
-                            case LANNEZO3.AlarmProfileSort.TableSensor:
-                            case LANNEZO3.AlarmProfileSort.Type:
+                            case MEKM3.AlarmProfileSort.TableSensor:
+                            case MEKM3.AlarmProfileSort.Type:
 
                                 return "";
 
 
 
 
-                            case LANNEZO3.AlarmProfileSort.MaxCar:
-                            case LANNEZO3.AlarmProfileSort.MinCar:
-                            case LANNEZO3.AlarmProfileSort.AvgCar:
+                            case MEKM3.AlarmProfileSort.MaxCar:
+                            case MEKM3.AlarmProfileSort.MinCar:
+                            case MEKM3.AlarmProfileSort.AvgCar:
 
                                 switch (level)
                                 {
-                                    case LannezoDB.DbAlarmLevel.Warning:
+                                    case MekmDB.DbAlarmLevel.Warning:
                                         // P1 is in minutes, shown as hours:minutes.
-                                        return "< " + format_0_00(P1) + " " + LannezoTranslator.CommonTranslations.Hours;
-                                    case LannezoDB.DbAlarmLevel.Alarm:
-                                        return "< " + format_0_00(P1) + " " + LannezoTranslator.CommonTranslations.Hours;
-                                    case LannezoDB.DbAlarmLevel.Overdue:
-                                        return "< " + format_0_00(P1) + " " + LannezoTranslator.CommonTranslations.Hours;
+                                        return "< " + format_0_00(P1) + " " + MekmTranslator.CommonTranslations.Hours;
+                                    case MekmDB.DbAlarmLevel.Alarm:
+                                        return "< " + format_0_00(P1) + " " + MekmTranslator.CommonTranslations.Hours;
+                                    case MekmDB.DbAlarmLevel.Overdue:
+                                        return "< " + format_0_00(P1) + " " + MekmTranslator.CommonTranslations.Hours;
                                     default:
                                         return "";
                                 }
 
 
-                            case LANNEZO3.AlarmProfileSort.MonitorME:
+                            case MEKM3.AlarmProfileSort.MonitorME:
 
                                 return "";
                         }
@@ -1545,8 +1545,8 @@ namespace SolleFen
             // AM or PM is chosen from the 24-hour value before the 12-hour adjustment, and the
             // suffix is appended whatever TimeFormat says. Midnight becomes 12 AM and 810 becomes
             // "1:30 PM" in 12-hour mode.
-            string AM_PM = (val < 12) ? LannezoTranslator.CommonTranslations.TimeAM : LannezoTranslator.CommonTranslations.TimePM;
-            if (LannezoTranslator.CommonTranslations.TimeFormat == "12")
+            string AM_PM = (val < 12) ? MekmTranslator.CommonTranslations.TimeAM : MekmTranslator.CommonTranslations.TimePM;
+            if (MekmTranslator.CommonTranslations.TimeFormat == "12")
             {
                 if (val == 0)
                 {
@@ -1577,16 +1577,16 @@ namespace SolleFen
             int days = (int)ts.TotalDays;
             if (days == 0)
             {
-                return ts.Hours.ToString() + ":" + ts.Minutes.ToString("00") + " " + LannezoTranslator.CommonTranslations.Hours;
+                return ts.Hours.ToString() + ":" + ts.Minutes.ToString("00") + " " + MekmTranslator.CommonTranslations.Hours;
             }
 
             if ((ts.Hours == 0) && (ts.Minutes == 0))
             {
-                return days.ToString() + " " + ((days == 1) ? LannezoTranslator.CommonTranslations.Day : LannezoTranslator.CommonTranslations.Days);
+                return days.ToString() + " " + ((days == 1) ? MekmTranslator.CommonTranslations.Day : MekmTranslator.CommonTranslations.Days);
             }
 
 
-            return days.ToString() + " " + ((days == 1) ? LannezoTranslator.CommonTranslations.Day : LannezoTranslator.CommonTranslations.Days) + " " + ts.Hours.ToString() + ":" + ts.Minutes.ToString("00") + " " + LannezoTranslator.CommonTranslations.Hours;
+            return days.ToString() + " " + ((days == 1) ? MekmTranslator.CommonTranslations.Day : MekmTranslator.CommonTranslations.Days) + " " + ts.Hours.ToString() + ":" + ts.Minutes.ToString("00") + " " + MekmTranslator.CommonTranslations.Hours;
         }
 
 
@@ -1625,7 +1625,7 @@ namespace SolleFen
 
 
 
-        public static string FormatCounterTime(object counter, string Text0, string TextIfNegative, LANNEZO3.LannezoUserSettings.BtrFormats BtrFormat = LANNEZO3.LannezoUserSettings.BtrFormats.Full)
+        public static string FormatCounterTime(object counter, string Text0, string TextIfNegative, MEKM3.LannezoUserSettings.BtrFormats BtrFormat = MEKM3.LannezoUserSettings.BtrFormats.Full)
         {
             try
             {
@@ -1652,7 +1652,7 @@ namespace SolleFen
                         val *= -1;
                     }
 
-                    sb.Append(LANNEZO3.LannezoUserSettings.UserSettings.FormatBtr(val, BtrFormat));
+                    sb.Append(MEKM3.LannezoUserSettings.UserSettings.FormatBtr(val, BtrFormat));
                     return sb.ToString();
                 }
             }
@@ -1783,14 +1783,14 @@ namespace SolleFen
                 // Any year up to and including 2000 is shown as the empty-battery text.
                 if (val.Year <= 2000)
                 {
-                    return LannezoTranslator.CommonTranslations.HybridBatEmpty;
+                    return MekmTranslator.CommonTranslations.HybridBatEmpty;
                 }
 
                 // 3.15569520E+14 equals 365.2425 days of 864,000,000,000 ticks each, so the tick
                 // difference becomes years. Example: 547.9 days ago gives "1.5". The value is
                 // compared with UtcNow without conversion, so it must already be UTC.
                 double years = (DateTime.UtcNow.Ticks - val.Ticks) / 3.15569520E+14;
-                return years.ToString("0.0") + " " + LannezoTranslator.CommonTranslations.Years;
+                return years.ToString("0.0") + " " + MekmTranslator.CommonTranslations.Years;
             }
             catch
             {
@@ -1828,7 +1828,7 @@ namespace SolleFen
 
                 // Passing null for both texts means a zero counter still goes through FormatBtr
                 // rather than being replaced.
-                return FormatCounterTime(cnt, null, null) + " / " + tick.ToString() + " " + LannezoTranslator.CommonTranslations.Days + " (" + proz.ToString("0.0") + "%)";
+                return FormatCounterTime(cnt, null, null) + " / " + tick.ToString() + " " + MekmTranslator.CommonTranslations.Days + " (" + proz.ToString("0.0") + "%)";
             }
             catch
             {
@@ -1847,27 +1847,27 @@ namespace SolleFen
             // icon, and every other level shows the active crash icon.
             if (ColumName == "Alarm_Crash_AlarmStateIcon")
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK:
-                        return LANNEZO3.DbIcons.LannezoStdIcons.CrashReset.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange:
-                        return LANNEZO3.DbIcons.LannezoStdIcons.CrashReset.ToBitmap();
+                    case MekmDB.DbAlarmLevel.OK:
+                        return MEKM3.DbIcons.LannezoStdIcons.CrashReset.ToBitmap();
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange:
+                        return MEKM3.DbIcons.LannezoStdIcons.CrashReset.ToBitmap();
                     default:
-                        return LANNEZO3.DbIcons.LannezoStdIcons.AlarmCrashActive.ToBitmap();
+                        return MEKM3.DbIcons.LannezoStdIcons.AlarmCrashActive.ToBitmap();
                 }
             }
             else
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelOK.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.Warning: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelWarning.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.Alarm: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelAlarm.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.Overdue: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelOverdue.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
-                    case LannezoDB.DbAlarmLevel.Inaktiv: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
-                    default: return LANNEZO3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
+                    case MekmDB.DbAlarmLevel.OK: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelOK.ToBitmap();
+                    case MekmDB.DbAlarmLevel.Warning: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelWarning.ToBitmap();
+                    case MekmDB.DbAlarmLevel.Alarm: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelAlarm.ToBitmap();
+                    case MekmDB.DbAlarmLevel.Overdue: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelOverdue.ToBitmap();
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
+                    case MekmDB.DbAlarmLevel.Inaktiv: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
+                    default: return MEKM3.DbIcons.LannezoStdIcons.AlarmLevelGray.ToBitmap();
                 }
             }
         }
@@ -1878,27 +1878,27 @@ namespace SolleFen
             // Keep this mapping in step with FormatAlarmStateIcon so the icon and its GUID agree.
             if (ColumName == "Alarm_Crash_AlarmStateIcon")
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK:
-                        return LANNEZO3.LannezoGuids.GuidCrashResetIcon;
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange:
-                        return LANNEZO3.LannezoGuids.GuidCrashResetIcon;
+                    case MekmDB.DbAlarmLevel.OK:
+                        return MEKM3.MekmGuids.GuidCrashResetIcon;
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange:
+                        return MEKM3.MekmGuids.GuidCrashResetIcon;
                     default:
-                        return LANNEZO3.LannezoGuids.GuidCrashActiveIcon;
+                        return MEKM3.MekmGuids.GuidCrashActiveIcon;
                 }
             }
             else
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK: return LANNEZO3.LannezoGuids.GuidAlarmLevel2OKIcon;
-                    case LannezoDB.DbAlarmLevel.Warning: return LANNEZO3.LannezoGuids.GuidAlarmLevel2WarningIcon;
-                    case LannezoDB.DbAlarmLevel.Alarm: return LANNEZO3.LannezoGuids.GuidAlarmLevelAlarmIcon;
-                    case LannezoDB.DbAlarmLevel.Overdue: return LANNEZO3.LannezoGuids.GuidAlarmLevelOverdueIcon;
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange: return LANNEZO3.LannezoGuids.GuidAlarmLevelGrayIcon;
-                    case LannezoDB.DbAlarmLevel.Inaktiv: return LANNEZO3.LannezoGuids.GuidAlarmLevelGrayIcon;
-                    default: return LANNEZO3.LannezoGuids.GuidAlarmLevelGrayIcon;
+                    case MekmDB.DbAlarmLevel.OK: return MEKM3.MekmGuids.GuidAlarmLevel2OKIcon;
+                    case MekmDB.DbAlarmLevel.Warning: return MEKM3.MekmGuids.GuidAlarmLevel2WarningIcon;
+                    case MekmDB.DbAlarmLevel.Alarm: return MEKM3.MekmGuids.GuidAlarmLevelAlarmIcon;
+                    case MekmDB.DbAlarmLevel.Overdue: return MEKM3.MekmGuids.GuidAlarmLevelOverdueIcon;
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange: return MEKM3.MekmGuids.GuidAlarmLevelGrayIcon;
+                    case MekmDB.DbAlarmLevel.Inaktiv: return MEKM3.MekmGuids.GuidAlarmLevelGrayIcon;
+                    default: return MEKM3.MekmGuids.GuidAlarmLevelGrayIcon;
                 }
             }
         }
@@ -1910,34 +1910,34 @@ namespace SolleFen
             // The crash column name here has no "Icon" suffix, unlike the two icon methods.
             if (ColumName == "Alarm_Crash_AlarmState")
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK:
-                        return LannezoTranslator.CommonTranslations.OK;
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange:
-                        return LannezoTranslator.CommonTranslations.OK;
+                    case MekmDB.DbAlarmLevel.OK:
+                        return MekmTranslator.CommonTranslations.OK;
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange:
+                        return MekmTranslator.CommonTranslations.OK;
                     default:
-                        return LannezoTranslator.CommonTranslations.Crash;
+                        return MekmTranslator.CommonTranslations.Crash;
                     }
             }
             else
             {
-                switch ((LannezoDB.DbAlarmLevel)astate)
+                switch ((MekmDB.DbAlarmLevel)astate)
                 {
-                    case LannezoDB.DbAlarmLevel.OK:
-                        return LannezoTranslator.CommonTranslations.OK;
-                    case LannezoDB.DbAlarmLevel.Warning:
-                        return LannezoTranslator.CommonTranslations.Warning;
-                    case LannezoDB.DbAlarmLevel.Alarm:
+                    case MekmDB.DbAlarmLevel.OK:
+                        return MekmTranslator.CommonTranslations.OK;
+                    case MekmDB.DbAlarmLevel.Warning:
+                        return MekmTranslator.CommonTranslations.Warning;
+                    case MekmDB.DbAlarmLevel.Alarm:
                         // For columns starting Alarm_Btr_, Alarm_Eff_ or Alarm_Uvv, the Alarm
                         // level reads as due instead of alarm.
-                        if (ColumName.StartsWith("Alarm_Btr_") || ColumName.StartsWith("Alarm_Eff_") || ColumName.StartsWith("Alarm_Uvv")) { return LannezoTranslator.CommonTranslations.Due; }
-                        return LannezoTranslator.CommonTranslations.Alarm;
-                    case LannezoDB.DbAlarmLevel.Overdue:
-                        return LannezoTranslator.CommonTranslations.Overdue;
-                    case LannezoDB.DbAlarmLevel.AlarmLimitChange:
-                        return LannezoTranslator.CommonTranslations.AlarmLimitChange;
-                    case LannezoDB.DbAlarmLevel.Inaktiv:
+                        if (ColumName.StartsWith("Alarm_Btr_") || ColumName.StartsWith("Alarm_Eff_") || ColumName.StartsWith("Alarm_Uvv")) { return MekmTranslator.CommonTranslations.Due; }
+                        return MekmTranslator.CommonTranslations.Alarm;
+                    case MekmDB.DbAlarmLevel.Overdue:
+                        return MekmTranslator.CommonTranslations.Overdue;
+                    case MekmDB.DbAlarmLevel.AlarmLimitChange:
+                        return MekmTranslator.CommonTranslations.AlarmLimitChange;
+                    case MekmDB.DbAlarmLevel.Inaktiv:
                         // Inactive and unknown levels show the raw numeric value.
                         return state.ToString();
                     default:

@@ -1,6 +1,5 @@
 using MekmAes;
 using MekmDB;
-using MekmGlobals;
 using MekmTranslator;
 using MEKM3;
 using System;

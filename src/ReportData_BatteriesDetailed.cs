@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
-using MekmGlobals;
-using MekmGlobals.ValueRange;
 using MekmSession;
 using MekmTranslator;
-using MekmTypes;
 using MekmToolIcons;
 using MekmDB;
 

@@ -1,4 +1,3 @@
-using MekmGlobals;
 using System;
 using System.Collections.Generic;
 using System.Data;

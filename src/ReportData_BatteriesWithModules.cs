@@ -1,7 +1,6 @@
 namespace SolleFen
 {
     using MekmDB; 
-    using MekmTools;
     using MekmToolIcons;
     using System.Collections.Generic;
     using System.Data;

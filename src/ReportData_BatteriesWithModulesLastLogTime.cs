@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
-using MekmGlobals.ValueRange;
-using MekmGlobals;
 using MekmTranslator;
-using MekmTypes;
 using MekmToolIcons;
 using MekmDB;
 

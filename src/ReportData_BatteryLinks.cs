@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Drawing;
-using MekmGlobals;
 using MekmSession;
 using MekmTranslator;
 using MekmToolIcons;
-using MekmTypes;
 using MekmDB;
 
 

@@ -1,4 +1,4 @@
-using DataSetReport;
+using static SolleFen.DataSetReport;
 using MekmDB;
 using MekmSession;
 using MekmToolIcons;

@@ -1,7 +1,5 @@
 using DataSetReportDataTemp;
 using MekmDB;
-using MekmDataTables;
-using MekmGlobals;
 using MekmToolIcons;
 using MekmTranslator;
 using System;

@@ -1,6 +1,4 @@
 using DataSetReportDataTemp;
-using MekmDataTables;
-using MekmGlobals;
 using MekmSession;
 using MekmToolIcons;
 using MekmTranslator;

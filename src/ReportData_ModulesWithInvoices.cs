@@ -1,7 +1,5 @@
 using DataSetReportDataTemp;
 using MekmDB;
-using MekmDataTables;
-using MekmGlobals;
 using MekmSession;
 using MekmToolIcons;
 using MekmTranslator;

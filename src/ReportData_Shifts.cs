@@ -1,8 +1,6 @@
-using LannezoDb;
-using LannezoGuids;
-using LannezoSession;
+using MekmSession;
 using SolleFen.DataSetReportTableAdapters;
-using LannezoToolIcons;
+using MekmToolIcons;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -42,7 +40,7 @@ namespace SolleFen
         /// </summary>
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            using (LannezoDr2 _LANNEZO3DataSetReport = new(Connection))
+            using (MekmDr2 _LANNEZO3DataSetReport = new(Connection))
             {
                 DataSetReport.Dr2ShiftsListDataTable _Dr2ShiftsListDataTable = new DataSetReport.Dr2ShiftsListDataTable();
 

@@ -1,5 +1,3 @@
-using MekmDataTables;
-using MekmGlobals;
 using MekmSession;
 using MekmToolIcons;
 using System;

@@ -1,7 +1,5 @@
-using LannezoDb;
-using LannezoGuids;
-using LannezoSession;
-using LannezoToolIcons;
+using MekmSession;
+using MekmToolIcons;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -39,7 +37,7 @@ namespace SolleFen
         /// </summary>
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            using (LannezoDr2 _LANNEZO3DataSetReport = new(Connection))
+            using (MekmDr2 _LANNEZO3DataSetReport = new(Connection))
             {
                 DataSetReport.Dr2UserGroupsListDataTable _Dr2UserGroupsListDataTable = new DataSetReport.Dr2UserGroupsListDataTable();
 

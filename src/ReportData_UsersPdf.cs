@@ -1,7 +1,5 @@
-using LannezoDb;
-using LannezoGuids;
-using LannezoSession;
-using LannezoToolIcons;
+using MekmSession;
+using MekmToolIcons;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,9 +1,9 @@
 namespace SolleFen
 {
-    using LANNEZO3;
-    using LannezoDB;
-    using LannezoDg;
-    using LannezoToolIcons;
+    using MEKM3;
+    using MekmDB;
+    using MekmDg;
+    using MekmToolIcons;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -38,7 +38,7 @@ WHERE (DxLog.ModulID = @DummyID)";
             groupBy = tableName + ".__UserID"; 
             // Rows with this __ModulID count as the no-data case for a user.
             noDataCondition = tableName + ".__ModulID = '00000000-0000-0000-0000-000000000000'";
-            noDataContent = LannezoReportCommonTranslations.NoModulesAssigned;
+            noDataContent = MekmReportCommonTranslations.NoModulesAssigned;
         }
 
         /// <summary>

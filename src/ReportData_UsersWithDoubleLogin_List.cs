@@ -1,9 +1,9 @@
 namespace SolleFen
 {
-    using LANNEZO3;
-    using LannezoDB;
-    using LannezoDg;
-    using LannezoToolIcons;
+    using MEKM3;
+    using MekmDB;
+    using MekmDg;
+    using MekmToolIcons;
     using System;
     using System.Collections.Generic;
     using System.Data;

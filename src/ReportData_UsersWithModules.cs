@@ -1,8 +1,6 @@
 namespace SolleFen
 {
     using MekmDB;
-    using MekmGlobals;
-    using MekmTools;
     using MekmToolIcons;
     using System;
     using System.Collections.Generic;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using LannezoToolIcons;
+using MekmToolIcons;
 
 namespace SolleFen
 {
@@ -91,7 +91,7 @@ namespace SolleFen
             // This must run before the prefix loop below. That loop leaves the "__" names given
             // here alone, but it strips the "m_" from any "m_CrashValues_…" column not renamed
             // here.
-            if (!(LannezoTranslator.LannezoLanguages.PreTranslateAll || LannezoDB.LannezoDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds))
+            if (!(MekmTranslator.MekmLanguages.PreTranslateAll || MekmDB.MekmDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds))
             {
                 foreach (DataColumn dc in dt.Columns)
                 {

@@ -1,8 +1,8 @@
 namespace SolleFen
 {
-    using LannezoDB;
-    using LannezoSession;
-    using LannezoToolIcons;
+    using MekmDB;
+    using MekmSession;
+    using MekmToolIcons;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -64,7 +64,7 @@ namespace SolleFen
             // query. The literal here must stay identical to that one for the condition to match
             // such classes.
             noDataCondition = tableName + ".__nmUserID = '00000000-0000-0000-0000-000000000000'";
-            noDataContent = LannezoReportCommonTranslations.NoUsersAssigned;
+            noDataContent = MekmReportCommonTranslations.NoUsersAssigned;
         }
 
         /// <summary>

@@ -1,8 +1,8 @@
 namespace SolleFen
 {
-    using LannezoDB;
-    using LannezoSession;
-    using LannezoToolIcons;
+    using MekmDB;
+    using MekmSession;
+    using MekmToolIcons;
     using System;
     using System.Collections.Generic;
     using System.Data;

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
-using LannezoToolIcons;
-using LannezoTranslator;
+using MekmToolIcons;
+using MekmTranslator;
 
 namespace SolleFen
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
-using LannezoDbClasses;
-using LannezoTypes;
 
 namespace SolleFen {
-	public class ReportGlobals: LannezoTranslator.TransObject {
+	public class ReportGlobals: MekmTranslator.TransObject {
 		public static HideColumns HideColumns = new HideColumns(null, null);
 
 		/// <summary>

@@ -9,18 +9,9 @@ using System.Text;
 using System.Drawing;
 
 using MEKM3;
-using MekmDg;
 using MekmTranslator;
 using MekmReportCommonSettings;
 using MekmDB;
-using MWTreeView;
-using RwDataGridView;
-using RwForms;
-using Rw.Log;
-using MekmModulTreeViewExt;
-using MekmProfileTreeView;
-using MekmShiftTreeView;
-using MekmServiceMode;
 
 namespace SolleFen
 { //---------------------------------------------------------------------
@@ -852,7 +843,7 @@ namespace SolleFen
                     first = false;
                     sf.Append("(");
                 }
-                else if (FilterColumn.AndOr == ctrlFilter.FilterAndOr.And)
+                else if (FilterColumn.AndOr == ctrlFilter.FilterAndOr.and)
                     sf.Append(" AND ");
                 else
                     sf.Append(") OR (");

@@ -1,7 +1,7 @@
 using System;
 using System.Text;
-using LannezoDB;
-using LannezoTranslator;
+using MekmDB;
+using MekmTranslator;
 
 namespace SolleFen
 {
@@ -21,7 +21,7 @@ namespace SolleFen
         {
             // The short name is both split into parts and passed whole to TranslatePart, whose
             // full-name and prefix checks such as "Alarm_Crash_" compare against this same form.
-            string shortname = LannezoDr2.ShortName(Name);
+            string shortname = MekmDr2.ShortName(Name);
 
             StringBuilder trans = new StringBuilder();
             string[] parts = shortname.Split('_');
@@ -142,25 +142,25 @@ namespace SolleFen
                 {
                     case "FinanceMonthBtr":
                         return string.Format(CommonTranslations.AlarmFinanceMonthBtrShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceMonthEff":
                         return string.Format(CommonTranslations.AlarmFinanceMonthEffShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceAvgBtr":
                         return string.Format(CommonTranslations.AlarmFinanceAvgBtrShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceAvgEff":
                         return string.Format(CommonTranslations.AlarmFinanceAvgEffShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceMonth":
                         return string.Format(CommonTranslations.AlarmFinanceMonthShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceTotal":
                         return string.Format(CommonTranslations.AlarmFinanceTotalShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                     case "FinanceAvg":
                         return string.Format(CommonTranslations.AlarmFinanceAvgShort,
-                            LannezoDatabaseSettings.FinanceCurrencySign.Trim());
+                            MekmDatabaseSettings.FinanceCurrencySign.Trim());
                 }
             }
 
@@ -178,28 +178,28 @@ namespace SolleFen
                 case "Notes":
                     // The same "Notes" column is captioned as training contents only in this one
                     // table.
-                    if (TableName == "Dr3TrainingEventsDetailed") return LannezoReportCommonTranslations.TrainingContents;
-                    else return LannezoReportCommonTranslations.Notes;
+                    if (TableName == "Dr3TrainingEventsDetailed") return MekmReportCommonTranslations.TrainingContents;
+                    else return MekmReportCommonTranslations.Notes;
 
-                case "Alarm": return LannezoReportCommonTranslations.Alarm;
-                case "AlarmProfile": return LannezoReportCommonTranslations.AlarmProfile;
-                case "AlarmAndProfile": return LannezoReportCommonTranslations.AlarmAndProfile;
-                case "Profile": return LannezoReportCommonTranslations.Profile;
-                case "KpiProfile": return LannezoReportCommonTranslations.KpiProfile;
-                case "CrashProfile": return LannezoReportCommonTranslations.CrashProfile;
+                case "Alarm": return MekmReportCommonTranslations.Alarm;
+                case "AlarmProfile": return MekmReportCommonTranslations.AlarmProfile;
+                case "AlarmAndProfile": return MekmReportCommonTranslations.AlarmAndProfile;
+                case "Profile": return MekmReportCommonTranslations.Profile;
+                case "KpiProfile": return MekmReportCommonTranslations.KpiProfile;
+                case "CrashProfile": return MekmReportCommonTranslations.CrashProfile;
 
-                case "CrashValues": return LannezoReportCommonTranslations.CrashValues;
-                case "CrashValue1": return LannezoReportCommonTranslations.CrashValue1;
-                case "CrashValue2": return LannezoReportCommonTranslations.CrashValue2;
-                case "CrashValue3": return LannezoReportCommonTranslations.CrashValue3;
+                case "CrashValues": return MekmReportCommonTranslations.CrashValues;
+                case "CrashValue1": return MekmReportCommonTranslations.CrashValue1;
+                case "CrashValue2": return MekmReportCommonTranslations.CrashValue2;
+                case "CrashValue3": return MekmReportCommonTranslations.CrashValue3;
 
-                case "CrashMicValue1": return LannezoReportCommonTranslations.CrashMicValue1;
-                case "CrashMicValue2": return LannezoReportCommonTranslations.CrashMicValue2;
-                case "CrashMicValue3": return LannezoReportCommonTranslations.CrashMicValue3;
+                case "CrashMicValue1": return MekmReportCommonTranslations.CrashMicValue1;
+                case "CrashMicValue2": return MekmReportCommonTranslations.CrashMicValue2;
+                case "CrashMicValue3": return MekmReportCommonTranslations.CrashMicValue3;
 
-                case "HW": return LannezoReportCommonTranslations.Hardware;
-                case "Last": return LannezoReportCommonTranslations.Values;
-                case "UserBtr": return LannezoReportCommonTranslations.UserdefinedBtr;
+                case "HW": return MekmReportCommonTranslations.Hardware;
+                case "Last": return MekmReportCommonTranslations.Values;
+                case "UserBtr": return MekmReportCommonTranslations.UserdefinedBtr;
                 case "Moduldata": return CommonTranslations.Moduldata;
                 case "Crash": return CommonTranslations.Crash; 
                 case "Event1": return CommonTranslations.Event + " 1";
@@ -347,12 +347,12 @@ namespace SolleFen
                 case "LoadSensorBatteryCapacity": return CommonTranslations.AlarmLoadSensorBatteryCapacity;
                 case "HybridBat": return CommonTranslations.HybridBat;
 
-                case "TrainingClass": return LannezoReportCommonTranslations.LastTrainingEventClass +":";
+                case "TrainingClass": return MekmReportCommonTranslations.LastTrainingEventClass +":";
             }
 
             // Anything not listed above is looked up under a key prefixed with "SolleFen\\", with
             // the raw part passed along.
-            return LannezoLanguages.Translate("SolleFen\\" + part, part);
+            return MekmLanguages.Translate("SolleFen\\" + part, part);
         }
 
         /// <summary>
@@ -403,19 +403,19 @@ namespace SolleFen
                 {
                     // Without loaded settings no configured name can be read, so "" is returned
                     // and Translate drops the caption.
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
                     if (IsBatteryMode(TableName))
                     {
-                        if (pos >= 0 && pos < LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length)
+                        if (pos >= 0 && pos < MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames.Length)
                         {
-                            return LannezoDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[pos];
+                            return MekmDatabaseSettings.DatabaseSettins.BatteryExtraFields.FieldNames[pos];
                         }
                     }
                     else
                     {
-                        if (pos >= 0 && pos < LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length)
+                        if (pos >= 0 && pos < MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames.Length)
                         {
-                            return LannezoDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[pos];
+                            return MekmDatabaseSettings.DatabaseSettins.UserExtraFields.FieldNames[pos];
                         }
                     }
                 }
@@ -424,10 +424,10 @@ namespace SolleFen
             {
                 if (int.TryParse(Name.Substring(1), out pos))
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
-                    if (pos >= 0 && pos < LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length)
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
+                    if (pos >= 0 && pos < MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames.Length)
                     {
-                        return LannezoDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[pos];
+                        return MekmDatabaseSettings.DatabaseSettins.ModulExtraFields.FieldNames[pos];
                     }
                 }
             }
@@ -439,10 +439,10 @@ namespace SolleFen
                 // returns null.
                 if (int.TryParse(Name.Substring(1), out pos))
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
-                    if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name.Length)
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
+                    if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.UserCounters.Name.Length)
                     {                       
-                        return LannezoDatabaseSettings.DatabaseSettins.UserCounters.Name[pos - 1];
+                        return MekmDatabaseSettings.DatabaseSettins.UserCounters.Name[pos - 1];
                     }
                 }
             }
@@ -455,10 +455,10 @@ namespace SolleFen
                 // yields "".
                 if (int.TryParse(Name.Substring(3), out pos))
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
-                    if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length)
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
+                    if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName.Length)
                     {
-                        trans = LannezoDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[pos - 1];
+                        trans = MekmDatabaseSettings.DatabaseSettins.UvvAlarm.AlarmName[pos - 1];
                         if (trans.Length > 0) return trans + ":";
                         return "";
                     }
@@ -468,10 +468,10 @@ namespace SolleFen
             {
                 if (int.TryParse(Name.Substring(3), out pos))
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
-                    if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length)
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
+                    if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName.Length)
                     {
-                        trans = LannezoDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[pos - 1];
+                        trans = MekmDatabaseSettings.DatabaseSettins.BtrAlarm.AlarmName[pos - 1];
                         if (trans.Length > 0) return trans + ":";
                         return "";
                     }
@@ -484,21 +484,21 @@ namespace SolleFen
                 // and returns null.
                 if (int.TryParse(Name.Substring(7), out pos))
                 {
-                    if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
+                    if (MekmDatabaseSettings.DatabaseSettins == null) return "";
                     if (IsBatteryMode(TableName))
                     {
-                        if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length)
+                        if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName.Length)
                         {
-                            trans = LannezoDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[pos - 1];
+                            trans = MekmDatabaseSettings.DatabaseSettins.BatteryExpirationDate.AlarmName[pos - 1];
                             if (trans.Length > 0) return trans + ":";
                             return "";
                         }
                     }
                     else
                     {
-                        if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
+                        if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
                         {
-                            trans = LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[pos - 1];
+                            trans = MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[pos - 1];
                             if (trans.Length > 0) return trans + ":";
                             return "";
                         }
@@ -513,13 +513,13 @@ namespace SolleFen
                 // the rest is numeric. In battery tables the parse condition fails, the method
                 // returns null and the general translation applies. The names come from the device
                 // ExpirationDate alarms, prefixed with the last training event caption.
-                if (LannezoDatabaseSettings.DatabaseSettins == null) return "";
+                if (MekmDatabaseSettings.DatabaseSettins == null) return "";
                 if (int.TryParse(Name.Substring(10), out pos) && !IsBatteryMode(TableName))
                 {
-                    if (pos > 0 && pos <= LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
+                    if (pos > 0 && pos <= MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName.Length)
                     {
-                        trans = LannezoDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[pos - 1];
-                        if (trans.Length > 0) return LannezoReportCommonTranslations.LastTrainingEvent + " " + trans + ":";
+                        trans = MekmDatabaseSettings.DatabaseSettins.ExpirationDate.AlarmName[pos - 1];
+                        if (trans.Length > 0) return MekmReportCommonTranslations.LastTrainingEvent + " " + trans + ":";
                         return "";
                     }
                 }

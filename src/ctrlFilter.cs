@@ -362,7 +362,7 @@ namespace SolleFen
                 if (!column.ColumnName.StartsWith("__") && !column.ColumnName.EndsWith("Icon") && !column.ColumnName.EndsWith("Iconx"))
                 {
                     string ShortName = MekmDr2.ShortName(column.ColumnName);
-                    string DisplayName = MekmTranslator.TransReport.Translate(TableName, ShortName);
+                    string DisplayName = TransReport.Translate(TableName, ShortName);
                     if (DisplayName != "")
                     {
                         bool GroupHeadField = (column.ColumnName.StartsWith("H_") || column.ColumnName.StartsWith("h_"));
@@ -405,7 +405,7 @@ namespace SolleFen
                 tvNotFiltered.clearSelNodes();
                 foreach (FilterColumnType item in ActualReport.FilterColumns)
                 {
-                    string DisplayName = MekmTranslator.TransReport.Translate(TableName, item.ColumnNameShort);
+                    string DisplayName = TransReport.Translate(TableName, item.ColumnNameShort);
                     // An unknown column name is retried with NewCompatibleColumnName. On a match
                     // the item is rewritten to the current name. If neither name is found, a
                     // warning is shown and that filter is dropped.

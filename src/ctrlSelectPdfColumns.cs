@@ -2,17 +2,15 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using MekmDb;
 using MWControlSuite;
 using IxleRia.RwTreeViews;
 using MekmTranslator;
-using MekmGlobals;
 using ComponentPro.Pdf.Forms;
 using ComponentPro.Pdf;
-using MekmGuids;
 
 namespace SolleFen
 {

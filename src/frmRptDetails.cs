@@ -9,12 +9,9 @@ using System.Text;
 using System.Windows.Forms;
 using combit.ListLabel16;
 using combit.ListLabel16.Dom;
-using LannezoTools;
-using LannezoTranslator;
-using LANNEZO3;
-using LANNEZO3.Extensions;
-using LannezoDr2;
-using LannezoDg;
+using MekmTranslator;
+using MEKM3;
+using MekmDg;
 
 namespace SolleFen
 {
@@ -208,7 +205,7 @@ namespace SolleFen
                         // This replacement must stay the same as the one applied to the printed
                         // label further down, or the measured width and the printed label differ.
                         if ((ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf) ||
-                           (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.none) ||
+                           (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview) ||
                            (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design))
                             dataValue = dataValue.Replace("₂", "2");
 
@@ -260,7 +257,7 @@ namespace SolleFen
                         {
                             string label = part.ColumnHead + ": ";
                             if ((ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf) ||
-                               (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.none) ||
+                               (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview) ||
                                (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design))
                                 label = label.Replace("₂", "2");
                             string column = part.ColumnName;
@@ -274,7 +271,7 @@ namespace SolleFen
                                 continue;
                             if (TableName == "Dr2AlarmProfilesDetails")
                             {
-                                LANNEZO3.AlarmProfileSort alarmSort = (LANNEZO3.AlarmProfileSort)dr["AlarmProfile_AlarmSort"];
+                                MEKM3.AlarmProfileSort alarmSort = (MEKM3.AlarmProfileSort)dr["AlarmProfile_AlarmSort"];
                                 // Inside these switches, continue applies to the enclosing
                                 // foreach. An alarm sort that is not listed drops the whole part
                                 // for this record, while break only leaves the switch and keeps
@@ -386,7 +383,7 @@ namespace SolleFen
                                 Int32 tempWidth = 0;
                                 if (TableName == "Dr2AlarmProfilesDetails")
                                 {
-                                    string tabColumn = LannezoDr2.ShortName(column);
+                                    string tabColumn = MekmDr2.ShortName(column);
                                     // These three columns are shown only for the two alarm sorts
                                     // listed and are skipped for all others.
                                     if (tabColumn.EndsWith("_UseAlarmInHW") || tabColumn.EndsWith("_UseWarningInHW") || tabColumn.EndsWith("_UseOverdueInHW"))
@@ -414,60 +411,60 @@ namespace SolleFen
                                             case "LevelAlarm_Param":
                                                 switch (alarmSort)
                                                 {
-                                                    case AlarmProfileSort.AlarmBayResistance: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempography: label = LannezoReportCommonTranslations.AlarmDayTime + ": "; break;
-                                                    case AlarmProfileSort.AlarmMaxTimeDiff: label = LannezoReportCommonTranslations.AlarmMaxTimeDiff + ":"; break;
-                                                    case AlarmProfileSort.AlarmTempMinMax: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmModuleVoltage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmBayResistance: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempography: label = MekmReportCommonTranslations.AlarmDayTime + ": "; break;
+                                                    case AlarmProfileSort.AlarmMaxTimeDiff: label = MekmReportCommonTranslations.AlarmMaxTimeDiff + ":"; break;
+                                                    case AlarmProfileSort.AlarmTempMinMax: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmModuleVoltage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
                                                     default: continue;
                                                 }
                                                 break;
                                             case "LevelWarning_Param":
                                                 switch (alarmSort)
                                                 {
-                                                    case AlarmProfileSort.AlarmBayResistance: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCommunicationQuality: label = LannezoReportCommonTranslations.WarningBefore + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempography: label = LannezoReportCommonTranslations.WarningBefore + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempMinMax: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureStart: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmModuleVoltage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCalculationBattery: label = LannezoReportCommonTranslations.WarningBefore + ":"; break;
-                                                    case AlarmProfileSort.AlarmCalculationModule: label = LannezoReportCommonTranslations.WarningBefore + ":"; break;
-                                                    case AlarmProfileSort.AlarmModuleEstimatedLifeTime: label = LannezoReportCommonTranslations.WarningBefore + ":"; break;
+                                                    case AlarmProfileSort.AlarmBayResistance: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCommunicationQuality: label = MekmReportCommonTranslations.WarningBefore + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempography: label = MekmReportCommonTranslations.WarningBefore + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempMinMax: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureStart: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmModuleVoltage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCalculationBattery: label = MekmReportCommonTranslations.WarningBefore + ":"; break;
+                                                    case AlarmProfileSort.AlarmCalculationModule: label = MekmReportCommonTranslations.WarningBefore + ":"; break;
+                                                    case AlarmProfileSort.AlarmModuleEstimatedLifeTime: label = MekmReportCommonTranslations.WarningBefore + ":"; break;
                                                     default: continue;
                                                 }
                                                 break;
                                             case "LevelOverdue_Param":
                                                 switch (alarmSort)
                                                 {
-                                                    case AlarmProfileSort.AlarmCommunicationQuality: label = LannezoReportCommonTranslations.OverdueAfter + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempography: label = LannezoReportCommonTranslations.OverdueAfter + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempMinMax: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmModuleVoltage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverage: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = LannezoReportCommonTranslations.Limit + ": "; break;
-                                                    case AlarmProfileSort.AlarmCalculationBattery: label = LannezoReportCommonTranslations.OverdueAfter + ": "; break;
-                                                    case AlarmProfileSort.AlarmCalculationModule: label = LannezoReportCommonTranslations.OverdueAfter + ": "; break;
-                                                    case AlarmProfileSort.AlarmModuleEstimatedLifeTime: label = LannezoReportCommonTranslations.OverdueAfter + ":"; break;
+                                                    case AlarmProfileSort.AlarmCommunicationQuality: label = MekmReportCommonTranslations.OverdueAfter + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempography: label = MekmReportCommonTranslations.OverdueAfter + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempMinMax: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTempMinMaxX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmTemperatureAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCurrentToleranceAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmModuleVoltage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverage: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmIrDropAverageX: label = MekmReportCommonTranslations.Limit + ": "; break;
+                                                    case AlarmProfileSort.AlarmCalculationBattery: label = MekmReportCommonTranslations.OverdueAfter + ": "; break;
+                                                    case AlarmProfileSort.AlarmCalculationModule: label = MekmReportCommonTranslations.OverdueAfter + ": "; break;
+                                                    case AlarmProfileSort.AlarmModuleEstimatedLifeTime: label = MekmReportCommonTranslations.OverdueAfter + ":"; break;
                                                     default: continue;
                                                 }
                                                 break;
@@ -915,7 +912,7 @@ namespace SolleFen
                 GroupHead3.ReservedSpace.Top = "2000";
 
                 var Group3TextField = new TableFieldText(GroupHead3.Fields);
-                Group3TextField.Contents = "DataTableDetailedReport.h_PartHead + \" (" + LannezoReportCommonTranslations.Continued + ")\"";
+                Group3TextField.Contents = "DataTableDetailedReport.h_PartHead + \" (" + MekmReportCommonTranslations.Continued + ")\"";
                 Group3TextField.Frame.Default = "false";
                 Group3TextField.Frame.Bottom.Line.Visible = "false";
                 Group3TextField.Frame.Top.Line.Visible = "false";

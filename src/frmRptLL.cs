@@ -1,6 +1,4 @@
 using combit.ListLabel16;
-using MekmGlobals;
-using MekmRpt;
 using System;
 using System.Collections.Generic;
 using System.Data;

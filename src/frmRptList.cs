@@ -8,9 +8,7 @@ using System.Windows.Forms;
 using ComponentPro.Excel;
 using combit.ListLabel16.Dom;
 using MEKM3;
-using MekmTools;
 using MekmTranslator;
-using MekmTypes;
 
 namespace SolleFen
 {

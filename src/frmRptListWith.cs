@@ -1,16 +1,12 @@
 using combit.ListLabel16.Dom;
-using LannezoDb2;
-using LANNEZO3;
+using MEKM3;
 using System;
 using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using LANNEZO2;
-using LannezoDs2;
-using LannezoTranslator;
-using LannezoType2;
+using MekmTranslator;
 
 namespace SolleFen
 {
@@ -170,7 +166,7 @@ namespace SolleFen
 
                     // Headings are measured with the same subscript replacement they get when
                     // written, so the measured text matches the printed text.
-                    if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.xps || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
+                    if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
                     {
                         head = head.Replace ("₂", "2");
                     }
@@ -204,9 +200,9 @@ namespace SolleFen
                         {
                             tl[i] = halfheight * anzlines;
                         }
-                        else if (LannezoDr2._2(name))
+                        else if (MekmDr2._2(name))
                         {
-                            // Single-line headings for which LannezoDr2._2 holds get room for two
+                            // Single-line headings for which MekmDr2._2 holds get room for two
                             // lines, matching the two-line heading written for them later.
                             tl[i] = halfheight * 2;
                         }
@@ -309,7 +305,7 @@ namespace SolleFen
                     {
                         string name2 = ActualReport.HeaderColumns[i].ColumnHead;
 
-                        if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.xps || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
+                        if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
                         {
                             name2 = name2.Replace("₂", "2");
                         }
@@ -370,7 +366,7 @@ namespace SolleFen
 
                 Ploj.ProjectParameters["LL.ProjectDescription"].Contents = "LANNEZO Report List";
                 // "1" is used for portrait and "2" for landscape.
-                Ploj.Regions[0].Paper.Orientation = this.ActualReport.Orientation == PrintConfig.RptOrientation.Portrait ? "1" : "2";
+                Ploj.Regions[0].Paper.Orientation = this.ActualReport.Orientation == PaperOrientation.Portrait ? "1" : "2";
 
                 #region Paper size
                 Size psize = Ploj.Regions[0].Paper.Extent.Get();
@@ -680,7 +676,7 @@ namespace SolleFen
 
                         string ccn = this.ActualReport.HeaderColumns[i].ColumnHead;
 
-                        if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.xps || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
+                        if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
                         {
                             ccn = ccn.Replace("₂", "2");
                         }
@@ -794,7 +790,7 @@ namespace SolleFen
                 Head9.ReservedSpace.Bottom = "0";
 
                 TableFieldText seitlc = new TableFieldText(Head9.Fields);
-                seitlc.Contents = "\"" + LannezoReportCommonTranslations.Continued + "...\"";
+                seitlc.Contents = "\"" + MekmReportCommonTranslations.Continued + "...\"";
                 seitlc.Frame.Default = "false";
                 seitlc.Frame.Bottom.Line.Visible = "false";
                 seitlc.Frame.Top.Line.Visible = "false";
@@ -875,7 +871,7 @@ namespace SolleFen
                                 tn = TransReport.Translate(ActualReport.DataColumns[i].TableName, ActualReport.DataColumns[i].ColumnNameShort);
                             }
 
-                            if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.xps || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
+                            if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.pdf || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.preview || ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.design)
                             {
                                 tn = tn.Replace("₂", "2");
                             }
@@ -918,7 +914,7 @@ namespace SolleFen
                                     text1.Wrapping.Force = "False";
                                     text1.Wrapping.Line = lines.ToString();
                                 }
-                                else if (LannezoDr2._2(colname))
+                                else if (MekmDr2._2(colname))
                                 {
                                     text1.LineSpacing = "-" + (this.ActualReport.DataHeadFont.ToFont().SizeInPoints / 5f).ToString("0.0").Replace(',', '.');
                                     text1.Wrapping.Force = "False";
@@ -934,7 +930,7 @@ namespace SolleFen
                                     text1.Wrapping.Line = "2";
                                 }
 
-                                if (LannezoDr2._R(colname) || colname.EndsWith("Time"))
+                                if (MekmDr2._R(colname) || colname.EndsWith("Time"))
                                 {
                                     text1.AlignmentVertical = "2";
                                 }
@@ -949,7 +945,7 @@ namespace SolleFen
                             else
                             {
                                 text1.AlignmentVertical = "2";
-                                if (LannezoDr2._R(colname) || colname.EndsWith("Time"))
+                                if (MekmDr2._R(colname) || colname.EndsWith("Time"))
                                 {
                                     text1.AlignmentHorizontal.Alignment = "2";
                                 }
@@ -1023,7 +1019,7 @@ namespace SolleFen
 
                             if (this.ActualReport.DataColumns[i].Rotate)
                             {
-                                if (LannezoDr2._R(colname) || colname.EndsWith("Time"))
+                                if (MekmDr2._R(colname) || colname.EndsWith("Time"))
                                 {
                                     text2.AlignmentHorizontal.Alignment = "2";
                                 }
@@ -1034,7 +1030,7 @@ namespace SolleFen
                             }
                             else
                             {
-                                if (LannezoDr2._R(colname) || colname.EndsWith("Time"))
+                                if (MekmDr2._R(colname) || colname.EndsWith("Time"))
                                 {
                                     text2.AlignmentHorizontal.Alignment = "2";
                                 }

@@ -7,8 +7,7 @@ using System.Windows.Forms;
 using ComponentPro.Pdf;
 using ComponentPro.Pdf.Forms;
 using ComponentPro.Pdf.Graphics;
-using LannezoReportGlobals;
-using LannezoTranslator;
+using MekmTranslator;
 
 namespace SolleFen
 {
@@ -22,7 +21,7 @@ namespace SolleFen
         {
             // Calls every message once so all of them are registered for translation, even if the
             // report never shows them.
-            if (LannezoLanguages.PreTranslateAll)
+            if (MekmLanguages.PreTranslateAll)
             {
                 Translate("NoPdf", "Der Bericht enthält keine Pdf-Datei.");
                 Translate("NoFields", "Die Pdf-Datei enthält keine Formularfelder.");
@@ -298,7 +297,7 @@ namespace SolleFen
                                 catch (Exception)
                                 {
                                     Visible = false;
-                                    var fieldColumnName = LannezoDg.LannezoDr2.ShortName(column);
+                                    var fieldColumnName = MekmDg.MekmDr2.ShortName(column);
                                     var columnName = TransReport.Translate(ActualReport.ActualReportData.DummyTable.TableName, fieldColumnName);
                                     if (InvokeRequired)
                                     {
@@ -318,7 +317,7 @@ namespace SolleFen
                                 hasField++;
                                 if (!string.IsNullOrWhiteSpace(column))
                                 {
-                                    var fieldColumnName = LannezoDg.LannezoDr2.ShortName(column);
+                                    var fieldColumnName = MekmDg.MekmDr2.ShortName(column);
                                     try
                                     {
                                         Image image;

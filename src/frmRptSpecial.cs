@@ -1,9 +1,8 @@
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using LANNEZO3;
-using LannezoReportGlobals;
-using LannezoTranslator;
+using MEKM3;
+using MekmTranslator;
 
 namespace SolleFen
 {
@@ -27,7 +26,7 @@ namespace SolleFen
         /// </summary>
         protected override string GenerateLLProject(DataTable dt)
         {
-            var result = Path.Combine(Application.StartupPath, "SpecialReports\\WrittenAssignment_" + LannezoLanguages.LanguageID + ".lst");
+            var result = Path.Combine(Application.StartupPath, "SpecialReports\\WrittenAssignment_" + MekmLanguages.LanguageID + ".lst");
             if (!File.Exists(result))
             {
                 result = Path.Combine(Application.StartupPath, "SpecialReports\\WrittenAssignment_EN.lst");

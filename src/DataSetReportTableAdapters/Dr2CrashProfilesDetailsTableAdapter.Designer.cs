@@ -189,7 +189,7 @@ namespace SolleFen.DataSetReportTableAdapters {
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "17.0.0.0")]
         private void InitConnection() {
             this._connection = new global::System.Data.SqlClient.SqlConnection();
-            this._connection.ConnectionString = global::SolleFen.Properties.Settings.Default.lannezoDbConnectionString;
+            this._connection.ConnectionString = global::SolleFen.Properties.Settings.Default.mekmDbConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -218,7 +218,7 @@ namespace SolleFen.DataSetReportTableAdapters {
             // opened here. Adapter.Fill opens a closed connection and closes it again afterwards,
             // and leaves an already open one open.
             this._connection = new global::System.Data.SqlClient.SqlConnection();
-            this._connection.ConnectionString = global::SolleFen.Properties.Settings.Default.lannezoDbConnectionString;
+            this._connection.ConnectionString = global::SolleFen.Properties.Settings.Default.mekmDbConnectionString;
         }
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
