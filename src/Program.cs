@@ -1,18 +1,64 @@
 using System;
+using System.Data.SqlClient;
+using System.IO;
 using System.Windows.Forms;
+
+using MEKM3;
+using MekmAes;
+using MekmDB;
 
 namespace SolleFen
 {
 	static class Program
 	{
 		/// <summary>
-		/// The start of the report module.
+		/// The start of the report module: the main window, or with a saved report definition
+		/// (SolleFen.exe FILE.xml) that report at once.
 		/// </summary>
 		[STAThread]
-		static void Main(string[] args)
+		static int Main(string[] args)
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
+			Setup(Properties.Settings.Default.mekmDbConnectionString, Properties.Settings.Default.KeyFile);
+
+			if (args.Length == 0)
+			{
+				Application.Run(new frmMain());
+				return 0;
+			}
+			ReportConfig config;
+			using (StreamReader reader = new StreamReader(args[0]))
+				config = ReportConfig.GetReportConfig(reader);
+			if (config == null)
+				return 1;
+			config.SqlConnectionString = Properties.Settings.Default.mekmDbConnectionString;
+			Application.Run(frmReportSettings.CreateReportForm(config, 0, 0));
+			return 0;
 		}
+
+		/// <summary>
+		/// What the reports take from the program around them: the key of the personal data (if the
+		/// setting names a key file), the database settings and the columns that licence and
+		/// settings hide.
+		/// </summary>
+		public static void Setup(string connectionString, string keyFile)
+		{
+			if (!string.IsNullOrEmpty(keyFile))
+				MekmCrypt.K = File.ReadAllBytes(keyFile);
+			using (SqlConnection connection = SqlEx.NewSqlConnection(connectionString))
+			{
+				MekmDatabaseSettings.Load(connection);
+				MekmDsysConfig dsysConfig = new MekmDsysConfig(100000, connection);
+				ReportGlobals.HideColumns = new HideColumns(AutoSums, dsysConfig);
+				DrivingRightsByGroups = dsysConfig.GetParamValueBool("chkDrivingRightsByGroups", false);
+			}
+		}
+
+		/// <summary>Fahrberechtigungen über Gruppen (NM-Gruppen-Reports)</summary>
+		public static bool DrivingRightsByGroups;
+
+		/// <summary>The add-on licences (maintenance, finance)</summary>
+		public static readonly MekmAutoSums AutoSums = new MekmAutoSums();
 	}
 }

@@ -7,14 +7,15 @@ using System.Xml.Serialization;
 namespace SolleFen
 {
     /// <summary>
-    /// Spalten-Properties für Serialisierung, mit denselben Namensregeln wie FilterColumnType
+    /// Spalten-Properties für Serialisierung; der Kurzname wie in den Steuerelementen (MekmDr2.ShortName),
+    /// die Umbenennung alter Spaltennamen wie bei FilterColumnType
     /// </summary>
     [Serializable]
     public abstract class ColumnType
     {
         public string ColumnName;
 
-        public string ColumnNameShort { get { return new FilterColumnType { ColumnName = ColumnName }.ColumnNameShort; } }
+        public string ColumnNameShort { get { return MekmDr2.ShortName(ColumnName); } }
         public string NewCompatibleColumnName { get { return new FilterColumnType { ColumnName = ColumnName }.NewCompatibleColumnName; } }
     } // ColumnType
 

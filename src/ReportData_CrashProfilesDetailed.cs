@@ -41,9 +41,9 @@ namespace SolleFen
             {
                 if (Elements.Count == 0)
                 {
-                    // Only the full list passes the edit and normal mask GUIDs. The single and
+                    // Only the full list passes the edit and normal mask profile types. The single and
                     // session fills take just the ID.
-                    DAM.taDr2CrashProfilesDetailed.Fill(table, MekmGuids.GuidCrashProfileEditMask, MekmGuids.GuidCrashProfileNormalMask);
+                    DAM.taDr2CrashProfilesDetailed.Fill(table, 24, 25);
                 }
                 else if (Elements.Count == 1)
                 {

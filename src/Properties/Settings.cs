@@ -14,5 +14,10 @@ namespace SolleFen.Properties
         [ApplicationScopedSetting]
         [DefaultSettingValue("Data Source=127.0.0.1,14330;Initial Catalog=SolleFen;User ID=report;Password=report")]
         public string mekmDbConnectionString { get { return (string)this["mekmDbConnectionString"]; } }
+
+        /// <summary>Die Datei mit dem Schlüssel der persönlichen Daten (MekmCrypt.K); leer: die Daten bleiben verdeckt.</summary>
+        [ApplicationScopedSetting]
+        [DefaultSettingValue("")]
+        public string KeyFile { get { return (string)this["KeyFile"]; } }
     }
 }
