@@ -9,7 +9,7 @@ using MekmDB;
 
 namespace SolleFen
 {
-	static class Program
+	public static class Program
 	{
 		/// <summary>
 		/// The start of the report module: the main window, or with a saved report definition
