@@ -30,6 +30,7 @@ namespace SolleFen
 			Icon = ActualReport.ReportIcon;
 			ClientSize = new Size(1000, 640);
 
+			SizeNumberFields(layout);
 			TabControl tabs = new TabControl { Dock = DockStyle.Fill };
 			AddTab(tabs, Translate("Layout", "Layout"), layout);
 			AddTab(tabs, Translate("Sort", "Sortierung"), sort);
@@ -60,6 +61,23 @@ namespace SolleFen
 			if (pdfColumns != null)
 				pdfColumns.ActualReport = ActualReport;
 			ApplySettings();
+		}
+
+		/// <summary>
+		/// Mono gives a NumericUpDown with AutoSize no room: the number fields get the size of their largest value.
+		/// </summary>
+		private static void SizeNumberFields(Control parent)
+		{
+			foreach (Control control in parent.Controls)
+			{
+				if (control is NumericUpDown number)
+				{
+					number.AutoSize = false;
+					number.Size = new Size(TextRenderer.MeasureText(number.Maximum.ToString("F" + number.DecimalPlaces), number.Font).Width
+						+ SystemInformation.VerticalScrollBarWidth + 8, number.PreferredHeight);
+				}
+				SizeNumberFields(control);
+			}
 		}
 
 		private static void AddTab(TabControl tabs, string text, Control control)

@@ -71,6 +71,24 @@ namespace IxleRia.RwDataGridView {
 			base.OnRowsRemoved(e);
 			if (noDataVisible) Invalidate();
 		}
+
+		protected override DataGridViewRowCollection CreateRowsInstance() {
+			return new RowCollection(this);
+		}
+
+		/// <summary>
+		/// Mono adds a row before it sets the row's values, so the selection of a first row added raised
+		/// SelectionChanged for a row without values; as in .NET, the values are set before the row is added.
+		/// </summary>
+		private class RowCollection : DataGridViewRowCollection {
+			public RowCollection(DataGridView grid) : base(grid) { }
+
+			public override int Add(params object[] values) {
+				DataGridViewRow row = (DataGridViewRow)DataGridView.RowTemplate.Clone();
+				row.CreateCells(DataGridView, values);
+				return Add(row);
+			}
+		}
 	}
 
 	public class RwDataGridViewTextBoxBorderColumn : DataGridViewTextBoxColumn {

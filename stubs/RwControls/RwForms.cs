@@ -69,6 +69,21 @@ namespace ValbeVanSoftwareDesign.RwForms {
 			set { headlineFont = value; Invalidate(); }
 		}
 
+		/// <summary>
+		/// What its children need plus the frame: Mono's GroupBox took the children's current size, so an
+		/// AutoSize box with a docked child never shrank to its contents.
+		/// </summary>
+		public override Size GetPreferredSize(Size proposedSize) {
+			Rectangle display = DisplayRectangle;
+			Size frame = new Size(Width - display.Width, Height - display.Height);
+			Size needed = Size.Empty;
+			foreach (Control child in Controls) {
+				Size size = child.GetPreferredSize(new Size(Math.Max(proposedSize.Width - frame.Width, 0), 0));
+				needed = new Size(Math.Max(needed.Width, size.Width + child.Margin.Horizontal), needed.Height + size.Height + child.Margin.Vertical);
+			}
+			return needed + frame;
+		}
+
 		protected override void OnPaint(PaintEventArgs e) {
 			Rectangle caption = new Rectangle(new Point(6, 0), TextRenderer.MeasureText(e.Graphics, Text, HeadlineFont));
 			if (borderVisible && borderWidth > 0) {
