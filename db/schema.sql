@@ -83,6 +83,9 @@ GO
 CREATE TABLE Dr3TrainingEventsList (
 	__TrainingEventID uniqueidentifier PRIMARY KEY,
 	__IsDeleted bit,
+	T_TrainingEvent_Icon uniqueidentifier,
+	T_TrainingEvent_Name nvarchar(100),
+	t_TrainingEvent_Date datetime,
 	t_Trainer_Name nvarchar(max),
 	t_Trainer_Title nvarchar(max),
 	t_Trainer_Phone nvarchar(max),

@@ -152,9 +152,13 @@ namespace SolleFen
 			}
 		}
 
+		/// <summary>So viele Datenspalten hat ein neuer Report höchstens: mehr passen nicht auf eine Seite.</summary>
+		private const int NewReportDataColumns = 4;
+
 		/// <summary>
-		/// Ein neuer Report der gewählten Art mit den Spalten, die seine Daten anbieten (ohne die verborgenen):
-		/// Listen und PDF-Formulare als Datenspalten, gruppierte Listen die Gruppenkopf-Spalten (H_/h_) als
+		/// Ein neuer Report der gewählten Art mit den Spalten, die seine Daten anbieten, so wie die Steuerelemente sie
+		/// zeigen (ohne "__"-, Symbol-, unbenannte und verborgene Spalten):
+		/// Listen und PDF-Formulare die ersten als Datenspalten, gruppierte Listen die Gruppenkopf-Spalten (H_/h_) als
 		/// Kopfspalten, Detail-Reports zwei Kopfspalten (Symbol und Name) und je Spalte einen Teil,
 		/// jeder Abschnitt mit seiner Überschrift. Alle Elemente, Ausgabe in die Vorschau.
 		/// </summary>
@@ -169,17 +173,18 @@ namespace SolleFen
 			{
 				string name = column.ColumnName;
 				string shortName = MekmDr2.ShortName(name);
-				if (name.StartsWith("__") || ReportGlobals.HideColumns.HideField(table.TableName, shortName))
+				bool icon = name.EndsWith("Icon") || name.EndsWith("Iconx");
+				DataColumnType dataColumn = new DataColumnType(table.TableName, name, "", false);
+				if (config.IsDetailedReport && name.StartsWith("H_") && config.HeaderColumns.Count < 2 && icon == (config.HeaderColumns.Count == 0))
+				{
+					config.HeaderColumns.Add(dataColumn);
+					continue;
+				}
+				if (name.StartsWith("__") || icon || TransReport.Translate(table.TableName, shortName) == "" || ReportGlobals.HideColumns.HideField(table.TableName, shortName))
 					continue;
 				bool groupHead = name.StartsWith("H_") || name.StartsWith("h_");
-				DataColumnType dataColumn = new DataColumnType(table.TableName, name, "", false);
 				if (config.IsDetailedReport)
 				{
-					if (name.StartsWith("H_") && config.HeaderColumns.Count < 2 && name.EndsWith("Icon") == (config.HeaderColumns.Count == 0))
-					{
-						config.HeaderColumns.Add(dataColumn);
-						continue;
-					}
 					string partID = shortName.Split('_')[0];
 					if (config.DataParts.Count == 0 || config.DataParts[config.DataParts.Count - 1].PartID != partID)
 						config.DataParts.Add(new DataPartType { ColumnName = "=" + partID, PartID = partID, PartHead = TransReport.Translate(table.TableName, partID) });
@@ -187,7 +192,7 @@ namespace SolleFen
 				}
 				else if (groupHead && config.HasGroupHeader)
 					config.HeaderColumns.Add(dataColumn);
-				else
+				else if (config.DataColumns.Count < NewReportDataColumns)
 					config.DataColumns.Add(dataColumn);
 			}
 			string exportDir = MekmReportUserSettings.ReportUserSettings.LastExportDir;
