@@ -365,7 +365,7 @@ namespace SolleFen
                                                 {
                                                     var move = size.Width - size.Height;
                                                     pos.X += move / 2;
-                                                    size.Width += move;
+                                                    size.Width -= move;
                                                 }
                                                 g2.DrawImage(img, pos, size);
                                             }

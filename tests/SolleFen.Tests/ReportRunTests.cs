@@ -1,22 +1,130 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using ClosedXML.Excel;
+using MekmAes;
+using MekmTranslator;
 using Xunit;
 
 namespace SolleFen.Tests {
+	/// <summary>Each report form runs from a report definition to its result.</summary>
 	[Collection("Database")]
 	public class ReportRunTests {
 		private readonly DatabaseFixture database;
 
 		public ReportRunTests(DatabaseFixture database) {
 			this.database = database;
+			TestData.Reset(database);
+		}
+
+		private static int Line(string text, string value) {
+			return text.Split('\n').ToList().FindIndex(line => line.Contains(value));
 		}
 
 		[Fact]
-		public void ListReportExportsTheRows() {
-			database.Execute("INSERT INTO Dr3ModulesList (__ModulID, __Modul_IsDeleted, M_Modul_Name) VALUES (@ID, 0, @Name)", ("@ID", Guid.NewGuid()), ("@Name", "Stapler Nord"));
+		public void ListExportsTheChosenColumnsSortedAndFiltered() {
+			foreach (string name in new[] { "Nord", "Ost", "Süd", "West" })
+				TestData.AddModule(database, name);
 			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.doc, ".txt");
+			config.DataColumns = config.DataColumns.Where(column => column.ColumnName == "S_Modul_Name").ToList();
+			config.SortColumns.Add(new SortColumnType("Dr2ModulesList", "S_Modul_Name", "", true));
+			config.FilterColumns.Add(new FilterColumnType("Dr2ModulesList", "S_Modul_Name", "Ost", false, ctrlFilter.FilterAndOr.and, ctrlFilter.FilterMode.NotEqual));
+
 			string text = TestReports.Export(config);
-			Assert.Contains("Stapler Nord", text);
+
+			Assert.DoesNotContain("Ost", text);
+			Assert.DoesNotContain("ServicePartner", text);
+			Assert.True(Line(text, "West") < Line(text, "Süd") && Line(text, "Süd") < Line(text, "Nord"), text);
+		}
+
+		[Fact]
+		public void GroupedListShowsEachGroupWithItsRowsAndTheNoDataText() {
+			MekmCrypt.K = TestData.K;
+			Guid north = TestData.AddModule(database, "Nord"), south = TestData.AddModule(database, "Süd");
+			Guid anna = TestData.AddUser(database, 1, "Anna", "Berg", "Lager", TestData.RandomBytes(32));
+			TestData.AddUser(database, 2, "Ben", "Kurz", "Büro", TestData.RandomBytes(32));
+			TestData.Link(database, north, anna);
+			TestData.Link(database, south, anna);
+			ReportConfig config = TestReports.New(database, ReportTypes.UsersWithModules, PrintConfigType.RptExportType.doc, ".txt");
+			config.SortColumns.Add(new SortColumnType("Dr2UsersWithModules", "H_User_FirstnameLastname", "", false));
+
+			string text = TestReports.Export(config);
+
+			int anna_ = Line(text, "Anna Berg"), ben = Line(text, "Ben Kurz");
+			Assert.True(anna_ >= 0 && anna_ < Line(text, "Nord") && anna_ < Line(text, "Süd") && Line(text, "Süd") < ben, text);
+			Assert.True(Line(text, MekmReportCommonTranslations.NoModulesAssigned) > ben, text);
+		}
+
+		[Fact]
+		public void DetailedReportShowsEachPartWithItsValues() {
+			MekmCrypt.K = TestData.K;
+			TestData.AddUser(database, 1, "Anna", "Berg", "Lager", TestData.RandomBytes(32));
+			ReportConfig config = TestReports.New(database, ReportTypes.UsersDetailed, PrintConfigType.RptExportType.doc, ".txt");
+
+			string text = TestReports.Export(config);
+
+			foreach (DataPartType part in config.DataParts.Where(part => part.IsHeadline))
+				Assert.Contains(part.PartHead, text);
+			Assert.Contains(CommonTranslations.Department + ": \tLager", text);
+			Assert.Contains("Anna Berg", text);
+		}
+
+		[Fact]
+		public void PdfFormFillsTheTemplateOncePerRecord() {
+			TestData.AddModule(database, "Nord");
+			TestData.AddModule(database, "Süd");
+			ReportConfig config = TestReports.New(database, ReportTypes.ModulesPdfForm, PrintConfigType.RptExportType.pdf, ".pdf");
+			config.PdfFormTemplate = TestData.PdfForm("Fahrzeug", "Hinweis", "Datum");
+			config.DataColumns = new List<DataColumnType> {
+				new DataColumnType("Dr2ModulesList", "S_Modul_Name", "Fahrzeug", false),
+				new DataColumnType("Dr2ModulesList", "#Bitte prüfen", "Hinweis", false),
+				new DataColumnType("Dr2ModulesList", "ActualDate_DDMMYYYY", "Datum", false) };
+
+			Assert.Empty(TestReports.Run(config));
+			string text = TestData.PdfText(config.PrintConfig.ExportFileName);
+			File.Delete(config.PrintConfig.ExportFileName);
+
+			string[] pages = text.Split('\f').Where(page => page.Trim() != "").ToArray();
+			Assert.Equal(2, pages.Length);
+			Assert.Contains("Nord", pages[0]);
+			Assert.Contains("Süd", pages[1]);
+			Assert.All(pages, page => Assert.Contains("Bitte prüfen", page));
+			Assert.All(pages, page => Assert.Contains(DateTime.Now.ToString("dd.MM.yyyy"), page));
+		}
+
+		[Fact]
+		public void LetterCarriesTheTextsOfItsExtraData() {
+			Guid north = TestData.AddModule(database, "Nord", "Jungheinrich", "EFG 216");
+			Guid anna = TestData.AddUser(database, 1, "Anna", "Berg");
+			TestData.Link(database, north, anna);
+			ReportConfig config = TestReports.New(database, ReportTypes.WrittenAssignment, PrintConfigType.RptExportType.doc, ".txt");
+			config.ExtraData["Company"] = "Muster GmbH";
+			config.ExtraData["Paragraph1"] = "Sie dürfen fahren:";
+			config.ExtraData["Paragraph2"] = "Gezeichnet, die Leitung";
+
+			string text = TestReports.Export(config);
+
+			Assert.Contains("Muster GmbH", text);
+			Assert.True(Line(text, "Sie dürfen fahren:") < Line(text, "Jungheinrich EFG 216"), text);
+			Assert.True(Line(text, "Jungheinrich EFG 216") < Line(text, "Gezeichnet, die Leitung"), text);
+		}
+
+		[Fact]
+		public void XlsxExportHoldsTheRows() {
+			TestData.AddModule(database, "Nord");
+			TestData.AddModule(database, "Süd");
+			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.xls, ".xlsx");
+			config.SortColumns.Add(new SortColumnType("Dr2ModulesList", "S_Modul_Name", "", false));
+
+			Assert.Empty(TestReports.Run(config));
+			using (var workbook = new XLWorkbook(config.PrintConfig.ExportFileName)) {
+				IXLWorksheet sheet = workbook.Worksheet(1);
+				IXLCell head = sheet.Row(1).CellsUsed().Single(cell => cell.GetString() == CommonTranslations.ModulName);
+				Assert.Equal(new[] { "Nord", "Süd" }, new[] { sheet.Cell(2, head.Address.ColumnNumber).GetString(), sheet.Cell(3, head.Address.ColumnNumber).GetString() });
+				Assert.Equal(1, sheet.SheetView.SplitRow);
+			}
+			File.Delete(config.PrintConfig.ExportFileName);
 		}
 	}
 }

@@ -47,6 +47,36 @@ namespace SolleFen.Tests {
 			database.Execute("INSERT INTO nmModulUserView (ModulID, UserID) VALUES (@Modul, @User)", ("@Modul", module), ("@User", user));
 		}
 
+		/// <summary>A one-page PDF form with a text field per name (Helvetica, one under the other).</summary>
+		public static byte[] PdfForm(params string[] fields) {
+			var objects = new System.Collections.Generic.List<string> {
+				"<< /Type /Catalog /Pages 2 0 R /AcroForm << /Fields [" + string.Join(" ", fields.Select((f, i) => (i + 5) + " 0 R")) + "] /DA (/Helv 0 Tf 0 g) /DR << /Font << /Helv 4 0 R >> >> >> >>",
+				"<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+				"<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Annots [" + string.Join(" ", fields.Select((f, i) => (i + 5) + " 0 R")) + "] >>",
+				"<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>" };
+			objects.AddRange(fields.Select((field, i) => "<< /Type /Annot /Subtype /Widget /FT /Tx /T (" + field + ") /Rect [50 " + (760 - 30 * i) + " 400 " + (780 - 30 * i) + "] /DA (/Helv 10 Tf 0 g) /P 3 0 R >>"));
+			var pdf = new StringBuilder("%PDF-1.4\n");
+			var offsets = new System.Collections.Generic.List<int>();
+			for (int i = 0; i < objects.Count; i++) {
+				offsets.Add(pdf.Length);
+				pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+			}
+			int xref = pdf.Length;
+			pdf.Append("xref\n0 ").Append(objects.Count + 1).Append("\n0000000000 65535 f \n");
+			offsets.ForEach(offset => pdf.Append(offset.ToString("D10")).Append(" 00000 n \n"));
+			pdf.Append("trailer\n<< /Size ").Append(objects.Count + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+			return Encoding.ASCII.GetBytes(pdf.ToString());
+		}
+
+		/// <summary>The text of a PDF file (poppler's pdftotext).</summary>
+		public static string PdfText(string file) {
+			using (var process = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true })) {
+				string text = process.StandardOutput.ReadToEnd();
+				process.WaitForExit();
+				return text;
+			}
+		}
+
 		public static byte[] RandomBytes(int count) {
 			byte[] bytes = new byte[count];
 			using (var random = RandomNumberGenerator.Create())
