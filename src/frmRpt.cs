@@ -65,11 +65,17 @@ namespace SolleFen
             ShowInTaskbar = false;
         }
 
+        /// <summary>
+        /// Der Report läuft, sobald das Fenster angezeigt ist (und ein modales Fenster seine Nachrichtenschleife hat).
+        /// </summary>
         protected override void OnShown(EventArgs e)
         {
             base.OnShown(e);
-            Run();
-            Close();
+            BeginInvoke(new MethodInvoker(() =>
+            {
+                Run();
+                Close();
+            }));
         }
 
         /// <summary>

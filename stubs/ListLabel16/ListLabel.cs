@@ -135,7 +135,10 @@ namespace combit.ListLabel16 {
 			} else {
 				File.WriteAllLines(path, report.TextLines());
 			}
-			if (ExportOptions[LlExportOption.LL_EXPRTOPTION_SHOW_EXPORT_FILE] == "1") Process.Start(path);
+			if (ExportOptions[LlExportOption.LL_EXPRTOPTION_SHOW_EXPORT_FILE] == "1") {
+				// Opened with the program the desktop associates with it; without one the file stays unopened.
+				try { Process.Start(path); } catch (System.ComponentModel.Win32Exception) { }
+			}
 		}
 
 		/// <summary>Shows AutoProjectFile's project and the bound fields as AutoDefineField defines them in design mode, in a plain window.</summary>
