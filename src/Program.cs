@@ -20,21 +20,33 @@ namespace SolleFen
 		{
 			Application.EnableVisualStyles();
 			Application.SetCompatibleTextRenderingDefault(false);
-			Setup(Properties.Settings.Default.mekmDbConnectionString, Properties.Settings.Default.KeyFile);
+			string connectionString = Properties.Settings.Default.mekmDbConnectionString;
+			Setup(connectionString, Properties.Settings.Default.KeyFile);
 
 			if (args.Length == 0)
 			{
-				Application.Run(new frmMain());
+				Application.Run(new frmMain(connectionString));
 				return 0;
 			}
-			ReportConfig config;
-			using (StreamReader reader = new StreamReader(args[0]))
-				config = ReportConfig.GetReportConfig(reader);
+			ReportConfig config = OpenReportConfig(args[0], connectionString);
 			if (config == null)
 				return 1;
-			config.SqlConnectionString = Properties.Settings.Default.mekmDbConnectionString;
 			Application.Run(frmReportSettings.CreateReportForm(config, 0, 0));
 			return 0;
+		}
+
+		/// <summary>
+		/// A saved report definition (its old column names renamed), to run on this program's database; null if
+		/// it can't be read (the error was shown).
+		/// </summary>
+		public static ReportConfig OpenReportConfig(string fileName, string connectionString)
+		{
+			ReportConfig config;
+			using (StreamReader reader = new StreamReader(fileName))
+				config = ReportConfig.GetReportConfig(reader);
+			if (config != null)
+				config.SqlConnectionString = connectionString;
+			return config;
 		}
 
 		/// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.IO;
 using System.Windows.Forms;
 
 using MekmDB;
@@ -14,8 +13,11 @@ namespace SolleFen
 	/// </summary>
 	public class frmMain : TransForm
 	{
-		public frmMain()
+		private readonly string connectionString;
+
+		public frmMain(string connectionString)
 		{
+			this.connectionString = connectionString;
 			Text = MekmReportCommonTranslations.ReportTitle;
 			FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, Padding = new Padding(8) };
 			AddButton(panel, TreeTypes.Modules, Translate("Modules", "Module"));
@@ -54,7 +56,7 @@ namespace SolleFen
 
 		private void NewReportTypeSelected(object sender, frmSelectNewReportType.ReportTypeEventArgs e)
 		{
-			new frmReportSettings(frmReportSettings.NewReportConfig(e.ReportType, e.ReportName, Properties.Settings.Default.mekmDbConnectionString)).Show(this);
+			new frmReportSettings(frmReportSettings.NewReportConfig(e.ReportType, e.ReportName, connectionString)).Show(this);
 		}
 
 		private void Open_Click(object sender, EventArgs e)
@@ -63,13 +65,9 @@ namespace SolleFen
 			{
 				if (dialog.ShowDialog(this) != DialogResult.OK)
 					return;
-				ReportConfig config;
-				using (StreamReader reader = new StreamReader(dialog.FileName))
-					config = ReportConfig.GetReportConfig(reader);
-				if (config == null)
-					return;
-				config.SqlConnectionString = Properties.Settings.Default.mekmDbConnectionString;
-				new frmReportSettings(config).Show(this);
+				ReportConfig config = Program.OpenReportConfig(dialog.FileName, connectionString);
+				if (config != null)
+					new frmReportSettings(config).Show(this);
 			}
 		}
 	}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 using MekmTranslator;
@@ -11,7 +12,8 @@ namespace SolleFen
 {
 	/// <summary>
 	/// Die Einstellungen eines Reports: Layout, Sortierung, Filter und bei PDF-Formularen die Felder,
-	/// dazu Ausgabeart und Datei; "Speichern…" schreibt die Reportdefinition, "Ausführen" erstellt den Report.
+	/// dazu Ausgabeart und Datei, bei Reports über einen Zeitraum dessen Anfang und Ende (ausschließlich);
+	/// "Speichern…" schreibt die Reportdefinition, "Ausführen" erstellt den Report.
 	/// </summary>
 	public class frmReportSettings : TransForm
 	{
@@ -22,6 +24,8 @@ namespace SolleFen
 		private readonly ctrlSelectPdfColumns pdfColumns;
 		private readonly ComboBox cmbExportType = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 90 };
 		private readonly TextBox txtExportFileName = new TextBox { Width = 420 };
+		private readonly DateTimePicker dtpFrom = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100 };
+		private readonly DateTimePicker dtpTo = new DateTimePicker { Format = DateTimePickerFormat.Short, Width = 100 };
 
 		public frmReportSettings(ReportConfig ActualReport)
 		{
@@ -46,6 +50,14 @@ namespace SolleFen
 				cmbExportType.Items.Add(exportType);
 			cmbExportType.SelectedItem = ActualReport.PrintConfig.ExportType;
 			txtExportFileName.Text = ActualReport.PrintConfig.ExportFileName;
+			if (ActualReport.PrintConfig.HasParams)
+			{
+				dtpFrom.Value = (DateTime)ActualReport.PrintConfig.Parameters[0];
+				dtpTo.Value = (DateTime)ActualReport.PrintConfig.Parameters[1];
+				bottom.Controls.Add(new Label { Text = Translate("Period", "Zeitraum"), AutoSize = true, Margin = new Padding(3, 8, 3, 0) });
+				bottom.Controls.Add(dtpFrom);
+				bottom.Controls.Add(dtpTo);
+			}
 			bottom.Controls.Add(new Label { Text = Translate("Output", "Ausgabe"), AutoSize = true, Margin = new Padding(3, 8, 3, 0) });
 			bottom.Controls.Add(cmbExportType);
 			bottom.Controls.Add(txtExportFileName);
@@ -96,7 +108,7 @@ namespace SolleFen
 		}
 
 		/// <summary>
-		/// Übernimmt Sortierung, Filter, PDF-Felder, Ausgabeart und Datei in den Report
+		/// Übernimmt Sortierung, Filter, PDF-Felder, Ausgabeart, Datei und Zeitraum in den Report
 		/// (das Layout schreibt ctrlSelectLayout selbst hinein).
 		/// </summary>
 		public void ApplySettings()
@@ -107,6 +119,8 @@ namespace SolleFen
 				ActualReport.DataColumns = pdfColumns.DataColumns;
 			ActualReport.PrintConfig.ExportType = (PrintConfigType.RptExportType)cmbExportType.SelectedItem;
 			ActualReport.PrintConfig.ExportFileName = txtExportFileName.Text;
+			if (ActualReport.PrintConfig.HasParams)
+				ActualReport.PrintConfig.Parameters = new List<object> { dtpFrom.Value.Date, dtpTo.Value.Date };
 		}
 
 		private void ChooseFile_Click(object sender, EventArgs e)
@@ -208,6 +222,12 @@ namespace SolleFen
 				PdfTitle = reportName,
 				Elements = new List<Guid>()
 			};
+			// Reports over a time period (the double logins) get the last seven days up to today.
+			if (ReportGlobals.GetReportDataTypes(reportType).Contains(ReportDataTypes.TimePeriod))
+			{
+				config.PrintConfig.HasParams = true;
+				config.PrintConfig.Parameters = new List<object> { DateTime.Today.AddDays(-7), DateTime.Today.AddDays(1) };
+			}
 			return config;
 		}
 	}

@@ -21,15 +21,21 @@ namespace SolleFen.Tests {
 			return config;
 		}
 
-		/// <summary>
-		/// Runs the report form as a task (no file is opened) and returns the texts of the message windows it
-		/// showed, each closed at once. The forms read their layout files next to the program
-		/// (Application.StartupPath), which in a test run is the test host's folder: they are put there
-		/// for the run.
-		/// </summary>
+		/// <summary>Runs the report form as a task (no file is opened) and returns the texts of the message windows it showed.</summary>
 		public static List<string> Run(ReportConfig config) {
 			config.TaskID = Guid.NewGuid();
-			var messages = new List<string>();
+			return Watch(() => {
+				using (frmRpt form = frmReportSettings.CreateReportForm(config, 0, 0))
+					form.ShowDialog();
+			});
+		}
+
+		/// <summary>
+		/// Does what a user does, closing each message window it opens, and returns their texts. The report forms
+		/// read their layout files next to the program (Application.StartupPath), which in a test run is the test
+		/// host's folder: they are put there meanwhile.
+		/// </summary>
+		public static List<string> Watch(Action action) {
 			var layouts = new List<string>();
 			foreach (string layout in new[] { "dynamic.lst", Path.Combine("SpecialReports", "WrittenAssignment_EN.lst") }) {
 				string target = Path.Combine(Application.StartupPath, layout);
@@ -39,26 +45,34 @@ namespace SolleFen.Tests {
 				File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, layout), target);
 				layouts.Add(target);
 			}
+			var messages = new List<string>();
 			try {
-				RunForm(config, messages);
+				using (var timer = new Timer { Interval = 100 }) {
+					timer.Tick += (sender, e) => {
+						foreach (frmInfoBox box in Application.OpenForms.OfType<frmInfoBox>().ToList()) {
+							messages.Add(box.Controls[1].Text);
+							box.Close();
+						}
+					};
+					timer.Start();
+					action();
+				}
 			} finally {
 				layouts.ForEach(File.Delete);
 			}
 			return messages;
 		}
 
-		private static void RunForm(ReportConfig config, List<string> messages) {
-			using (var timer = new Timer { Interval = 100 }) {
-				timer.Tick += (sender, e) => {
-					foreach (frmInfoBox box in Application.OpenForms.OfType<frmInfoBox>().ToList()) {
-						messages.Add(box.Controls[1].Text);
-						box.Close();
-					}
-				};
-				timer.Start();
-				using (frmRpt form = frmReportSettings.CreateReportForm(config, 0, 0))
-					form.ShowDialog();
+		/// <summary>The first control of the type below root that matches.</summary>
+		public static T Find<T>(Control root, Func<T, bool> match) where T : Control {
+			foreach (Control control in root.Controls) {
+				if (control is T found && match(found))
+					return found;
+				T inside = Find(control, match);
+				if (inside != null)
+					return inside;
 			}
+			return null;
 		}
 
 		/// <summary>Runs the report and returns the exported file's text.</summary>
