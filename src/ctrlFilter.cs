@@ -469,6 +469,7 @@ namespace SolleFen
         /// <summary>
         /// One entry per grid row, in display order. The and/or links apply in this order. The
         /// casts expect the combo cells to hold the int enum values written by dgvFilteredRowsAdd.
+        /// A cleared value (DBNull, which XmlSerializer can't write) counts as empty text.
         /// </summary>
         public List<FilterColumnType> FilterColumns
         {
@@ -478,7 +479,7 @@ namespace SolleFen
                 for (int i1 = 0; i1 < dgvFiltered.Rows.Count; i1++)
                 {
                     Result.Add(new FilterColumnType(TableName, (string)dgvFiltered.Rows[i1].Cells[colSortedColumnName.Index].Value,
-                       dgvFiltered.Rows[i1].Cells[colFilterValue.Index].Value,
+                       dgvFiltered.Rows[i1].Cells[colFilterValue.Index].Value is DBNull ? "" : dgvFiltered.Rows[i1].Cells[colFilterValue.Index].Value,
                     (bool)dgvFiltered.Rows[i1].Cells[colFilterValueNull.Index].Value,
                      (FilterAndOr)dgvFiltered.Rows[i1].Cells[colFilterAndOr.Index].Value,
                       (FilterMode)dgvFiltered.Rows[i1].Cells[colFilterMode.Index].Value
@@ -974,7 +975,7 @@ namespace SolleFen
             }
             // The hit test uses a fixed X inside the first displayed cell, so only the vertical
             // position counts and the pointer finds the row anywhere across it.
-            int DataX = dgvFiltered.FirstDisplayedCell.ContentBounds.Location.X + 6;
+            int DataX = (dgvFiltered.FirstDisplayedCell != null ? dgvFiltered.FirstDisplayedCell.ContentBounds.Location.X : 0) + 6;
             int DataY = dgvFiltered.PointToClient(new Point(e.X, e.Y)).Y;
             DataGridView.HitTestInfo HitResult = dgvFiltered.HitTest(DataX, DataY);
 
@@ -995,7 +996,7 @@ namespace SolleFen
                     }
                 }
             }
-            else
+            else if (dgvFiltered.Rows.Count > 0)
             {
                 cell = dgvFiltered.Rows[dgvFiltered.Rows.Count - 1].Cells[colFilteredName.Index] as RwDataGridViewTextBoxBorderCell;
                 if (cell != null)

@@ -127,7 +127,7 @@ namespace SolleFen
                         // Each assignment runs the ActualReport setter, so Init and ReadPdf, and
                         // their Translate calls, run once for every report type. Types whose name
                         // starts with '_' are skipped.
-                        ActualReport = new ReportConfig(rt, "Data Source=dbserver.example\\SQL2017;Initial Catalog=mekmDB2023.1;Integrated Security=True");
+                        ActualReport = new ReportConfig(rt, Properties.Settings.Default.mekmDbConnectionString);
                     }
                 }
             }
@@ -728,9 +728,9 @@ namespace SolleFen
                                 return;
                             }
                         }
-                        // Fallback when no unassigned row is left. With 5 rows, sel 0 to 2 move on
-                        // to sel+1, and sel 3 or 4 go back to row 0.
-                        if (sel + 1 >= dgvSelected.RowCount - 1)
+                        // Fallback when no unassigned row is left. With 5 rows, sel 0 to 3 move on
+                        // to sel+1, and sel 4 goes back to row 0.
+                        if (sel + 1 >= dgvSelected.RowCount)
                         {
                             dgvSelected.Rows[0].Selected = true;
                         }

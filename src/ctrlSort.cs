@@ -346,14 +346,15 @@ namespace SolleFen
                     string partName = TransReport.Translate(TableName, tsc.ColumnNameShort);
                     int i2 = table.Columns.IndexOf(tsc.ColumnName);
                     int rowindex = dgvSorted.Rows.Add(new object[] { partName, i2, tsc.ColumnName, tsc.Descending });
-                    // The row above was already created with the stored name and index. A rename
-                    // here reaches only tsc and the tree lookup below, not the grid cells.
+                    // The row above was created with the stored name and index. A rename here
+                    // rewrites its cells too, so SortColumns returns the new name.
                     if (!table.Columns.Contains(tsc.ColumnName))
                     {
                         //Back-Placing
                         if (table.Columns.Contains(tsc.NewCompatibleColumnName))
                         {
                             tsc.ColumnName = tsc.NewCompatibleColumnName;
+                            dgvSorted.Rows[rowindex].SetValues(partName, table.Columns.IndexOf(tsc.ColumnName), tsc.ColumnName, tsc.Descending);
                         }
                         else
                         {

@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace IxleRia.RwDataGridView {
@@ -70,6 +71,15 @@ namespace IxleRia.RwDataGridView {
 		protected override void OnRowsRemoved(DataGridViewRowsRemovedEventArgs e) {
 			base.OnRowsRemoved(e);
 			if (noDataVisible) Invalidate();
+		}
+
+		/// <summary>As in .NET, a grid without MultiSelect keeps one row selected: Mono left the previous one selected too.</summary>
+		protected override void SetSelectedRowCore(int rowIndex, bool selected) {
+			if (selected && !MultiSelect) {
+				foreach (DataGridViewRow row in SelectedRows.Cast<DataGridViewRow>().Where(row => row.Index != rowIndex).ToList())
+					base.SetSelectedRowCore(row.Index, false);
+			}
+			base.SetSelectedRowCore(rowIndex, selected);
 		}
 
 		protected override DataGridViewRowCollection CreateRowsInstance() {
