@@ -82,6 +82,20 @@ namespace IxleRia.RwDataGridView {
 			base.SetSelectedRowCore(rowIndex, selected);
 		}
 
+		/// <summary>As in .NET, a combo cell over a table of items shows its item's text: Mono showed the value.</summary>
+		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e) {
+			base.OnCellFormatting(e);
+			if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && this[e.ColumnIndex, e.RowIndex] is DataGridViewComboBoxCell cell && cell.DataSource is System.Data.DataTable items && e.Value != null) {
+				foreach (System.Data.DataRow item in items.Rows) {
+					if (Equals(item[cell.ValueMember], e.Value)) {
+						e.Value = item[cell.DisplayMember];
+						e.FormattingApplied = true;
+						break;
+					}
+				}
+			}
+		}
+
 		protected override DataGridViewRowCollection CreateRowsInstance() {
 			return new RowCollection(this);
 		}
