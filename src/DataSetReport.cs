@@ -257,20 +257,15 @@ namespace SolleFen {
 		}
 
 		/// <summary>Items of a drop-down list (ctrlFilter): Value (an int; number strings are converted) and Display.</summary>
-		public class DataTableDropDownItemsDataTable : TypedTableBase<DataTableDropDownItemsRow> {
+		public class DataTableDropDownItemsDataTable : DataTable {
 			public DataTableDropDownItemsDataTable() {
 				TableName = "DataTableDropDownItems";
 				Columns.Add("Value", typeof(int));
 				Columns.Add("Display", typeof(string));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new DataTableDropDownItemsRow(builder); }
-			protected override Type GetRowType() { return typeof(DataTableDropDownItemsRow); }
 		}
 
-		public class DataTableDropDownItemsRow : DataRow { internal DataTableDropDownItemsRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2ModulGroupsListDataTable : TypedTableBase<Dr2ModulGroupsListRow> {
+		public class Dr2ModulGroupsListDataTable : DataTable {
 			public Dr2ModulGroupsListDataTable() {
 				TableName = "Dr2ModulGroupsList";
 				Columns.Add("__ModulGroupID", typeof(Guid));
@@ -280,14 +275,9 @@ namespace SolleFen {
 				Columns.Add("ModulGroup_CreationTime", typeof(DateTime));
 				Columns.Add("ModulGroup_LastChangeTime", typeof(DateTime));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2ModulGroupsListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2ModulGroupsListRow); }
 		}
 
-		public class Dr2ModulGroupsListRow : DataRow { internal Dr2ModulGroupsListRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2UserGroupsListDataTable : TypedTableBase<Dr2UserGroupsListRow> {
+		public class Dr2UserGroupsListDataTable : DataTable {
 			public Dr2UserGroupsListDataTable() {
 				TableName = "Dr2UserGroupsList";
 				Columns.Add("__UserGroupID", typeof(Guid));
@@ -297,14 +287,9 @@ namespace SolleFen {
 				Columns.Add("UserGroup_CreationTime", typeof(DateTime));
 				Columns.Add("UserGroup_LastChangeTime", typeof(DateTime));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2UserGroupsListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2UserGroupsListRow); }
 		}
 
-		public class Dr2UserGroupsListRow : DataRow { internal Dr2UserGroupsListRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2BatteryGroupsListDataTable : TypedTableBase<Dr2BatteryGroupsListRow> {
+		public class Dr2BatteryGroupsListDataTable : DataTable {
 			public Dr2BatteryGroupsListDataTable() {
 				TableName = "Dr2BatteryGroupsList";
 				Columns.Add("__BatteryGroupID", typeof(Guid));
@@ -314,15 +299,10 @@ namespace SolleFen {
 				Columns.Add("BatteryGroup_CreationTime", typeof(DateTime));
 				Columns.Add("BatteryGroup_LastChangeTime", typeof(DateTime));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2BatteryGroupsListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2BatteryGroupsListRow); }
 		}
 
-		public class Dr2BatteryGroupsListRow : DataRow { internal Dr2BatteryGroupsListRow(DataRowBuilder builder) : base(builder) { } }
-
 		/// <summary>Module groups (group head) with the user groups assigned to them; Kind holds the caption passed to the fill.</summary>
-		public class Dr2NmGroupsListByModulGroupsDataTable : TypedTableBase<Dr2NmGroupsListByModulGroupsRow> {
+		public class Dr2NmGroupsListByModulGroupsDataTable : DataTable {
 			public Dr2NmGroupsListByModulGroupsDataTable() {
 				TableName = "Dr2NmGroupsListByModulGroups";
 				Columns.Add("__ModulGroupID", typeof(Guid));
@@ -335,15 +315,10 @@ namespace SolleFen {
 				Columns.Add("UserGroup_Kind", typeof(string));
 				Columns.Add("UserGroup_Description", typeof(string));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2NmGroupsListByModulGroupsRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2NmGroupsListByModulGroupsRow); }
 		}
 
-		public class Dr2NmGroupsListByModulGroupsRow : DataRow { internal Dr2NmGroupsListByModulGroupsRow(DataRowBuilder builder) : base(builder) { } }
-
 		/// <summary>User groups (group head) with the module groups assigned to them.</summary>
-		public class Dr2NmGroupsListByUserGroupsDataTable : TypedTableBase<Dr2NmGroupsListByUserGroupsRow> {
+		public class Dr2NmGroupsListByUserGroupsDataTable : DataTable {
 			public Dr2NmGroupsListByUserGroupsDataTable() {
 				TableName = "Dr2NmGroupsListByUserGroups";
 				Columns.Add("__UserGroupID", typeof(Guid));
@@ -356,37 +331,22 @@ namespace SolleFen {
 				Columns.Add("ModulGroup_Kind", typeof(string));
 				Columns.Add("ModulGroup_Description", typeof(string));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2NmGroupsListByUserGroupsRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2NmGroupsListByUserGroupsRow); }
 		}
 
-		public class Dr2NmGroupsListByUserGroupsRow : DataRow { internal Dr2NmGroupsListByUserGroupsRow(DataRowBuilder builder) : base(builder) { } }
-
 		/// <summary>Shifts: weekdays as digits 1 (Monday) to 7, start and end in quarter hours after midnight.</summary>
-		public class Dr2ShiftsListDataTable : TypedTableBase<Dr2ShiftsListRow> {
+		public class Dr2ShiftsListDataTable : DataTable {
 			public Dr2ShiftsListDataTable() {
 				TableName = "Dr2ShiftsList";
 				AddShiftColumns(this, "S_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2ShiftsListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2ShiftsListRow); }
 		}
 
-		public class Dr2ShiftsListRow : DataRow { internal Dr2ShiftsListRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2ShiftsDetailsDataTable : TypedTableBase<Dr2ShiftsDetailsRow> {
+		public class Dr2ShiftsDetailsDataTable : DataTable {
 			public Dr2ShiftsDetailsDataTable() {
 				TableName = "Dr2ShiftsDetails";
 				AddShiftColumns(this, "H_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2ShiftsDetailsRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2ShiftsDetailsRow); }
 		}
-
-		public class Dr2ShiftsDetailsRow : DataRow { internal Dr2ShiftsDetailsRow(DataRowBuilder builder) : base(builder) { } }
 
 		private static void AddShiftColumns(DataTable table, string head) {
 			table.Columns.Add("__ID", typeof(Guid));
@@ -399,29 +359,19 @@ namespace SolleFen {
 			table.Columns.Add("HolidayList_Name", typeof(string));
 		}
 
-		public class Dr2FiProfilesListDataTable : TypedTableBase<Dr2FiProfilesListRow> {
+		public class Dr2FiProfilesListDataTable : DataTable {
 			public Dr2FiProfilesListDataTable() {
 				TableName = "Dr2FiProfilesList";
 				AddFiProfileColumns(this, "S_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2FiProfilesListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2FiProfilesListRow); }
 		}
 
-		public class Dr2FiProfilesListRow : DataRow { internal Dr2FiProfilesListRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2FiProfilesDetailsDataTable : TypedTableBase<Dr2FiProfilesDetailsRow> {
+		public class Dr2FiProfilesDetailsDataTable : DataTable {
 			public Dr2FiProfilesDetailsDataTable() {
 				TableName = "Dr2FiProfilesDetails";
 				AddFiProfileColumns(this, "H_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2FiProfilesDetailsRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2FiProfilesDetailsRow); }
 		}
-
-		public class Dr2FiProfilesDetailsRow : DataRow { internal Dr2FiProfilesDetailsRow(DataRowBuilder builder) : base(builder) { } }
 
 		/// <summary>Finance profiles: the monthly amounts charged by operating hours (Btr) and effective hours (Eff).</summary>
 		private static void AddFiProfileColumns(DataTable table, string head) {
@@ -435,29 +385,19 @@ namespace SolleFen {
 			table.Columns.Add("FiProfile_LastChangeTime", typeof(DateTime));
 		}
 
-		public class Dr2KpiProfilesListDataTable : TypedTableBase<Dr2KpiProfilesListRow> {
+		public class Dr2KpiProfilesListDataTable : DataTable {
 			public Dr2KpiProfilesListDataTable() {
 				TableName = "Dr2KpiProfilesList";
 				AddKpiProfileColumns(this, "S_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2KpiProfilesListRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2KpiProfilesListRow); }
 		}
 
-		public class Dr2KpiProfilesListRow : DataRow { internal Dr2KpiProfilesListRow(DataRowBuilder builder) : base(builder) { } }
-
-		public class Dr2KpiProfilesDetailsDataTable : TypedTableBase<Dr2KpiProfilesDetailsRow> {
+		public class Dr2KpiProfilesDetailsDataTable : DataTable {
 			public Dr2KpiProfilesDetailsDataTable() {
 				TableName = "Dr2KpiProfilesDetails";
 				AddKpiProfileColumns(this, "H_");
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2KpiProfilesDetailsRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2KpiProfilesDetailsRow); }
 		}
-
-		public class Dr2KpiProfilesDetailsRow : DataRow { internal Dr2KpiProfilesDetailsRow(DataRowBuilder builder) : base(builder) { } }
 
 		/// <summary>KPI profiles: load types as codes such as "#50", login types, departure control on or off.</summary>
 		private static void AddKpiProfileColumns(DataTable table, string head) {
@@ -494,7 +434,7 @@ namespace SolleFen {
 		}
 
 		/// <summary>Holiday lists (group head, grouped by __ID) with their holidays; a list without holidays gives one row with __Empty 1.</summary>
-		public class Dr2HolidayListWithHolidaysDataTable : TypedTableBase<Dr2HolidayListWithHolidaysRow> {
+		public class Dr2HolidayListWithHolidaysDataTable : DataTable {
 			public Dr2HolidayListWithHolidaysDataTable() {
 				TableName = "Dr2HolidayListWithHolidays";
 				Columns.Add("__ID", typeof(Guid));
@@ -505,11 +445,6 @@ namespace SolleFen {
 				Columns.Add("Holiday_Date", typeof(DateTime));
 				Columns.Add("Holiday_Name", typeof(string));
 			}
-
-			protected override DataRow NewRowFromBuilder(DataRowBuilder builder) { return new Dr2HolidayListWithHolidaysRow(builder); }
-			protected override Type GetRowType() { return typeof(Dr2HolidayListWithHolidaysRow); }
 		}
-
-		public class Dr2HolidayListWithHolidaysRow : DataRow { internal Dr2HolidayListWithHolidaysRow(DataRowBuilder builder) : base(builder) { } }
 	}
 }
