@@ -44,7 +44,7 @@ WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (Dr3ModulesList.__Mod
             if (Elements.Count == 0)
             {
 
-                users = GetUsers(Connection);
+                users = GetBatteries(Connection);
 
                 using (ReportAdapter reportAdapter =
                     new ReportAdapter(selectByElement, Connection, "@BatteryID"))

@@ -61,10 +61,10 @@ public class ReportData_BatteriesWithModulesLastLogTime : ReportData
     int c = 0;
 
     // Each list form runs the by-ID query once per battery into the same table; an empty list
-    // takes the batteries from GetUsers.
+    // takes the batteries from GetBatteries.
     if (Elements.Count == 0)
       {
-      DataSetReportDataTemp.UsersDataTable usersTable = GetUsers(Connection);
+      DataSetReportDataTemp.UsersDataTable usersTable = GetBatteries(Connection);
 
       using (ReportAdapter adapter = new ReportAdapter(selectByElement.Replace("@BatteryValid", 126.ToString()), Connection, "@BatteryID"))
         {

@@ -45,7 +45,7 @@ public class ReportData_BatteryLinks : ReportData
     "WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (UserLinks.Deleted = 'false') AND (DxNmSession.SessionID = @SessionID)";
 
   /// <summary>
-  /// Only the full list also requires IsBattery = 'false'; the lookups by ID and by session do not.
+  /// Only the full list also requires IsBattery = 'true'; the lookups by ID and by session do not.
   /// </summary>
   private string selectAll =
     "SELECT UserLinks.UserLinkID AS __BatteryLinkID, \r\n" +
@@ -54,7 +54,7 @@ public class ReportData_BatteryLinks : ReportData
     "(SELECT COUNT(*) AS Expr1 FROM UserLinks AS Links WHERE (UserID = UserLinks.UserID) AND (Deleted = 'false')) AS S_LinkCount, \r\n" +
     "ISNULL(UserGroupsPathView.TotalPath, N' \\ ') AS S_Path\r\n" +
     "FROM Dr3BatteriesList INNER JOIN UserLinks ON Dr3BatteriesList.__BatteryID = UserLinks.UserID LEFT OUTER JOIN UserGroupsPathView ON UserLinks.UserGroup = UserGroupsPathView.GroupID\r\n" +
-    "WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (UserLinks.IsBattery = 'false') AND (UserLinks.Deleted = 'false')";
+    "WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (UserLinks.IsBattery = 'true') AND (UserLinks.Deleted = 'false')";
 
   public ReportData_BatteryLinks(frmRpt frmRpt, ReportConfig ActualReport) : base(frmRpt, ActualReport) {}
 

@@ -88,6 +88,7 @@ namespace SolleFen
             }
 
             // User decryption runs while the columns still have their query names.
+            DeCryp_ModulServicePartners(Connection, DY_);
             DeCryp_Users(Connection, DY_);
             // The six crash value columns get the __ prefix only when both pre-translation and
             // individual crash thresholds are off. This has to run before the prefix loop below,

@@ -17,8 +17,8 @@ namespace SolleFen
         private String tableName = "Dr2UsersDetailed";
 
         /// <summary>
-        /// The H_User_Firstname and H_User_Lastname copies are made in SQL, before DeCryp_Users
-        /// runs on the table.
+        /// The H_User_Firstname and H_User_Lastname columns are made in SQL and filled with the
+        /// names once DeCryp_Users has decrypted or masked them.
         /// </summary>
         private String selectByElement = "SELECT *, u_User_Firstname AS H_User_Firstname, u_User_Lastname AS H_User_Lastname FROM Dr3UsersList WHERE (__UserID = @UserID)";
         
@@ -75,6 +75,11 @@ namespace SolleFen
             }
             // Runs before the renaming, so it sees the column names the query produced.
             DeCryp_Users(Connection, _tableElement);
+            foreach (DataRow row in _tableElement.Rows)
+            {
+                row["H_User_Firstname"] = row["u_User_Firstname"];
+                row["H_User_Lastname"] = row["u_User_Lastname"];
+            }
 
             // ...entfernt den Prefix U_ und wandelt diese somit zu Social-Feldern
             foreach (DataColumn dataColumn in _tableElement.Columns)

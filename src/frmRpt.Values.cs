@@ -100,7 +100,7 @@ namespace SolleFen {
 			}
 			if (last == "Transponder") return CommonStaticFunctions.FormatHex(value, "X10");
 			if (last.EndsWith("Mac")) return CommonStaticFunctions.FormatMAC(value);
-			if (last.EndsWith("Flash")) return CommonStaticFunctions.FormatFlashTime(value, ActualReport != null && ActualReport.IsDetailedReport);
+			if (last.EndsWith("Flash") && !last.EndsWith("AfterFlash")) return CommonStaticFunctions.FormatFlashTime(value, ActualReport != null && ActualReport.IsDetailedReport);
 			if (excelMode) return value;
 			if (last.EndsWith("Count")) return CommonStaticFunctions.FormatInt0(value, "", "");
 			if (last.EndsWith("Days")) return CommonStaticFunctions.FormatIntWithUnit(value, CommonTranslations.Days, true);

@@ -40,6 +40,10 @@ namespace SolleFen.Tests {
 			Assert.Equal("Süd", Load(ReportTypes.Modules, south).Rows.Cast<DataRow>().Single()["S_Modul_Name"]);
 			Assert.Equal(Sorted(north, south), Ids(Load(ReportTypes.Modules, north, south, east), "__ModulID"));
 			Assert.Equal(0, database.Execute("DELETE FROM DxNmSession"));
+
+			Guid battery = TestData.AddBattery(database, "Akku 1"), link = Guid.NewGuid();
+			database.Execute("INSERT INTO UserLinks (UserLinkID, UserID, Deleted, IsBattery) VALUES (@Link, @Battery, 0, 1)", ("@Link", link), ("@Battery", battery));
+			Assert.Equal(Sorted(link), Ids(Load(ReportTypes.BatteryLinks), "__BatteryLinkID"));
 		}
 
 		[Fact]
@@ -54,6 +58,13 @@ namespace SolleFen.Tests {
 			Assert.Equal(Guid.Empty, all.Select("__UserID = '" + ben + "'").Single()["__ModulID"]);
 			Assert.Equal(Sorted(anna), Ids(Load(ReportTypes.UsersWithModules, anna), "__UserID"));
 			Assert.Equal(Sorted(anna, ben), Ids(Load(ReportTypes.UsersWithModules, anna, ben), "__UserID"));
+
+			Guid battery = TestData.AddBattery(database, "Akku 1"), partner = Guid.NewGuid();
+			Assert.Equal(Sorted(battery), Ids(Load(ReportTypes.BatteriesWithModules), "__BatteryID"));
+			Assert.Equal(Sorted(battery), Ids(Load(ReportTypes.BatteriesWithModulesLastLogTime), "__BatteryID"));
+			database.Execute("INSERT INTO DxServicePartners (ID, Name, Deleted) VALUES (@ID, N'Stapler-Service', 0)", ("@ID", partner));
+			database.Execute("UPDATE Dr3ModulesList SET __Modul_ServicepartnerID = @ID", ("@ID", partner));
+			Assert.All(Load(ReportTypes.ModulesWithUsers).Rows.Cast<DataRow>(), row => Assert.Equal("Stapler-Service", row["h_ServicePartner_Name"]));
 		}
 
 		[Fact]
@@ -63,6 +74,9 @@ namespace SolleFen.Tests {
 			Assert.Equal(Sorted(anna, ben, carl), Ids(Load(ReportTypes.UsersDetailed), "__UserID"));
 			Assert.Equal(Sorted(ben), Ids(Load(ReportTypes.UsersDetailed, ben), "__UserID"));
 			Assert.Equal(Sorted(anna, carl), Ids(Load(ReportTypes.UsersDetailed, anna, carl), "__UserID"));
+			DataRow masked = Load(ReportTypes.UsersDetailed, ben).Rows[0];
+			Assert.Equal(masked["u_User_Firstname"], masked["H_User_Firstname"]);
+			Assert.Equal(masked["u_User_Lastname"], masked["H_User_Lastname"]);
 		}
 
 		[Fact]

@@ -39,6 +39,23 @@ namespace SolleFen.Tests {
 		}
 
 		[Fact]
+		public void CrashProfileListShowsFlashTimesAndPlainNumbersOfProfilesTheDatabaseTakes() {
+			const string profile = "INSERT INTO Dr2Profiles (ProfileID, Icon, Name, ProfileType, Description, IsValid, CreationTime, LastChangeTime, " +
+				"UseR2, R2ActiveFlash, R2ActiveRelais, DM_T2, DM_T3, UseR3, CrashCV1, DM_T7) VALUES (@ID, @ID, N'Crash', 24, N'', 1, @Now, @Now, 1, 1, 1, 42, @DM3, 1, 3, 5)";
+			Assert.Throws<System.Data.SqlClient.SqlException>(() => database.Execute(profile, ("@ID", Guid.NewGuid()), ("@Now", DateTime.UtcNow), ("@DM3", null)));
+			database.Execute(profile, ("@ID", Guid.NewGuid()), ("@Now", DateTime.UtcNow), ("@DM3", 0));
+			ReportConfig config = TestReports.New(database, ReportTypes.CrashProfiles, PrintConfigType.RptExportType.doc, ".txt");
+			config.DataColumns = new List<DataColumnType> {
+				new DataColumnType("Dr2CrashProfilesList", "ProfileConfigR2_R2DM2OffAfterFlash_R", "DM2", false),
+				new DataColumnType("Dr2CrashProfilesList", "ProfileConfigR3_CrashCV1_CV1PassiveFlash_V_2", "CV1", false) };
+
+			string text = TestReports.Export(config);
+
+			Assert.Contains("\n42\t", text);
+			Assert.Contains(string.Format(CommonTranslations.FlashForXSecondsShort, 5), text);
+		}
+
+		[Fact]
 		public void GroupedListShowsEachGroupWithItsRowsAndTheNoDataText() {
 			MekmCrypt.K = TestData.K;
 			Guid north = TestData.AddModule(database, "Nord"), south = TestData.AddModule(database, "Süd");

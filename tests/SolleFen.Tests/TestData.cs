@@ -32,6 +32,12 @@ namespace SolleFen.Tests {
 			return id;
 		}
 
+		public static Guid AddBattery(DatabaseFixture database, string name) {
+			Guid id = Guid.NewGuid();
+			database.Execute("INSERT INTO Dr3BatteriesList (__BatteryID, __Battery_IsDeleted, B_Battery_Name) VALUES (@ID, 0, @Name)", ("@ID", id), ("@Name", name));
+			return id;
+		}
+
 		/// <summary>A user; with a row key its names and department are stored encrypted under that key, without one they stay empty.</summary>
 		public static Guid AddUser(DatabaseFixture database, int number, string firstname, string lastname, string department = null, byte[] rowKey = null) {
 			Guid id = Guid.NewGuid();
