@@ -1,11 +1,13 @@
 using System;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 
 using MEKM3;
 using MekmAes;
 using MekmDB;
+using MekmTranslator;
 
 namespace SolleFen
 {
@@ -31,21 +33,37 @@ namespace SolleFen
 			ReportConfig config = OpenReportConfig(args[0], connectionString);
 			if (config == null)
 				return 1;
-			Application.Run(frmReportSettings.CreateReportForm(config, 0, 0));
+			Rectangle screen = Screen.PrimaryScreen.WorkingArea;
+			Application.Run(frmReportSettings.CreateReportForm(config, screen.X + screen.Width / 2, screen.Y + screen.Height / 2));
 			return 0;
 		}
 
 		/// <summary>
-		/// A saved report definition (its old column names renamed), to run on this program's database; null if
-		/// it can't be read (the error was shown).
+		/// A saved report definition (its old column names renamed), to run on this program's database, without
+		/// the columns that licence and settings hide; null if it can't be read or the chooser would not offer its
+		/// report type for want of a licence (the error was shown).
 		/// </summary>
 		public static ReportConfig OpenReportConfig(string fileName, string connectionString)
 		{
 			ReportConfig config;
 			using (StreamReader reader = new StreamReader(fileName))
 				config = ReportConfig.GetReportConfig(reader);
-			if (config != null)
-				config.SqlConnectionString = connectionString;
+			if (config == null)
+				return null;
+			if (!AutoSums.Finance.Valid && (config.ReportType == ReportTypes.ModulesWithInvoices || config.ReportType == ReportTypes.ModulesAndInvoicesList))
+			{
+				frmErrorBox.ShowDialog(null, ErrorNums.ReportConfigError, MekmReportCommonTranslations.ReportTitle,
+					MekmLanguages.Translate("Program.NoFinanceLicence", "Dieser Bericht braucht die Finanz-Lizenz."));
+				return null;
+			}
+			config.SqlConnectionString = connectionString;
+			string table = config.ActualReportData.DummyTable.TableName;
+			Predicate<string> hidden = column => ReportGlobals.HideColumns.HideField(table, MekmDr2.ShortName(column));
+			config.HeaderColumns.RemoveAll(column => hidden(column.ColumnName));
+			config.DataColumns.RemoveAll(column => hidden(column.ColumnName));
+			config.DataParts.RemoveAll(column => hidden(column.ColumnName));
+			config.SortColumns.RemoveAll(column => hidden(column.ColumnName));
+			config.FilterColumns.RemoveAll(column => hidden(column.ColumnName));
 			return config;
 		}
 

@@ -140,9 +140,9 @@ namespace SolleFen
                 }
 
 				// In background mode the file is saved but not opened. Otherwise it opens with the
-				// shell's default application.
+				// shell's default application; without one it stays unopened.
 				if(!background)
-					Process.Start(ActualReport.PrintConfig.ExportFileName);
+					try { Process.Start(ActualReport.PrintConfig.ExportFileName); } catch (System.ComponentModel.Win32Exception) { }
             }
             else
             {

@@ -428,10 +428,10 @@ namespace SolleFen
                 result.Save(ActualReport.PrintConfig.ExportFileName);
                 result.Close();
                 // The exported file is opened with its associated program only when no task ID is
-                // set.
+                // set; without such a program it stays unopened.
                 if (ActualReport.TaskID == Guid.Empty)
                 {
-                    System.Diagnostics.Process.Start(ActualReport.PrintConfig.ExportFileName);
+                    try { System.Diagnostics.Process.Start(ActualReport.PrintConfig.ExportFileName); } catch (System.ComponentModel.Win32Exception) { }
                 }
             }
             catch (Exception e)

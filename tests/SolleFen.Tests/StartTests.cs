@@ -60,5 +60,27 @@ namespace SolleFen.Tests {
 			Assert.Equal(first, again);
 			Assert.True(again.IndexOf("Kurz, Ben") < again.IndexOf("Berg, Anna"), again);
 		}
+
+		[Fact]
+		public void SavedDefinitionsKeepTheLicenceInForce() {
+			string definition = Path.Combine(Path.GetTempPath(), "SolleFen-" + Guid.NewGuid().ToString("N") + ".xml");
+			TestReports.New(database, ReportTypes.ModulesWithInvoices, PrintConfigType.RptExportType.doc, ".txt").SaveToFile(definition);
+			ReportConfig refused = null;
+			Assert.Single(TestReports.Watch(() => refused = Program.OpenReportConfig(definition, database.ConnectionString)));
+			Assert.Null(refused);
+
+			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.doc, ".txt");
+			int columns = config.DataColumns.Count;
+			config.DataColumns.Add(new DataColumnType("Dr2ModulesList", "m_Finance_MonthlyRate", "", false));
+			config.SortColumns.Add(new SortColumnType("Dr2ModulesList", "m_Alarm_UvvNext", "", false));
+			config.FilterColumns.Add(new FilterColumnType("Dr2ModulesList", "m_Finance_MonthlyRate", "1", false, ctrlFilter.FilterAndOr.and, ctrlFilter.FilterMode.Equal));
+			config.SaveToFile(definition);
+			ReportConfig opened = Program.OpenReportConfig(definition, database.ConnectionString);
+			File.Delete(definition);
+
+			Assert.Equal(columns, opened.DataColumns.Count);
+			Assert.Empty(opened.SortColumns);
+			Assert.Empty(opened.FilterColumns);
+		}
 	}
 }
