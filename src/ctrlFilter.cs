@@ -1212,6 +1212,17 @@ namespace SolleFen
         }
 
         /// <summary>
+        /// Puts cell in the row's value column. Mono's cell collection inserts on assignment instead of replacing,
+        /// so the old cell that then follows it is removed; .NET replaces it.
+        /// </summary>
+        private void SetValueCell(DataGridViewRow dgvRow, DataGridViewCell cell)
+        {
+            dgvRow.Cells[colFilterValue.Index] = cell;
+            if (dgvRow.Cells.Count > dgvFiltered.Columns.Count)
+                dgvRow.Cells.RemoveAt(colFilterValue.Index + 1);
+        }
+
+        /// <summary>
         /// Replaces the value cell of a row with an editor that fits the column. The last '_' part
         /// of the short name, lower-cased, picks the special editors first: extra fields, modultype
         /// and alarmstate. Otherwise the DataTable column type decides. Every branch sets a value,
@@ -1268,7 +1279,7 @@ namespace SolleFen
                             cell.Items.Add(ExtraFieldValue);
                         }
                     }
-                    dgvRow.Cells[colFilterValue.Index] = cell;
+                    SetValueCell(dgvRow, cell);
                     // A stored value missing from the current list falls back to the blank entry.
                     if (Value != null)
                     {
@@ -1304,7 +1315,7 @@ namespace SolleFen
                 cell.ValueMember = "Value";
                 cell.DisplayMember = "Display";
                 cell.DataSource = dtModulType;
-                dgvRow.Cells[colFilterValue.Index] = cell;
+                SetValueCell(dgvRow, cell);
                 try
                 {
                     if (Value == null)
@@ -1337,7 +1348,7 @@ namespace SolleFen
                 cell.ValueMember = "Value";
                 cell.DisplayMember = "Display";
                 cell.DataSource = dtModulType;
-                dgvRow.Cells[colFilterValue.Index] = cell;
+                SetValueCell(dgvRow, cell);
                 try
                 {
                     if (Value == null)
@@ -1366,7 +1377,7 @@ namespace SolleFen
                 cell.ValueMember = "Value";
                 cell.DisplayMember = "Display";
                 cell.DataSource = dtDropDownYesNo;
-                dgvRow.Cells[colFilterValue.Index] = cell;
+                SetValueCell(dgvRow, cell);
                 // Only null or a value whose text is "0" maps to No (0). Anything else maps to Yes
                 // (1).
                 if (Value == null || Value.ToString() == "0")
@@ -1383,7 +1394,7 @@ namespace SolleFen
                 if (columnType == typeof(DateTime))
                 {
                     RwDataGridViewDateTimePickerCell dateCell = new RwDataGridViewDateTimePickerCell();
-                    dgvRow.Cells[colFilterValue.Index] = dateCell;
+                    SetValueCell(dgvRow, dateCell);
                     // Anything that is not a boxed DateTime, such as a date stored as text, starts
                     // the picker at the current time.
                     if (Value == null || Value.ToString() == "" || Value.GetType() != typeof(DateTime))
@@ -1404,7 +1415,7 @@ namespace SolleFen
                         if (ColumnnameShort == "HW_HybridVersion")
                         {
                             RwDataGridViewModulVersionCell cell = new RwDataGridViewModulVersionCell();
-                            dgvRow.Cells[colFilterValue.Index] = cell;
+                            SetValueCell(dgvRow, cell);
                             if (Value == null)
                             {
                                 cell.Value = 0;
@@ -1423,7 +1434,7 @@ namespace SolleFen
                                 // hexadecimal format with at least four digits.
                                 cell.Style.Tag = "X4";
                             }
-                            dgvRow.Cells[colFilterValue.Index] = cell;
+                            SetValueCell(dgvRow, cell);
                             // An empty or unconvertible value starts at 0.
                             if (Value == null || Value.ToString() == "")
                             {

@@ -31,11 +31,12 @@ namespace SolleFen
             tvNotSorted.AllowDropOutsideOfThisTreeView = true;
             FontKursiv = new Font(tvNotSorted.Font, FontStyle.Italic);
             // Add, Remove, Up and Down depend on which side has focus, so enabling is recomputed
-            // on focus changes.
+            // on focus changes; after a loss once focus has settled, since Mono reports the loss
+            // before the clicked button has focus.
             tvNotSorted.GotFocus += new EventHandler(tvNotSorted_EnableBtnAdd);
-            tvNotSorted.LostFocus += new EventHandler(tvNotSorted_EnableBtnAdd);
+            tvNotSorted.LostFocus += (sender, e) => BeginInvoke(new EventHandler(tvNotSorted_EnableBtnAdd), sender, e);
             dgvSorted.GotFocus += new EventHandler(dgvSorted_EnableButtons);
-            dgvSorted.LostFocus += new EventHandler(dgvSorted_EnableButtons);
+            dgvSorted.LostFocus += (sender, e) => BeginInvoke(new EventHandler(dgvSorted_EnableButtons), sender, e);
             if (MekmLanguages.PreTranslateAll)
             {
                 base.Translate("GroupHeadElements", "Gruppenkopf-Felder");

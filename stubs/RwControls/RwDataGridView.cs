@@ -82,6 +82,28 @@ namespace IxleRia.RwDataGridView {
 			base.SetSelectedRowCore(rowIndex, selected);
 		}
 
+		/// <summary>As in .NET, a cell selected in a FullRowSelect grid selects its row: Mono selected the cell alone.</summary>
+		protected override void OnCellStateChanged(DataGridViewCellStateChangedEventArgs e) {
+			base.OnCellStateChanged(e);
+			if (e.StateChanged == DataGridViewElementStates.Selected && e.Cell.Selected && SelectionMode == DataGridViewSelectionMode.FullRowSelect && e.Cell.RowIndex >= 0 && !Rows[e.Cell.RowIndex].Selected)
+				Rows[e.Cell.RowIndex].Selected = true;
+		}
+
+		/// <summary>As in .NET, an item picked in a combo cell's list becomes the cell's value: Mono's editor kept the value it started with.</summary>
+		protected override void OnEditingControlShowing(DataGridViewEditingControlShowingEventArgs e) {
+			base.OnEditingControlShowing(e);
+			if (EditorCells.OnMono && e.Control is ComboBox combo) {
+				combo.SelectionChangeCommitted -= ComboItemPicked;
+				combo.SelectionChangeCommitted += ComboItemPicked;
+			}
+		}
+
+		private void ComboItemPicked(object sender, EventArgs e) {
+			ComboBox combo = (ComboBox)sender;
+			if (CurrentCell is DataGridViewComboBoxCell cell)
+				cell.Value = combo.ValueMember != "" ? combo.SelectedValue : combo.SelectedItem;
+		}
+
 		/// <summary>As in .NET, a combo cell over a table of items shows its item's text: Mono showed the value.</summary>
 		protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e) {
 			base.OnCellFormatting(e);
@@ -265,8 +287,12 @@ namespace IxleRia.RwDataGridView {
 		public Cursor EditingPanelCursor { get { return Cursor; } }
 		public bool RepositionEditingControlOnValueChange { get { return false; } }
 
+		/// <summary>The number as typed: text not yet taken into Value (Mono takes it only on leaving) is taken first.</summary>
 		public object EditingControlFormattedValue {
-			get { return Hexadecimal ? ((long)Value).ToString("X", CultureInfo.InvariantCulture) : Value.ToString(CultureInfo.CurrentCulture); }
+			get {
+				ValidateEditText();
+				return Hexadecimal ? ((long)Value).ToString("X", CultureInfo.InvariantCulture) : Value.ToString(CultureInfo.CurrentCulture);
+			}
 			set {
 				string text = Convert.ToString(value, CultureInfo.CurrentCulture).Trim();
 				long hex;

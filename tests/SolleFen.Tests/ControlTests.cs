@@ -67,6 +67,46 @@ namespace SolleFen.Tests {
 		}
 
 		[Fact]
+		public void NumberFilterSetInCtrlFilterLeavesOnlyMatchingRows() {
+			database.Execute("INSERT INTO DxDatabaseSettings (Name, Value) VALUES ('IndividualCrashThreaholds', '1')");
+			database.Execute("UPDATE Dr3ModulesList SET m_CrashValues_CrashValue1 = 3");
+			database.Execute("UPDATE Dr3ModulesList SET m_CrashValues_CrashValue1 = 5 WHERE M_Modul_Name = N'Ost'");
+			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.doc, ".txt");
+			using (var settings = new frmReportSettings(config)) {
+				DoubleClick(Control<TreeView>(settings, "tvNotFiltered"), "CrashValues_CrashValue1");
+				Control<DataGridView>(settings, "dgvFiltered").Rows[0].Cells["colFilterValue"].Value = 5m;
+				settings.ApplySettings();
+			}
+
+			string text = TestReports.Export(config);
+			Assert.Contains("Ost", text);
+			Assert.DoesNotContain("Nord", text);
+		}
+
+		[Fact]
+		public void UpButtonClickedMovesTheSelectedSortColumn() {
+			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.doc, ".txt");
+			config.SortColumns.Add(new SortColumnType("Dr2ModulesList", "S_Modul_Name", "", false));
+			config.SortColumns.Add(new SortColumnType("Dr2ModulesList", "ServicePartner_Name", "", false));
+			using (var settings = new frmReportSettings(config)) {
+				settings.Show();
+				TestReports.Find<TabControl>(settings, control => true).SelectedIndex = 1;
+				DataGridView sorted = Control<DataGridView>(settings, "dgvSorted");
+				Button up = Control<Button>(settings, "btnUp");
+				sorted.Focus();
+				sorted.ClearSelection();
+				sorted.Rows[1].Selected = true;
+				Application.DoEvents();
+				up.Focus();
+				Application.DoEvents();
+				up.PerformClick();
+				settings.ApplySettings();
+			}
+
+			Assert.Equal(new[] { "ServicePartner_Name", "S_Modul_Name" }, config.SortColumns.Select(column => column.ColumnName));
+		}
+
+		[Fact]
 		public void LayoutChangeReachesThePrintedProject() {
 			ReportConfig config = TestReports.New(database, ReportTypes.Modules, PrintConfigType.RptExportType.pdf, ".pdf");
 			using (var settings = new frmReportSettings(config))
