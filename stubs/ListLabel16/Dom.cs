@@ -281,7 +281,7 @@ namespace combit.ListLabel16.Dom {
 		public DomCollection Fields { get { return new DomCollection(Element); } }
 	}
 
-	/// <summary>Printed before a row whose GroupBy value differs from the previous row's, when its Condition holds.</summary>
+	/// <summary>Printed before a row whose GroupBy value (or an outer group header's) differs from the previous row's, when its Condition holds; BreakBefore, a condition, starts a new page before it.</summary>
 	public class TableLineGroupHeader : DomItem {
 		public TableLineGroupHeader(DomCollection groupHeader) : base(groupHeader, "TableLineGroupHeader") { }
 

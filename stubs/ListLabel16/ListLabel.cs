@@ -1,5 +1,5 @@
 // Stand-in for combit List & Label 16 (combit.ListLabel16): prints a project file's texts and table cells for
-// the bound rows as plain lines, into a preview control, a PDF (PDFsharp) or a text file. Not a report engine.
+// the bound rows as plain lines, into a preview control, a PDF (PDFsharp), RTF, HTML, XLSX (ClosedXML) or text file. Not a report engine.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -115,7 +115,7 @@ namespace combit.ListLabel16 {
 
 		/// <summary>
 		/// Prints the project for the bound rows: with LL_PRINTMODE_FILE_DEST_EXPORT (Export) to the file the
-		/// export options name, as PDF for target "PDF" and as plain text for any other target; otherwise
+		/// export options name, as PDF, RTF, HTML or XLSX (target "XLS") by the target and as plain text for any other; otherwise
 		/// into PreviewControl. The box type, dialog and print options are not shown.
 		/// </summary>
 		public void Print(LlProject projectType, string projectFile, bool showFileSelect, LlPrintMode printMode, LlBoxType boxType,
@@ -130,10 +130,12 @@ namespace combit.ListLabel16 {
 			string fileName = ExportOptions[LlExportOption.LL_EXPRTOPTION_FILENAME];
 			if (string.IsNullOrEmpty(fileName)) throw new ListLabelException("No export file name is set");
 			string path = Path.Combine(ExportOptions[LlExportOption.LL_EXPRTOPTION_DIRECTORY] ?? "", fileName);
-			if (string.Equals(ExportOptions[LlExportOption.LL_EXPRTOPTION_TARGET], "PDF", StringComparison.OrdinalIgnoreCase)) {
-				report.WritePdf(path, ExportOptions[LlExportOption.LL_EXPRTOPTION_PDF_TITLE] ?? dialogTitle, ExportOptions[LlExportOption.LL_EXPRTOPTION_PDF_PRODUCER]);
-			} else {
-				File.WriteAllLines(path, report.TextLines());
+			switch ((ExportOptions[LlExportOption.LL_EXPRTOPTION_TARGET] ?? "").ToUpperInvariant()) {
+				case "PDF": report.WritePdf(path, ExportOptions[LlExportOption.LL_EXPRTOPTION_PDF_TITLE] ?? dialogTitle, ExportOptions[LlExportOption.LL_EXPRTOPTION_PDF_PRODUCER]); break;
+				case "RTF": report.WriteRtf(path); break;
+				case "HTML": report.WriteHtml(path, dialogTitle); break;
+				case "XLS": report.WriteXlsx(path); break;
+				default: File.WriteAllLines(path, report.TextLines()); break;
 			}
 			if (ExportOptions[LlExportOption.LL_EXPRTOPTION_SHOW_EXPORT_FILE] == "1") {
 				// Opened with the program the desktop associates with it; without one the file stays unopened.

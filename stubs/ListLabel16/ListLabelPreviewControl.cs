@@ -99,8 +99,8 @@ namespace combit.ListLabel16 {
 				graphics.DrawRectangle(Pens.Gray, Gap, pageTop, PageWidth, PageHeight);
 				foreach ((float lineTop, ReportLine line) in pages[p]) {
 					foreach (ReportCell cell in line.Cells) {
-						RectangleF box = new RectangleF(Gap + cell.Left * ReportLayout.PointsPerUnit * Zoom, pageTop + lineTop * Zoom,
-							report.CellWidth(cell) * ReportLayout.PointsPerUnit * Zoom, line.Height * Zoom);
+						RectangleF box = report.CellBox(cell, lineTop, line);
+						box = new RectangleF(Gap + box.X * Zoom, pageTop + box.Y * Zoom, box.Width * Zoom, box.Height * Zoom);
 						if (cell.Image != null) {
 							graphics.SetClip(box);
 							graphics.DrawImage(cell.Image, box.X, box.Y, box.Height * cell.Image.Width / cell.Image.Height, box.Height);

@@ -1,5 +1,6 @@
 // Stand-in for List & Label 16's printing: lays out a project's texts and table cells for the bound rows as
-// plain lines (quoted strings and Table.Field references evaluated, anything else as written); writes PDF via PDFsharp.
+// plain lines (quoted strings and Table.Field references evaluated, anything else as written); writes PDF via PDFsharp,
+// RTF, HTML, XLSX via ClosedXML.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,9 +9,11 @@ using System.Drawing.Imaging;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Security;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
+using ClosedXML.Excel;
 using combit.ListLabel16.Dom;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
@@ -27,13 +30,17 @@ namespace combit.ListLabel16 {
 		public string FontName = "Arial";
 		public float FontSize = 10;
 		public FontStyle FontStyle;
+		/// <summary>The frame's space above and below the contents, in thousandths of a millimetre.</summary>
+		public int SpaceTop, SpaceBottom;
 	}
 
 	internal class ReportLine {
 		public readonly List<ReportCell> Cells = new List<ReportCell>();
+		/// <summary>Starts a new page, unless the page holds nothing yet.</summary>
+		public bool BreakBefore;
 
 		/// <summary>In points.</summary>
-		public float Height { get { return Cells.Max(cell => cell.FontSize) * 1.4f; } }
+		public float Height { get { return Cells.Max(cell => cell.FontSize * 1.4f + (cell.SpaceTop + cell.SpaceBottom) * ReportLayout.PointsPerUnit); } }
 	}
 
 	internal class ReportLayout {
@@ -50,12 +57,13 @@ namespace combit.ListLabel16 {
 		/// Defines the used fields of every row of data's DefaultView through defineField (name "Table.Column" and the
 		/// row's value in, the value to print out), then lays out the project's text objects (ordered by their top,
 		/// those at one height on one line, fields taken from the first row) and tables: the header lines once, then
-		/// for each row the group headers whose GroupBy value changed and the data lines whose Condition holds.
+		/// for each row the group headers whose group starts, the data lines and the group footers whose group ends,
+		/// each if its Condition holds. A group starts or ends where its GroupBy value or an outer group's changes.
 		/// </summary>
 		internal ReportLayout(XElement project, DataTable data, Func<string, object, object> defineField, Action<int> progress) {
 			Paper = new RegionCollection(project)[0].Paper.Extent.Get();
 			if (data != null) {
-				string[] formulas = project.Descendants().SelectMany(e => new[] { "Contents", "Condition", "GroupBy" }.Select(name => (string)e.Attribute(name))).Where(text => text != null).ToArray();
+				string[] formulas = project.Descendants().SelectMany(e => new[] { "Contents", "Condition", "GroupBy", "BreakBefore" }.Select(name => (string)e.Attribute(name))).Where(text => text != null).ToArray();
 				foreach (DataColumn column in data.Columns) {
 					Regex reference = new Regex(@"(?<![\w.])" + Regex.Escape(data.TableName + "." + column.ColumnName) + @"(?![\w.])");
 					if (formulas.Any(reference.IsMatch)) fields.Add(data.TableName + "." + column.ColumnName);
@@ -94,24 +102,35 @@ namespace combit.ListLabel16 {
 		void AddTable(XElement table, int left) {
 			foreach (XElement header in table.Elements("TableLineHeader")) AddLine(header, left, new Dictionary<string, object>());
 			for (int r = 0; r < rows.Count; r++) {
-				Dictionary<string, object> previous = r > 0 ? rows[r - 1] : null;
+				Dictionary<string, object> previous = r > 0 ? rows[r - 1] : null, following = r + 1 < rows.Count ? rows[r + 1] : null;
+				bool starts = previous == null;
 				foreach (XElement groupHeader in table.Elements("TableLineGroupHeader")) {
-					string groupBy = (string)groupHeader.Attribute("GroupBy");
-					if (previous != null && Text(groupBy, rows[r]) == Text(groupBy, previous)) continue;
-					if (Holds(groupHeader, rows[r], previous)) AddLine(groupHeader, left, rows[r]);
+					string groupBy = (string)groupHeader.Attribute("GroupBy"), breakBefore = (string)groupHeader.Attribute("BreakBefore");
+					starts |= Text(groupBy, rows[r]) != Text(groupBy, previous);
+					if (!starts || !Holds(groupHeader, rows[r], previous)) continue;
+					// BreakBefore (a condition) breaks the page, but not before the table's first row.
+					AddLine(groupHeader, left, rows[r]).BreakBefore = previous != null && breakBefore != null && new ConditionReader(breakBefore, this, rows[r], previous).Holds();
 				}
 				foreach (XElement dataLine in table.Elements("TableLineData")) {
 					if (Holds(dataLine, rows[r], previous)) AddLine(dataLine, left, rows[r]);
 				}
+				bool ends = following == null;
+				foreach (XElement groupFooter in table.Elements("TableLineGroupFooter")) {
+					string groupBy = (string)groupFooter.Attribute("GroupBy");
+					ends |= Text(groupBy, rows[r]) != Text(groupBy, following);
+					if (ends && Holds(groupFooter, rows[r], previous)) AddLine(groupFooter, left, rows[r]);
+				}
 			}
 		}
 
-		/// <summary>One line with a cell per field, each starting where the one before it ends.</summary>
-		void AddLine(XElement tableLine, int left, Dictionary<string, object> values) {
+		/// <summary>One line with a cell per field, each starting where the one before it ends; added when it has a cell.</summary>
+		ReportLine AddLine(XElement tableLine, int left, Dictionary<string, object> values) {
 			ReportLine line = new ReportLine();
 			foreach (XElement field in tableLine.Elements()) {
 				ReportCell cell = new ReportCell { Left = left, Width = int.TryParse((string)field.Attribute("Width"), out int width) ? width : 0 };
 				cell.Alignment = (string)field.Attribute("AlignmentHorizontal.Alignment");
+				int.TryParse((string)field.Attribute("Frame.Top.Space"), out cell.SpaceTop);
+				int.TryParse((string)field.Attribute("Frame.Bottom.Space"), out cell.SpaceBottom);
 				SetFont(cell, tableLine, "DefaultFont.");
 				SetFont(cell, field, "Font.");
 				string contents = ((string)field.Attribute("Contents") ?? "").Trim();
@@ -124,6 +143,7 @@ namespace combit.ListLabel16 {
 				left += cell.Width;
 			}
 			if (line.Cells.Count > 0) Lines.Add(line);
+			return line;
 		}
 
 		static int[] Position(XElement item) {
@@ -292,7 +312,7 @@ namespace combit.ListLabel16 {
 			float pageTop = top * PointsPerUnit, pageBottom = (Paper.Height - top) * PointsPerUnit, y = pageTop;
 			List<List<(float, ReportLine)>> pages = new List<List<(float, ReportLine)>> { new List<(float, ReportLine)>() };
 			foreach (ReportLine line in Lines) {
-				if (y + line.Height > pageBottom && pages[pages.Count - 1].Count > 0) {
+				if ((line.BreakBefore || y + line.Height > pageBottom) && pages[pages.Count - 1].Count > 0) {
 					pages.Add(new List<(float, ReportLine)>());
 					y = pageTop;
 				}
@@ -302,12 +322,55 @@ namespace combit.ListLabel16 {
 			return pages;
 		}
 
-		/// <summary>The cell's width in thousandths of a millimetre; a cell without one reaches the paper's right edge.</summary>
-		internal int CellWidth(ReportCell cell) { return cell.Width > 0 ? cell.Width : Math.Max(Paper.Width - cell.Left, 0); }
+		/// <summary>The cell's box in points on a line at lineTop, within the frame's spaces above and below; a cell without a width reaches the paper's right edge.</summary>
+		internal RectangleF CellBox(ReportCell cell, float lineTop, ReportLine line) {
+			int width = cell.Width > 0 ? cell.Width : Math.Max(Paper.Width - cell.Left, 0);
+			return new RectangleF(cell.Left * PointsPerUnit, lineTop + cell.SpaceTop * PointsPerUnit, width * PointsPerUnit, line.Height - (cell.SpaceTop + cell.SpaceBottom) * PointsPerUnit);
+		}
 
 		/// <summary>Each line's cell texts, separated by tabs.</summary>
 		internal IEnumerable<string> TextLines() {
 			return Lines.Select(line => string.Join("\t", line.Cells.Select(cell => cell.Text)).TrimEnd());
+		}
+
+		/// <summary>The lines as an RTF document: a paragraph per line, its cells separated by tabs, a page break before a line that breaks the page.</summary>
+		internal void WriteRtf(string path) {
+			StringBuilder rtf = new StringBuilder(@"{\rtf1\ansi\deff0{\fonttbl{\f0 Arial;}}").AppendLine();
+			foreach (ReportLine line in Lines) {
+				if (line.BreakBefore) rtf.Append(@"\page ");
+				rtf.Append(@"{\pard ").Append(string.Join(@"\tab ", line.Cells.Select(cell => RtfText(cell.Text)))).Append(@"\par}").AppendLine();
+			}
+			File.WriteAllText(path, rtf.Append('}').ToString(), Encoding.ASCII);
+		}
+
+		/// <summary>\, { and } escaped, characters beyond ASCII as \uN? (N the UTF-16 code unit, signed).</summary>
+		static string RtfText(string text) {
+			StringBuilder rtf = new StringBuilder();
+			foreach (char c in text) {
+				if (c == '\\' || c == '{' || c == '}') rtf.Append('\\').Append(c);
+				else if (c > 127) rtf.Append(@"\u").Append((short)c).Append('?');
+				else rtf.Append(c);
+			}
+			return rtf.ToString();
+		}
+
+		/// <summary>The lines as an HTML document: a table row per line, a table cell per cell.</summary>
+		internal void WriteHtml(string path, string title) {
+			StringBuilder html = new StringBuilder("<!DOCTYPE html>\n<html><head><meta charset=\"utf-8\"><title>" + SecurityElement.Escape(title ?? "") + "</title></head><body><table>\n");
+			foreach (ReportLine line in Lines)
+				html.Append("<tr>").Append(string.Concat(line.Cells.Select(cell => "<td>" + SecurityElement.Escape(cell.Text) + "</td>"))).Append("</tr>\n");
+			File.WriteAllText(path, html.Append("</table></body></html>\n").ToString(), new UTF8Encoding(false));
+		}
+
+		/// <summary>The lines as an XLSX workbook (ClosedXML), whatever the file's extension: a row per line, a cell per cell.</summary>
+		internal void WriteXlsx(string path) {
+			using (XLWorkbook workbook = new XLWorkbook()) {
+				IXLWorksheet sheet = workbook.Worksheets.Add("Report");
+				for (int r = 0; r < Lines.Count; r++)
+					for (int c = 0; c < Lines[r].Cells.Count; c++)
+						if (Lines[r].Cells[c].Text != "") sheet.Cell(r + 1, c + 1).Value = Lines[r].Cells[c].Text;
+				using (FileStream file = File.Create(path)) workbook.SaveAs(file);
+			}
 		}
 
 		internal void WritePdf(string path, string title, string creator) {
@@ -323,7 +386,8 @@ namespace combit.ListLabel16 {
 					using (XGraphics graphics = XGraphics.FromPdfPage(pdfPage)) {
 						foreach ((float lineTop, ReportLine line) in page) {
 							foreach (ReportCell cell in line.Cells) {
-								XRect box = new XRect(cell.Left * PointsPerUnit, lineTop, CellWidth(cell) * PointsPerUnit, line.Height);
+								RectangleF cellBox = CellBox(cell, lineTop, line);
+								XRect box = new XRect(cellBox.X, cellBox.Y, cellBox.Width, cellBox.Height);
 								graphics.Save();
 								graphics.IntersectClip(box);
 								if (cell.Image != null) {

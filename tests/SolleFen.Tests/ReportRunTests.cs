@@ -77,14 +77,16 @@ namespace SolleFen.Tests {
 		public void DetailedReportShowsEachPartWithItsValues() {
 			MekmCrypt.K = TestData.K;
 			TestData.AddUser(database, 1, "Anna", "Berg", "Lager", TestData.RandomBytes(32));
+			TestData.AddUser(database, 2, "Ben", "Kurz", "Büro", TestData.RandomBytes(32));
 			ReportConfig config = TestReports.New(database, ReportTypes.UsersDetailed, PrintConfigType.RptExportType.doc, ".txt");
 
 			string text = TestReports.Export(config);
 
+			string[] objects = { text.Substring(0, text.IndexOf("Kurz, Ben")), text.Substring(text.IndexOf("Kurz, Ben")) };
 			foreach (DataPartType part in config.DataParts.Where(part => part.IsHeadline))
-				Assert.Contains(part.PartHead, text);
-			Assert.Contains(CommonTranslations.Department + ": \tLager", text);
-			Assert.Contains("Anna Berg", text);
+				Assert.All(objects, sheet => Assert.Contains("\n" + part.PartHead + "\n", sheet));
+			Assert.Contains(CommonTranslations.Department + ": \tLager", objects[0]);
+			Assert.Contains("Anna Berg", objects[0]);
 		}
 
 		[Fact]
@@ -111,20 +113,52 @@ namespace SolleFen.Tests {
 		}
 
 		[Fact]
-		public void LetterCarriesTheTextsOfItsExtraData() {
-			Guid north = TestData.AddModule(database, "Nord", "Jungheinrich", "EFG 216");
-			Guid anna = TestData.AddUser(database, 1, "Anna", "Berg");
+		public void LetterGivesEachUserAPageWithTheTextsOfItsExtraDataAroundTheVehicles() {
+			Guid north = TestData.AddModule(database, "Nord", "Jungheinrich", "EFG 216"), south = TestData.AddModule(database, "Süd", "Linde", "E20");
+			Guid anna = TestData.AddUser(database, 1, "Anna", "Berg"), ben = TestData.AddUser(database, 2, "Ben", "Kurz");
 			TestData.Link(database, north, anna);
-			ReportConfig config = TestReports.New(database, ReportTypes.WrittenAssignment, PrintConfigType.RptExportType.doc, ".txt");
+			TestData.Link(database, south, anna);
+			TestData.Link(database, south, ben);
+			ReportConfig config = TestReports.New(database, ReportTypes.WrittenAssignment, PrintConfigType.RptExportType.pdf, ".pdf");
 			config.ExtraData["Company"] = "Muster GmbH";
 			config.ExtraData["Paragraph1"] = "Sie dürfen fahren:";
 			config.ExtraData["Paragraph2"] = "Gezeichnet, die Leitung";
 
-			string text = TestReports.Export(config);
+			Assert.Empty(TestReports.Run(config));
+			string[] pages = TestData.PdfText(config.PrintConfig.ExportFileName).Split('\f').Where(page => page.Trim() != "").ToArray();
+			File.Delete(config.PrintConfig.ExportFileName);
 
-			Assert.Contains("Muster GmbH", text);
-			Assert.True(Line(text, "Sie dürfen fahren:") < Line(text, "Jungheinrich EFG 216"), text);
-			Assert.True(Line(text, "Jungheinrich EFG 216") < Line(text, "Gezeichnet, die Leitung"), text);
+			Assert.Equal(2, pages.Length);
+			Assert.All(pages, page => Assert.Contains("Muster GmbH", page));
+			Assert.All(pages, page => Assert.Single(page.Split('\n'), line => line == "Sie dürfen fahren:"));
+			Assert.All(pages, page => Assert.Single(page.Split('\n'), line => line == "Gezeichnet, die Leitung"));
+			Assert.True(Line(pages[0], "Sie dürfen fahren:") < Line(pages[0], "Jungheinrich EFG 216") && Line(pages[0], "Linde E20") < Line(pages[0], "Gezeichnet, die Leitung"), pages[0]);
+			Assert.DoesNotContain("Jungheinrich", pages[1]);
+		}
+
+		[Fact]
+		public void ExportsOfTheRendererAreOfTheirFormatAndHoldTheRows() {
+			MekmCrypt.K = TestData.K;
+			Guid north = TestData.AddModule(database, "Nord"), south = TestData.AddModule(database, "Süd");
+			Guid anna = TestData.AddUser(database, 1, "Anna", "Berg", "Lager", TestData.RandomBytes(32));
+			TestData.Link(database, north, anna);
+			TestData.Link(database, south, anna);
+			var files = new Dictionary<string, string>();
+			foreach (string extension in new[] { ".rtf", ".html", ".xlsx" }) {
+				ReportConfig config = TestReports.New(database, ReportTypes.UsersWithModules, extension == ".xlsx" ? PrintConfigType.RptExportType.xls : PrintConfigType.RptExportType.doc, extension);
+				Assert.Empty(TestReports.Run(config));
+				files[extension] = config.PrintConfig.ExportFileName;
+			}
+
+			string rtf = File.ReadAllText(files[".rtf"]), html = File.ReadAllText(files[".html"]);
+			Assert.True(rtf.StartsWith(@"{\rtf1") && rtf.Contains(@"\tab S\u252?d\par}") && rtf.Contains("Anna Berg"), rtf);
+			Assert.True(html.StartsWith("<!DOCTYPE html>") && html.Contains("<td>Süd</td>") && html.Contains("<td>Anna Berg</td>"), html);
+			using (var workbook = new XLWorkbook(files[".xlsx"])) {
+				string[] cells = workbook.Worksheet(1).CellsUsed().Select(cell => cell.GetString()).ToArray();
+				Assert.True(new[] { "Anna Berg", "Nord", "Süd" }.All(cells.Contains), string.Join("|", cells));
+			}
+			foreach (string file in files.Values)
+				File.Delete(file);
 		}
 
 		[Fact]
