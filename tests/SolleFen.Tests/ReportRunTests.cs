@@ -90,11 +90,12 @@ namespace SolleFen.Tests {
 		}
 
 		[Fact]
-		public void PdfFormFillsTheTemplateOncePerRecord() {
+		public void PdfFormFillsTheTemplateOncePerRecordKeepingItsFields() {
 			TestData.AddModule(database, "Nord");
 			TestData.AddModule(database, "Süd");
 			ReportConfig config = TestReports.New(database, ReportTypes.ModulesPdfForm, PrintConfigType.RptExportType.pdf, ".pdf");
 			config.PdfFormTemplate = TestData.PdfForm("Fahrzeug", "Hinweis", "Datum");
+			config.PdfFormMode = 2;
 			config.DataColumns = new List<DataColumnType> {
 				new DataColumnType("Dr2ModulesList", "S_Modul_Name", "Fahrzeug", false),
 				new DataColumnType("Dr2ModulesList", "#Bitte prüfen", "Hinweis", false),
@@ -102,6 +103,8 @@ namespace SolleFen.Tests {
 
 			Assert.Empty(TestReports.Run(config));
 			string text = TestData.PdfText(config.PrintConfig.ExportFileName);
+			using (var pdf = PdfSharp.Pdf.IO.PdfReader.Open(config.PrintConfig.ExportFileName, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+				Assert.Equal(6, Enumerable.Range(0, pdf.AcroForm.Fields.Count).Select(i => pdf.AcroForm.Fields[i].Name).Distinct().Count());
 			File.Delete(config.PrintConfig.ExportFileName);
 
 			string[] pages = text.Split('\f').Where(page => page.Trim() != "").ToArray();
