@@ -25,18 +25,15 @@ namespace SolleFen
         string tableName = "Dr2ModulesWithInvoices";
 
         /// <summary>
-        /// AND binds before OR, so this reads as (a valid invoice of the module) OR (the module
-        /// with no invoice at all). A module whose invoices are all deleted or split matches
-        /// neither branch and yields no row.
+        /// The invoice filters sit in the join, so the module yields its valid invoices, or one
+        /// row without invoice when none is valid (none at all, or all deleted or split).
         /// </summary>
         string selectByElement = "SELECT Dr3ModulesList.*, Dr2FiInvoice.* \r\n" +
                                  "FROM Dr3ModulesList LEFT OUTER JOIN Dr2FiInvoice" +
-                                    " ON Dr3ModulesList.__ModulID = Dr2FiInvoice.__ModulID\r\n" +
-                                 "WHERE (Dr2FiInvoice.__IsDeleted = 'false') AND " +
-                                    "(Dr2FiInvoice.__IsSplitted = 'false') AND " +
-                                    "(Dr3ModulesList.__ModulID = @ModulID) OR\r\n" +
-                                 "      (Dr3ModulesList.__ModulID = @ModulID) AND " +
-                                    "(Dr2FiInvoice.__InvoiceID IS NULL)";
+                                    " ON Dr3ModulesList.__ModulID = Dr2FiInvoice.__ModulID" +
+                                    " AND (Dr2FiInvoice.__IsDeleted = 'false') AND " +
+                                    "(Dr2FiInvoice.__IsSplitted = 'false')\r\n" +
+                                 "WHERE (Dr3ModulesList.__ModulID = @ModulID)";
 
         public ReportData_ModulesWithInvoices(frmRpt frmRpt, ReportConfig ActualReport)
             : base(frmRpt, ActualReport)
