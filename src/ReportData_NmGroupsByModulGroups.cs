@@ -53,7 +53,7 @@ namespace SolleFen
                     // inside the using block.
                     using (MekmSession.Session session = new MekmSession.Session(Connection, Elements))
                     {
-                        DAM.taDr2NmGroupsByModulGroups.FillBySessionID(table, session.SessionID, CommonTranslations.Modules, MEKM3.MekmGuids.GuidModulGroupIcon.ToString(), CommonTranslations.Users, MEKM3.MekmGuids.GuidUserGroupIcon.ToString());
+                        DAM.taDr2NmGroupsByModulGroups.FillBySessionID(table, session.SessionID, CommonTranslations.Users, MEKM3.MekmGuids.GuidUserGroupIcon.ToString(), CommonTranslations.Modules, MEKM3.MekmGuids.GuidModulGroupIcon.ToString());
                     }
                 }
                 return table;

@@ -118,8 +118,7 @@ namespace SolleFen.DataSetReportTableAdapters {
 			return SelectByID(dataTable, ModulGroupID, Dr2Sql.Captions(Users, UserGroupIcon, Modules, ModulGroupIcon));
 		}
 
-		/// <summary>Takes the module caption and icon first, as ReportData_NmGroupsByModulGroups passes them.</summary>
-		public int FillBySessionID(DataSetReport.Dr2NmGroupsListByModulGroupsDataTable dataTable, Guid SessionID, string Modules, string ModulGroupIcon, string Users, string UserGroupIcon) {
+		public int FillBySessionID(DataSetReport.Dr2NmGroupsListByModulGroupsDataTable dataTable, Guid SessionID, string Users, string UserGroupIcon, string Modules, string ModulGroupIcon) {
 			return SelectBySession(dataTable, SessionID, Dr2Sql.Captions(Users, UserGroupIcon, Modules, ModulGroupIcon));
 		}
 	}
