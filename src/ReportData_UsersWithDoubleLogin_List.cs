@@ -130,7 +130,7 @@ WHERE (DxLog.ModulID = @DummyID)";
         {
             List<object> Parameters = new List<object>();
             Parameters.Add(DateTime.Today);
-            Parameters.Add(DateTime.Today);
+            Parameters.Add(DateTime.Today.AddDays(1));
             return GetData(Connection, Elements, Parameters);
         }
 
