@@ -418,6 +418,7 @@ namespace SolleFen
             {
                 MEKM3.frmErrorBox.Show(this, MEKM3.ErrorNums._281, Text, e);
                 panelDataArea.Enabled = false;
+                return false;
             }
             // Saved assignments are matched to rows by PDF field name (ColumnHead). A name with no
             // matching field is dropped silently, and duplicate field names each get the
