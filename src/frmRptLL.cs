@@ -378,13 +378,14 @@ namespace SolleFen
                 return;
             }
 
-            // Only Guid and string values are cached, keyed by their text. Icons with other value
-            // types are rebuilt on every call.
+            // Only Guid and string values are cached, keyed by their background kind and text.
+            // Icons with other value types are rebuilt on every call.
+            string iconKey = (colName.StartsWith("H_") ? "H|" : colName.StartsWith("h_") ? "h|" : "-|") + e.Value.ToString();
             if (e.Value.GetType() == typeof(Guid) || e.Value.GetType() == typeof(string))
             {
-                if (IconCache.ContainsKey(e.Value.ToString()))
+                if (IconCache.ContainsKey(iconKey))
                 {
-                    e.Value = IconCache[e.Value.ToString()];
+                    e.Value = IconCache[iconKey];
                     return;
                 }
             }
@@ -432,7 +433,7 @@ namespace SolleFen
             if (e.Value.GetType() == typeof(Guid) || e.Value.GetType() == typeof(string))
             {
                 // Add cannot collide here, because a cached key returned earlier.
-                IconCache.Add(e.Value.ToString(), bmp);
+                IconCache.Add(iconKey, bmp);
             }
 
             e.Value = bmp;
