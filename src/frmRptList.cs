@@ -673,7 +673,7 @@ namespace SolleFen
 						}
 
 						llCell.Contents = string.Format("\"{0}\"", lfs.Replace(@"\n", "¶"));
-						int linesUser = lfs.Split('¶').Length;
+						int linesUser = lfs.Replace(@"\n", "¶").Split('¶').Length;
 						
 						int thisWidth = iWidth[i];
 
