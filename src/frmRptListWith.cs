@@ -273,9 +273,7 @@ namespace SolleFen
                     string name1Short = ActualReport.HeaderColumns[i].ColumnNameShort;
 
                     #region calculate Icon/Iconx-Name
-                    // Here a non-icon column keeps an empty prefix, so the test compares the next
-                    // short name with "" and with "Name".
-                    string name1OhneIcon = "";
+                    string name1OhneIcon = "@@@";
 
                     if (name1Short.EndsWith("Icon"))
                     {
@@ -828,7 +826,7 @@ namespace SolleFen
                     if (ActualReport.PrintConfig.ExportType != PrintConfigType.RptExportType.xls ||
                         !(colnameShort.EndsWith("Icon") || colnameShort.EndsWith("Iconx")))
                     {
-                        string name1OhneIcon = "";
+                        string name1OhneIcon = "@@@";
 
                         if (colnameShort.EndsWith("Icon"))
                         {
@@ -878,7 +876,7 @@ namespace SolleFen
 
                             text1.Contents = string.Format("\"{0}\"", tn.Replace("\\n", "¶"));
 
-                            int lines = tn.Split('¶').Length;
+                            int lines = tn.Replace("\\n", "¶").Split('¶').Length;
                             int actualtl = tl[i];
 
                             // The heading after a paired icon covers both columns, and actualtl
