@@ -513,7 +513,7 @@ namespace SolleFen
 			this.Controls.Add(this.panel1);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
 			this.Icon = (System.Drawing.Icon)resources.GetObject("$this.Icon");
-			this.MinimumSize = new System.Drawing.Size(0, 1038);
+			this.MinimumSize = new System.Drawing.Size(0, 0);
 			this.Name = "frmSelectNewReportType";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
