@@ -607,7 +607,7 @@ namespace SolleFen
 						continue;
 					}
 					
-					string shortName2 = "";
+					string shortName2 = "@@@";
 					if (shortName.EndsWith("Icon"))
 					{
     					shortName2 = shortName.Substring(0, shortName.Length - 4);
