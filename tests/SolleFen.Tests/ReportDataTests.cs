@@ -65,6 +65,9 @@ namespace SolleFen.Tests {
 			database.Execute("INSERT INTO DxServicePartners (ID, Name, Deleted) VALUES (@ID, N'Stapler-Service', 0)", ("@ID", partner));
 			database.Execute("UPDATE Dr3ModulesList SET __Modul_ServicepartnerID = @ID", ("@ID", partner));
 			Assert.All(Load(ReportTypes.ModulesWithUsers).Rows.Cast<DataRow>(), row => Assert.Equal("Stapler-Service", row["h_ServicePartner_Name"]));
+
+			database.Execute("INSERT INTO Dr2FiInvoice (__InvoiceID, __ModulID, __IsDeleted, __IsSplitted) VALUES (@ID, @Modul, 1, 0)", ("@ID", Guid.NewGuid()), ("@Modul", south));
+			Assert.Equal(Guid.Empty, Load(ReportTypes.ModulesWithInvoices, south).Rows.Cast<DataRow>().Single()["__InvoiceID"]);
 		}
 
 		[Fact]
@@ -118,6 +121,11 @@ namespace SolleFen.Tests {
 
 			Assert.Equal(new[] { "┌", "└" }, table.Rows.Cast<DataRow>().Select(row => (string)row["s_DoubleBlockA"]));
 			Assert.Equal(new[] { north, south }, table.Rows.Cast<DataRow>().Select(row => (Guid)row["__ModulID"]));
+
+			day = DateTime.Today;
+			Login(north, 8, 10);
+			Login(south, 9, 11);
+			Assert.Equal(2, config.ActualReportData.GetData(SqlEx.NewSqlConnection(database.ConnectionString), new List<Guid>()).Rows.Count);
 		}
 
 		[Fact]
