@@ -18,6 +18,7 @@ namespace MEKM3 {
 			body.Location = new Point(56, 12);
 			body.Size = new Size(392, 142);
 			var ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Location = new Point(373, 165), Size = new Size(75, 23) };
+			ok.Click += (sender, e) => Close();
 			Controls.AddRange(new Control[] { picture, body, ok });
 			AcceptButton = CancelButton = ok;
 		}
