@@ -379,10 +379,10 @@ namespace SolleFen
         {
             // Holds only the key2 columns present in this table, so decryption does not touch
             // absent columns.
-            List<string> Key1UnCryptedColumns = new List<string>();
+            List<string> PresentKey2CryptedColumns = new List<string>();
             foreach (string col in Users_Key2CryptedColumns)
             {
-                if (table.Columns.Contains(col)) Key1UnCryptedColumns.Add(col);
+                if (table.Columns.Contains(col)) PresentKey2CryptedColumns.Add(col);
             }
 
             // The service partner columns are optional in user tables, unlike in
@@ -474,7 +474,7 @@ namespace SolleFen
                                 IsDeCrypted = true;
                                 using (var crypt = new MekmCrypt((byte[])row["__key2"]))
                                 {
-                                    foreach (string col in Key1UnCryptedColumns)
+                                    foreach (string col in PresentKey2CryptedColumns)
                                     {
                                         row[col] = crypt.Decrypt(row[col].ToString(), false);
                                     }

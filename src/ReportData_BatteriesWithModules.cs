@@ -38,7 +38,7 @@ WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (Dr3ModulesList.__Mod
         {
             DataTable result = new DataTable();
             result.TableName = tableName;
-            int progressbarValue = 0;
+            int counter = 0;
             DataSetReportDataTemp.UsersDataTable users;
 
             if (Elements.Count == 0)
@@ -52,10 +52,10 @@ WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (Dr3ModulesList.__Mod
                     foreach (DataSetReportDataTemp.UsersRow user in users)
                     {
                         reportAdapter.FillByElement(result, user.UserID);
-                        progressbarValue++;
+                        counter++;
                         // Integer progress from 25 up to 50. With 4 entries it goes 31, 37, 43,
                         // 50. An empty list never enters the loop, so nothing is divided by zero.
-                        ProgressbarValue = 25 + progressbarValue * 25 / users.Count;
+                        ProgressbarValue = 25 + counter * 25 / users.Count;
                     }
                 }
 
@@ -76,8 +76,8 @@ WHERE (Dr3BatteriesList.__Battery_IsDeleted = 'false') AND (Dr3ModulesList.__Mod
                     foreach (System.Guid guid in Elements)
                     {
                         reportAdapter.FillByElement(result, guid);
-                        progressbarValue++;
-                        ProgressbarValue = 25 + progressbarValue * 25 / Elements.Count;
+                        counter++;
+                        ProgressbarValue = 25 + counter * 25 / Elements.Count;
                     }
                 }
             }

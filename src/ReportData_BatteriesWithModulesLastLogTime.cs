@@ -110,8 +110,7 @@ public class ReportData_BatteriesWithModulesLastLogTime : ReportData
       {
       foreach (DataColumn column in table.Columns)
         {
-        String ColumnName = column.ColumnName;
-        switch (ColumnName)
+        switch (column.ColumnName)
           {
           case "m_CrashValues_CrashValue1":
             column.ColumnName = "__CrashValues_CrashValue1";
@@ -143,9 +142,7 @@ public class ReportData_BatteriesWithModulesLastLogTime : ReportData
     // rules, otherwise m_CrashValues_CrashValue1 would become CrashValues_CrashValue1.
     foreach (DataColumn column in table.Columns)
       {
-      String ColumnName = column.ColumnName;
-
-      switch (ColumnName)
+      switch (column.ColumnName)
         {
         // These three get fixed names instead of the prefix rules below, e.g. m_Notes becomes
         // Modul_Notes, not Notes.

@@ -65,20 +65,20 @@ namespace SolleFen
 
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            DataTable DY_ = new DataTable();
-            DY_.TableName = "Dr2ModulLinkList";
+            DataTable result = new DataTable();
+            result.TableName = "Dr2ModulLinkList";
             if (Elements.Count == 0)
             {
                 using(ReportAdapter adapter = new ReportAdapter(selectAll, Connection))
                 {
-                    adapter.Fill(DY_);
+                    adapter.Fill(result);
                 }
             }
             else if (Elements.Count == 1)
             {
                 using(ReportAdapter adapter = new ReportAdapter(selectByElement, Connection, "@ModulLinkID"))
                 {
-                    adapter.FillByElement(DY_, Elements[0]);
+                    adapter.FillByElement(result, Elements[0]);
                 }
             }
             else
@@ -87,7 +87,7 @@ namespace SolleFen
                 {
                     using(ReportAdapter adapter = new ReportAdapter(selectBySession, Connection, "@SessionID"))
                     {
-                        adapter.FillByElement(DY_, session.SessionID);
+                        adapter.FillByElement(result, session.SessionID);
                     }
                 }
             }
@@ -95,7 +95,7 @@ namespace SolleFen
             // strip their m_ prefix.
             if (!MekmTranslator.MekmLanguages.PreTranslateAll && !MekmDB.MekmDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds)
             {
-                foreach (System.Data.DataColumn col in DY_.Columns)
+                foreach (System.Data.DataColumn col in result.Columns)
                 {
                     switch (col.ColumnName)
                     {
@@ -109,11 +109,11 @@ namespace SolleFen
                 }
             }
             // Service partner decryption runs while the M_/m_ prefixes are still in place.
-            DeCryp_ModulServicePartners(Connection, DY_);
+            DeCryp_ModulServicePartners(Connection, result);
             // Icon and name already appear as S_Icon and S_Name, so these two columns get the __
             // prefix instead. Every other M_ and m_ prefix is dropped. Substring(0, 2) needs
             // column names of at least two characters.
-            foreach (System.Data.DataColumn col in DY_.Columns)
+            foreach (System.Data.DataColumn col in result.Columns)
             {
                 switch(col.ColumnName)
                 {
@@ -126,7 +126,7 @@ namespace SolleFen
                     case "m_": col.ColumnName = col.ColumnName.Substring(2); break;
                 }
             }
-            return DY_;
+            return result;
         }
     }
 }

@@ -109,10 +109,9 @@ namespace SolleFen
 
             foreach (DataColumn column in TableData.Columns)
             {
-                string Column = column.ColumnName;
                 // Invoice columns have no prefix, so they get S_ explicitly. m_Notes becomes
                 // "__mNotes" before the generic m_ rule could reduce it to "Notes".
-                switch (Column)
+                switch (column.ColumnName)
                 {
                     case "InvoiceDate": column.ColumnName = "S_InvoiceDate"; break;
                     case "InvoicingCompany": column.ColumnName = "S_InvoicingCompany"; break;

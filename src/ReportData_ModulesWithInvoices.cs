@@ -120,10 +120,9 @@ namespace SolleFen
 
             foreach (DataColumn column in TableData.Columns)
             {
-                string Column = column.ColumnName;
                 // Invoice columns are unprefixed and get S_ explicitly. m_Notes becomes "__mNotes"
                 // before the generic rules apply.
-                switch (Column)
+                switch (column.ColumnName)
                 {
                     case "InvoiceDate": column.ColumnName = "S_InvoiceDate"; break;
                     case "InvoicingCompany": column.ColumnName = "S_InvoicingCompany"; break;

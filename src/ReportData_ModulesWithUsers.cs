@@ -49,9 +49,9 @@ namespace SolleFen
 
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            DataTable DY_ = new DataTable();
-            DY_.TableName = tableName;
-            int DEE = 0;
+            DataTable result = new DataTable();
+            result.TableName = tableName;
+            int counter = 0;
             if (Elements.Count == 0)
             {
                 DataSetReportDataTemp.ModulesDataTable table = GetModules(Connection);
@@ -59,11 +59,11 @@ namespace SolleFen
                 {
                     foreach (DataSetReportDataTemp.ModulesRow row in table)
                     {
-                        adapter.FillByElement(DY_, row.ModulID);
-                        DEE++;
+                        adapter.FillByElement(result, row.ModulID);
+                        counter++;
                         // Progress runs from 25 to 50 over the fills. With 5 modules it reads 30,
                         // 35, 40, 45, 50. An empty table skips the loop, so there is no division.
-                        ProgressbarValue = 25 + (DEE * 25 / table.Count);
+                        ProgressbarValue = 25 + (counter * 25 / table.Count);
                     }
                 }
             }
@@ -71,7 +71,7 @@ namespace SolleFen
             {
                 using(ReportAdapter adapter = new ReportAdapter(selectByElement, Connection, "@ModulID"))
                 {
-                    adapter.FillByElement(DY_, Elements[0]);
+                    adapter.FillByElement(result, Elements[0]);
                 }
             }
             else
@@ -80,22 +80,22 @@ namespace SolleFen
                 {
                     foreach (Guid ID in Elements)
                     {
-                        adapter.FillByElement(DY_, ID);
-                        DEE++;
-                        ProgressbarValue = 25 + (DEE * 25 / Elements.Count);
+                        adapter.FillByElement(result, ID);
+                        counter++;
+                        ProgressbarValue = 25 + (counter * 25 / Elements.Count);
                     }
                 }
             }
 
             // User decryption runs while the columns still have their query names.
-            DeCryp_ModulServicePartners(Connection, DY_);
-            DeCryp_Users(Connection, DY_);
+            DeCryp_ModulServicePartners(Connection, result);
+            DeCryp_Users(Connection, result);
             // The six crash value columns get the __ prefix only when both pre-translation and
             // individual crash thresholds are off. This has to run before the prefix loop below,
             // which would otherwise turn m_CrashValues_* into h_CrashValues_*.
             if (!MekmTranslator.MekmLanguages.PreTranslateAll && !MekmDB.MekmDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds)
             {
-                foreach (System.Data.DataColumn col in DY_.Columns)
+                foreach (System.Data.DataColumn col in result.Columns)
                 {
                     switch (col.ColumnName)
                     {
@@ -110,7 +110,7 @@ namespace SolleFen
             }
             // The note columns are renamed exactly and skip the prefix rules. Then M_/m_ become
             // H_/h_, U_ becomes S_, and u_ is dropped.
-            foreach (System.Data.DataColumn col in DY_.Columns)
+            foreach (System.Data.DataColumn col in result.Columns)
             {
                 switch (col.ColumnName)
                 {
@@ -124,14 +124,14 @@ namespace SolleFen
             }
             // A null __UserID comes from a module without users. It is filled with Guid.Empty so
             // the no-data condition can match it.
-            foreach (DataRow row in DY_.Rows)
+            foreach (DataRow row in result.Rows)
             {
                 if (row.IsNull("__UserID"))
                 {
                     row["__UserID"] = Guid.Empty;
                 }
             }
-            return DY_;
+            return result;
         }
     }
 }

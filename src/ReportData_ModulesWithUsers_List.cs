@@ -44,9 +44,9 @@ namespace SolleFen
 
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            DataTable DY_ = new DataTable();
-            DY_.TableName = "Dr2ModulesWithUsers_List";
-            int DEE = 0;
+            DataTable result = new DataTable();
+            result.TableName = "Dr2ModulesWithUsers_List";
+            int counter = 0;
             DataSetReportDataTemp.ModulesDataTable table;
             if (Elements.Count == 0)
             {
@@ -55,11 +55,11 @@ namespace SolleFen
                 {
                     foreach (DataSetReportDataTemp.ModulesRow row in table)
                     {
-                        adapter.FillByElement(DY_, row.ModulID);
-                        DEE++;
+                        adapter.FillByElement(result, row.ModulID);
+                        counter++;
                         // Progress runs from 25 to 50 over the fills. An empty module table skips
                         // the loop and the division.
-                        ProgressbarValue = 25 + (DEE * 25 / table.Count);
+                        ProgressbarValue = 25 + (counter * 25 / table.Count);
                     }
                 }
             }
@@ -67,7 +67,7 @@ namespace SolleFen
             {
                 using(ReportAdapter adapter = new ReportAdapter(selectByElement, Connection, "@ModulID"))
                 {
-                    adapter.FillByElement(DY_, Elements[0]);
+                    adapter.FillByElement(result, Elements[0]);
                 }
             }
             else
@@ -76,21 +76,21 @@ namespace SolleFen
                 {
                     foreach (Guid ID in Elements)
                     {
-                        adapter.FillByElement(DY_, ID);
-                        DEE++;
-                        ProgressbarValue = 25 + (DEE * 25 / Elements.Count);
+                        adapter.FillByElement(result, ID);
+                        counter++;
+                        ProgressbarValue = 25 + (counter * 25 / Elements.Count);
                     }
                 }
             }
 
             // Service partner and user decryption run before any column is renamed.
-            DeCryp_ModulServicePartners(Connection, DY_);
-            DeCryp_Users(Connection, DY_);
+            DeCryp_ModulServicePartners(Connection, result);
+            DeCryp_Users(Connection, result);
             // This renames the crash values under the same settings rule as the grouped report. It
             // must come before the prefix loop, which would strip the m_ prefix.
             if (!MekmTranslator.MekmLanguages.PreTranslateAll && !MekmDB.MekmDatabaseSettings.DatabaseSettins.Settings.IndividualCrashThreaholds)
             {
-                foreach (System.Data.DataColumn col in DY_.Columns)
+                foreach (System.Data.DataColumn col in result.Columns)
                 {
                     switch (col.ColumnName)
                     {
@@ -103,7 +103,7 @@ namespace SolleFen
                     }
                 }
             }
-            foreach (System.Data.DataColumn col in DY_.Columns)
+            foreach (System.Data.DataColumn col in result.Columns)
             {
                 switch(col.ColumnName)
                 {
@@ -121,7 +121,7 @@ namespace SolleFen
                     case "u_": col.ColumnName = col.ColumnName.Substring(2); break;
                 }
             }
-            return DY_;
+            return result;
         }
     }
 }

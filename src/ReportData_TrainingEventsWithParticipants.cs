@@ -52,9 +52,9 @@ namespace SolleFen
 
         public override DataTable GetData(SqlConnection Connection, List<Guid> Elements)
         {
-            DataTable DY_ = new DataTable();
-            DY_.TableName = tableName;
-            int DEE = 0;
+            DataTable result = new DataTable();
+            result.TableName = tableName;
+            int counter = 0;
             if (Elements.Count == 0)
             {
                 DataSetReportDataTemp.TrainingEventsDataTable table = GetTrainingEvents(Connection);
@@ -62,12 +62,12 @@ namespace SolleFen
                 {
                     foreach (DataSetReportDataTemp.TrainingEventsRow row in table)
                     {
-                        adapter.FillByElement(DY_, row.TrainingEventID);
-                        DEE++;
+                        adapter.FillByElement(result, row.TrainingEventID);
+                        counter++;
                         // Each fill moves progress from 25 towards 50 using integer division. With
                         // 4 events it reads 31, 37, 43, then 50. An empty table never enters the
                         // loop, so nothing is divided by zero.
-                        ProgressbarValue = 25 + (DEE * 25 / table.Count);
+                        ProgressbarValue = 25 + (counter * 25 / table.Count);
                     }
                 } 
             }
@@ -75,7 +75,7 @@ namespace SolleFen
             {
                 using(ReportAdapter adapter = new ReportAdapter(selectByElement, Connection, "@TrainingEventID"))
                 {
-                    adapter.FillByElement(DY_, Elements[0]);
+                    adapter.FillByElement(result, Elements[0]);
                 }
             }
             else
@@ -84,21 +84,21 @@ namespace SolleFen
                 {
                     foreach (Guid ID in Elements)
                     {
-                        adapter.FillByElement(DY_, ID);
-                        DEE++;
-                        ProgressbarValue = 25 + (DEE * 25 / Elements.Count);
+                        adapter.FillByElement(result, ID);
+                        counter++;
+                        ProgressbarValue = 25 + (counter * 25 / Elements.Count);
                     }
                 }
             }
 
             // Both decryption steps run while the columns still carry the names the query returns.
             // The renames come after them.
-            DeCryp_Users(Connection, DY_);
-            DeCryp_TrainingEvents(DY_);
+            DeCryp_Users(Connection, result);
+            DeCryp_TrainingEvents(result);
             // The exact note names are matched first, and continue keeps them away from the prefix
             // rules. After that, T_/t_ become H_/h_, U_ becomes S_, and u_ is dropped. The prefix
             // tests are case-sensitive.
-            foreach (System.Data.DataColumn col in DY_.Columns)
+            foreach (System.Data.DataColumn col in result.Columns)
             {
                 switch (col.ColumnName)
                 {
@@ -112,14 +112,14 @@ namespace SolleFen
             }
             // A null __UserID marks an event without participants. It is filled with Guid.Empty so
             // the constructor's no-data condition can match the row.
-            foreach (DataRow row in DY_.Rows)
+            foreach (DataRow row in result.Rows)
             {
                 if (row.IsNull("__UserID"))
                 {
                     row["__UserID"] = Guid.Empty;
                 }
             }
-            return DY_;
+            return result;
         }
     }
 }

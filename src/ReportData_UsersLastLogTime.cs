@@ -124,7 +124,6 @@ WHERE (Dr3UsersList.__User_IsDeleted = 'false')";
             // Entfernt den Prefix U_ und wandelt diese somit zu Systemfeldern
             foreach (DataColumn dataColumn in _tableElement.Columns)
             {
-                String column = dataColumn.ColumnName;
                 // Only U_ columns become S_; u_ columns keep their prefix in this report, and
                 // columns starting with __ are untouched.
                 if (dataColumn.ColumnName.StartsWith("U_"))

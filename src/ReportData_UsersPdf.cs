@@ -73,8 +73,6 @@ namespace SolleFen
             DeCryp_Users(Connection, _Dr3UsersList_ListTable);
             foreach (DataColumn dataColumn in _Dr3UsersList_ListTable.Columns)
             {
-                String column = dataColumn.ColumnName;
-
                 // "U_Name" becomes "S_Name" and "u_Name" becomes "Name"; columns starting with __
                 // keep their names. u_Notes gets no special case here and becomes "Notes".
                 if (dataColumn.ColumnName.StartsWith("U_"))

@@ -37,7 +37,7 @@ WHERE (Dr3UsersList.__User_IsDeleted = 'false') AND (Dr3ModulesList.__Modul_IsDe
         {
             DataTable result = new DataTable();
             result.TableName = tableName;
-            int progressbarValue = 0;
+            int counter = 0;
             DataSetReportDataTemp.UsersDataTable users;
             // Every branch runs the same one-ID query. With no selection it runs once for each
             // user that GetUsers returns.
@@ -52,10 +52,10 @@ WHERE (Dr3UsersList.__User_IsDeleted = 'false') AND (Dr3ModulesList.__Modul_IsDe
                     foreach (DataSetReportDataTemp.UsersRow user in users)
                     {
                         reportAdapter.FillByElement(result, user.UserID);
-                        progressbarValue++;
+                        counter++;
                         // Integer progress from 25 up to 50. With 3 entries it goes 33, 41, 50. An
                         // empty list never enters the loop, so nothing is divided by zero.
-                        ProgressbarValue = 25 + progressbarValue * 25 / users.Count;
+                        ProgressbarValue = 25 + counter * 25 / users.Count;
                     }
                 }
 
@@ -76,8 +76,8 @@ WHERE (Dr3UsersList.__User_IsDeleted = 'false') AND (Dr3ModulesList.__Modul_IsDe
                     foreach (System.Guid guid in Elements)
                     {
                         reportAdapter.FillByElement(result, guid);
-                        progressbarValue++;
-                        ProgressbarValue = 25 + progressbarValue * 25 / Elements.Count;
+                        counter++;
+                        ProgressbarValue = 25 + counter * 25 / Elements.Count;
                     }
                 }
             } 

@@ -58,7 +58,7 @@ WHERE (Dr3UsersList.__UserID = @UserID)";
         {
             DataTable result = new DataTable();
             result.TableName = tableName;
-            int progressbarValue = 0;
+            int counter = 0;
             DataSetReportDataTemp.UsersDataTable users;
 
             if (Elements.Count == 0)
@@ -82,10 +82,10 @@ WHERE (Dr3UsersList.__UserID = @UserID)";
                             Console.WriteLine(ex.ToString());
                             throw;
                         }
-                        progressbarValue++;
+                        counter++;
                         // Integer progress from 25 up to 50, e.g. 4 users give 31, 37, 43, 50. No
                         // users means no division.
-                        ProgressbarValue = 25 + progressbarValue * 25 / users.Count;
+                        ProgressbarValue = 25 + counter * 25 / users.Count;
                     }
                 }
 
@@ -123,8 +123,8 @@ WHERE (Dr3UsersList.__UserID = @UserID)";
                             Console.WriteLine(ex.ToString());
                             throw;
                         }
-                        progressbarValue++;
-                        ProgressbarValue = 25 + progressbarValue * 25 / Elements.Count;
+                        counter++;
+                        ProgressbarValue = 25 + counter * 25 / Elements.Count;
                     }
                 }
             }

@@ -49,17 +49,17 @@ namespace SolleFen
 
             if (Elements.Count == 0) // Alle
             {
-                DataSetReportDataTemp.UsersDataTable x = GetUsers(Connection);
+                DataSetReportDataTemp.UsersDataTable users = GetUsers(Connection);
                 using (ReportAdapter ad = new ReportAdapter(selectByElement, Connection, "@UserID"))
                 {
-                    foreach (DataSetReportDataTemp.UsersRow row in x)
+                    foreach (DataSetReportDataTemp.UsersRow row in users)
                     {
                         ad.FillByElement(dt, row.UserID);
                         i++;
                         // Integer division keeps progress between 25 and 50. For example, with 4
                         // users, progress after the second is 25 + 50 / 4 = 37. An empty user list
                         // skips the loop, so there is no division by zero.
-                        ProgressbarValue = 25 + i * 25 / x.Count;
+                        ProgressbarValue = 25 + i * 25 / users.Count;
                     }
                 }
             }

@@ -92,14 +92,14 @@ namespace SolleFen
 
             if (Elements.Count == 0)
             {
-                DataSetReportDataTemp.UsersDataTable x = GetUsers(Connection);
+                DataSetReportDataTemp.UsersDataTable users = GetUsers(Connection);
                 using (ReportAdapter ad = new ReportAdapter(selectBymfg, Connection, "@UserID"))
                 {
-                    foreach (DataSetReportDataTemp.UsersRow row in x)
+                    foreach (DataSetReportDataTemp.UsersRow row in users)
                     {
                         ad.FillByElement(dt, row.UserID);
                         i1++;
-                        ProgressbarValue = 25 + i1 * 25 / x.Count;
+                        ProgressbarValue = 25 + i1 * 25 / users.Count;
                     }
                 }
             }
