@@ -64,8 +64,8 @@ namespace SolleFen
                 // 1500 is 1.5 mm in these units, used as the inner spacing of the header and
                 // footer texts. Header and footer each add twice that to their text height.
                 const Int32 pmm = 1500;
-                const Int32 headerHight = pmm * 2;
-                const Int32 footerHight = pmm * 2;
+                const Int32 headerPadding = pmm * 2;
+                const Int32 footerPadding = pmm * 2;
 
                 string TableName = dt.TableName;
 
@@ -90,7 +90,7 @@ namespace SolleFen
                     // The sample holds a descender and an accented capital, so the measured height
                     // covers a full text line.
                     SizeF SizeF = grafx.MeasureString("jÜ", HeadFont);
-                    HeaderHeight = (int)(SizeF.Height * 1000) + headerHight;
+                    HeaderHeight = (int)(SizeF.Height * 1000) + headerPadding;
                 }
                 {
                     SizeF SizeF = grafx.MeasureString("jÜ", GroupHeadFont);
@@ -110,7 +110,7 @@ namespace SolleFen
                 }
                 {
                     SizeF SizeF = grafx.MeasureString("jÜ", FootFont);
-                    footerHeight = (int)(SizeF.Height * 1000) + footerHight;
+                    footerHeight = (int)(SizeF.Height * 1000) + footerPadding;
                 }
                 {
                     SizeF SizeF = grafx.MeasureString(DateTime.Now.Date.ToShortDateString(), HeadFont);
@@ -620,7 +620,7 @@ namespace SolleFen
 
                 project.Open(tempLst, LlDomFileMode.Create, LlDomAccessMode.ReadWrite);
                 project.ProjectParameters["LL.ProjectDescription"].Contents = "LANNEZO Report Details";
-                project.Regions[0].Paper.Orientation = ((int)ActualReport.Orientation == 0) ? "1" : "2";
+                project.Regions[0].Paper.Orientation = ActualReport.Orientation == PaperOrientation.Portrait ? "1" : "2";
 
                 Size paperSize = project.Regions[0].Paper.Extent.Get();
                 Size paperPrintableArea = project.Regions[0].Paper.PrintableArea.Extent.Get();
@@ -645,8 +645,8 @@ namespace SolleFen
                     ActualReport.BorderBottom = paperSize.Height - paperPrintableArea.Height - paperPrintableAreaOffset.Height;
                 }
 
-                int pageContentWidth = Convert.ToInt32(paperSize.Width - ActualReport.BorderLeft - ActualReport.BorderRight);
-                int pageContentHeigth = Convert.ToInt32(paperSize.Height - ActualReport.BorderTop - ActualReport.BorderBottom);
+                int pageContentWidth = paperSize.Width - ActualReport.BorderLeft - ActualReport.BorderRight;
+                int pageContentHeigth = paperSize.Height - ActualReport.BorderTop - ActualReport.BorderBottom;
 
                 var totalWidth = MaxLeftWidth + MaxValueWidth;
 
@@ -700,7 +700,7 @@ namespace SolleFen
                         // is measured again here. dataLeft1 and labelSpace keep the values
                         // computed from the original fonts.
                         SizeF SizeF = grafx.MeasureString("jÜ", HeadFont);
-                        HeaderHeight = (int)(SizeF.Height * 1000) + headerHight;
+                        HeaderHeight = (int)(SizeF.Height * 1000) + headerPadding;
                     }
                     {
                         SizeF SizeF = grafx.MeasureString("jÜ", GroupHeadFont);
@@ -720,7 +720,7 @@ namespace SolleFen
                     }
                     {
                         SizeF SizeF = grafx.MeasureString("jÜ", FootFont);
-                        footerHeight = (int)(SizeF.Height * 1000) + footerHight;
+                        footerHeight = (int)(SizeF.Height * 1000) + footerPadding;
                     }
                     {
                         SizeF SizeF = grafx.MeasureString(DateTime.Now.Date.ToShortDateString(), HeadFont);
@@ -1080,12 +1080,12 @@ namespace SolleFen
             var stringFormat = new StringFormat(StringFormatFlags.MeasureTrailingSpaces);
             stringFormat.Trimming = StringTrimming.Word;
 
-            var dataHight = (int)(g.MeasureString("jÜ", notesFont).Height * 1000);
+            var noteLineHeight = (int)(g.MeasureString("jÜ", notesFont).Height * 1000);
 
             // The layout box is the page width, converted back to millimetres, and half a note
             // line high. MeasureString then counts the characters that fit on one line of the
             // page.
-            SizeF displayRect = new SizeF(pageWidth / 1000f, dataHight / 2000f);
+            SizeF displayRect = new SizeF(pageWidth / 1000f, noteLineHeight / 2000f);
             foreach (var row in NoteRows)
             {
                 var primaryID = row.PrimaryID;
@@ -1136,13 +1136,13 @@ namespace SolleFen
         /// Stores one piece of a note. An empty piece is written as a single space, and each call
         /// advances primaryID by one.
         /// </summary>
-        private void AddNoteRow(DataSetReport.DataTableDetailedReportRow row, ref long primaryID, string Page)
+        private void AddNoteRow(DataSetReport.DataTableDetailedReportRow row, ref long primaryID, string piece)
         {
-            var page = Page == "" ? " " : Page;
+            var text = piece == "" ? " " : piece;
             // The first piece overwrites the original note row. Every later piece becomes a new
             // row with the next ID, which sorts directly after it.
             if (row.PrimaryID == primaryID)
-                row.Value = page;
+                row.Value = text;
             else
             {
                 dtDetails.AddDataTableDetailedReportRow(primaryID,
@@ -1153,7 +1153,7 @@ namespace SolleFen
                                                         row.h_PartHead,
                                                         "",
                                                         null,
-                                                        page,
+                                                        text,
                                                         row.LineType);
             }
             primaryID += 1;

@@ -110,10 +110,8 @@ namespace SolleFen
 						
 						for (int j = 0; j < xlsOrdinal.Count; j++)
 						{
-							string lfs = xlsTable[j];
-        					object val = dr[xlsOrdinal[j]];
         					// A null result from GetValue is written as an empty cell.
-        					str[j] = GetValue(lfs, val, true)?.ToString() ?? "";
+        					str[j] = GetValue(xlsTable[j], dr[xlsOrdinal[j]], true)?.ToString() ?? "";
 						}
 						
 						ws.ImportArray(str, i2++, 1, false);
@@ -186,36 +184,33 @@ namespace SolleFen
 				// footer line heights.
 				int lineFrameWidth2 = lineFrameWidth * 2;
 				int lineHeight = 0;
-				int lineData = 0;
+				int lineDataHeadHeight = 0;
 				int lineDataHeight = 0;
 				int lineFoot = 0;
 				
 				//Schriftgrößen anpassen
 				Font newFontHead = ActualReport.HeadFont.ToFont();
-				// newFontData holds the data-header font and is used for header cells.
-				// newFontDataHead holds the data font and is used for row values (see the
-				// DefaultFont calls further down).
-				Font newFontData = ActualReport.DataHeadFont.ToFont();
-				Font newFontDataHead = ActualReport.DataFont.ToFont();
+				Font newFontDataHead = ActualReport.DataHeadFont.ToFont();
+				Font newFontData = ActualReport.DataFont.ToFont();
 				Font newFontFoot = ActualReport.FootFont.ToFont();
 				
 				int dateHeadWidth = 0;
-				int dateFootWidth = 0;
+				int pageNumberWidth = 0;
 
                 // Schrifthöhen mit Dummy-String ermitteln
                 // sehr wichtig: Dummy-String mit Unterlänge und Überlänge wegen Höhenermittlung
 				lineHeight = (int)(g.MeasureString("jÜ", newFontHead).Height * 1000f) + lineFrameWidth2;
-				lineData = (int)(g.MeasureString("jÜ", newFontData).Height * 1000f);
-				lineDataHeight = (int)(g.MeasureString("jÜ", newFontDataHead).Height * 1000f);
+				lineDataHeadHeight = (int)(g.MeasureString("jÜ", newFontDataHead).Height * 1000f);
+				lineDataHeight = (int)(g.MeasureString("jÜ", newFontData).Height * 1000f);
 				lineFoot = (int)(g.MeasureString("jÜ", newFontFoot).Height * 1000f) + lineFrameWidth2;
             	// Widths are multiplied by 1020 instead of 1000, which leaves a 2% margin. For
             	// example, 20 mm becomes 20400.
             	dateHeadWidth = (int)(g.MeasureString(DateTime.Now.Date.ToShortDateString(), newFontHead).Width * 1020f);
             	// "000 / 000" reserves room for three-digit page numbers and totals.
-            	dateFootWidth = (int)(g.MeasureString(CommonTranslations.Page+" 000 / 000", newFontFoot).Width * 1020f);
+            	pageNumberWidth = (int)(g.MeasureString(CommonTranslations.Page+" 000 / 000", newFontFoot).Width * 1020f);
 
 				// Mindestbreite für gedrehten Text und Grafik
-				int iRotatedHeight = lineData + 1000;
+				int iRotatedHeight = lineDataHeadHeight + 1000;
 				
 				// Padding of 10 thousandths, or 0.01 mm, added to each measured text width.
 				const int iLineDistance = 10;
@@ -300,11 +295,11 @@ namespace SolleFen
 						string[] strCell = lfs.Replace(@"\n", "\n").Split(' ', '\n');
 						// A horizontal header may break at spaces or at \n, so its minimum width
 						// is that of its longest word.
-						iWidth[i] = (int)(g.MeasureString(strCell[0], newFontData).Width * 1000f) + iLineDistance;
+						iWidth[i] = (int)(g.MeasureString(strCell[0], newFontDataHead).Width * 1000f) + iLineDistance;
 
 						for (int j = 1; j < strCell.Length; j++)
 						{
-							int iWidthNew = (int)(g.MeasureString(strCell[j], newFontData).Width * 1000f) + iLineDistance;
+							int iWidthNew = (int)(g.MeasureString(strCell[j], newFontDataHead).Width * 1000f) + iLineDistance;
 							if (iWidthNew > iWidth[i])
 							{
 								iWidth[i] = iWidthNew;
@@ -328,11 +323,10 @@ namespace SolleFen
 						if (lfs.EndsWith("Icon") || lfs.EndsWith("Iconx"))
 							continue;
 						
-						object val = dr[lfs];
 						// Pilcrows become line breaks, so the measured width is that of the widest
 						// line.
-						string text = GetValue(lfs, val, false).ToString().Replace("¶", "\n");
-						int iMax = (int)(g.MeasureString(text, newFontDataHead).Width * 1000f) + iLineDistance;
+						string text = GetValue(lfs, dr[lfs], false).ToString().Replace("¶", "\n");
+						int iMax = (int)(g.MeasureString(text, newFontData).Width * 1000f) + iLineDistance;
 						// Adds 1000, or 1 mm, of cell padding on top of the measured text.
 						iMax += 1000;
 						if (iMax > iWidth[j])
@@ -373,7 +367,7 @@ namespace SolleFen
 					ActualReport.BorderBottom = sizePaper.Height - sizePrintable.Height - sizeOffset.Height;
 				}
 
-				int widthAvailable = System.Convert.ToInt32(sizePaper.Width - ActualReport.BorderLeft - ActualReport.BorderRight);
+				int widthAvailable = sizePaper.Width - ActualReport.BorderLeft - ActualReport.BorderRight;
 
 				int widthTotal = 0;
 
@@ -393,8 +387,8 @@ namespace SolleFen
 					// The font scales by the width ratio, then takes an extra 0.5 pt off. For
 					// example, 10 pt with available 180000 and total 200000 gives 10 × 0.9 - 0.5 =
 					// 8.5 pt.
-					newFontDataHead = new Font(newFontDataHead.Name, newFontDataHead.Size * widthAvailable / widthTotal - .5f, newFontDataHead.Style);
 					newFontData = new Font(newFontData.Name, newFontData.Size * widthAvailable / widthTotal - .5f, newFontData.Style);
+					newFontDataHead = new Font(newFontDataHead.Name, newFontDataHead.Size * widthAvailable / widthTotal - .5f, newFontDataHead.Style);
 					
 					for (int i = 0; i < iWidth.Length; i++)
 					{
@@ -418,11 +412,11 @@ namespace SolleFen
 					// shrunk fonts. dataColumnTopLineSpace is not recomputed, so icon widths keep
 					// their earlier values.
 					lineHeight = (int)(g.MeasureString("jÜ", newFontHead).Height * 1000f) + lineFrameWidth2;
-					lineData = (int)(g.MeasureString("jÜ", newFontData).Height * 1000f);
-					lineDataHeight = (int)(g.MeasureString("jÜ", newFontDataHead).Height * 1000f);
+					lineDataHeadHeight = (int)(g.MeasureString("jÜ", newFontDataHead).Height * 1000f);
+					lineDataHeight = (int)(g.MeasureString("jÜ", newFontData).Height * 1000f);
 					lineFoot = (int)(g.MeasureString("jÜ", newFontFoot).Height * 1000f) + lineFrameWidth2;
 					dateHeadWidth = (int)(g.MeasureString(DateTime.Now.Date.ToShortDateString(), newFontHead).Width * 1020f);
-					dateFootWidth = (int)(g.MeasureString(CommonTranslations.Page+" 000 / 000", newFontFoot).Width * 1020f);
+					pageNumberWidth = (int)(g.MeasureString(CommonTranslations.Page+" 000 / 000", newFontFoot).Width * 1020f);
 					// This follows the same rule as before but uses the new lineDataHeight, and
 					// again only negative results are clamped.
 					lineFrameWidthDataHeader = 500 + (int)(((ActualReport.LinePitch - 1) * lineDataHeight) / 2);
@@ -492,7 +486,7 @@ namespace SolleFen
 				// Textobject für Projektname in Fußzeile
 
 				ObjectText llObjectFootTextTitle = new ObjectText(llProject.Objects);
-				llObjectFootTextTitle.Position.Set(ActualReport.BorderLeft, sizePaper.Height - ActualReport.BorderBottom - lineFoot, sizePaper.Width - ActualReport.BorderLeft - ActualReport.BorderRight - dateFootWidth + 100, lineFoot);
+				llObjectFootTextTitle.Position.Set(ActualReport.BorderLeft, sizePaper.Height - ActualReport.BorderBottom - lineFoot, sizePaper.Width - ActualReport.BorderLeft - ActualReport.BorderRight - pageNumberWidth + 100, lineFoot);
 				llObjectFootTextTitle.Frame.Top.Space = lineFrameWidth.ToString();
 				llObjectFootTextTitle.Frame.Left.Space = lineFrameWidth.ToString();
 				llObjectFootTextTitle.Frame.Right.Space = lineFrameWidth.ToString();
@@ -509,24 +503,24 @@ namespace SolleFen
 
 				// Textobject für Seitenzahl in Fußzeile
 
-				ObjectText llObjectFootTextDate = new ObjectText(llProject.Objects);
-				llObjectFootTextDate.Position.Set(sizePaper.Width - ActualReport.BorderRight - dateFootWidth, sizePaper.Height - ActualReport.BorderBottom - lineFoot, dateFootWidth, lineFoot);
-				llObjectFootTextDate.Frame.Top.Space = lineFrameWidth.ToString();
-				llObjectFootTextDate.Frame.Left.Space = lineFrameWidth.ToString();
-				llObjectFootTextDate.Frame.Right.Space = lineFrameWidth.ToString();
-				llObjectFootTextDate.Frame.Bottom.Space = lineFrameWidth.ToString();
-				llObjectFootTextDate.Frame.Top.Line.Visible = "False";
-				llObjectFootTextDate.Frame.Left.Line.Visible = "False";
-				llObjectFootTextDate.Frame.Right.Line.Visible = "False";
-				llObjectFootTextDate.Frame.Bottom.Line.Visible = "False";
-				Paragraph llObjectFootTextDateParagraph = new Paragraph(llObjectFootTextDate.Paragraphs);
+				ObjectText llObjectFootTextPage = new ObjectText(llProject.Objects);
+				llObjectFootTextPage.Position.Set(sizePaper.Width - ActualReport.BorderRight - pageNumberWidth, sizePaper.Height - ActualReport.BorderBottom - lineFoot, pageNumberWidth, lineFoot);
+				llObjectFootTextPage.Frame.Top.Space = lineFrameWidth.ToString();
+				llObjectFootTextPage.Frame.Left.Space = lineFrameWidth.ToString();
+				llObjectFootTextPage.Frame.Right.Space = lineFrameWidth.ToString();
+				llObjectFootTextPage.Frame.Bottom.Space = lineFrameWidth.ToString();
+				llObjectFootTextPage.Frame.Top.Line.Visible = "False";
+				llObjectFootTextPage.Frame.Left.Line.Visible = "False";
+				llObjectFootTextPage.Frame.Right.Line.Visible = "False";
+				llObjectFootTextPage.Frame.Bottom.Line.Visible = "False";
+				Paragraph llObjectFootTextPageParagraph = new Paragraph(llObjectFootTextPage.Paragraphs);
 				// The page number and page total are computed when the report is printed. The text
 				// is sized by the "000 / 000" measurement above.
-				llObjectFootTextDateParagraph.Contents = string.Format("\"{0} \" + FStr$(Page(),\"###\",1) + \" / \" + TotalPages$ ()", CommonTranslations.Page);
-				llObjectFootTextDateParagraph.Alignment = "2";
-				llObjectFootTextDateParagraph.Wrapping.Force = "False";
-				llObjectFootTextDateParagraph.Wrapping.Line = "2";
-				llObjectFootTextDateParagraph.Font.SetFont(newFontFoot);
+				llObjectFootTextPageParagraph.Contents = string.Format("\"{0} \" + FStr$(Page(),\"###\",1) + \" / \" + TotalPages$ ()", CommonTranslations.Page);
+				llObjectFootTextPageParagraph.Alignment = "2";
+				llObjectFootTextPageParagraph.Wrapping.Force = "False";
+				llObjectFootTextPageParagraph.Wrapping.Line = "2";
+				llObjectFootTextPageParagraph.Font.SetFont(newFontFoot);
 
 				// Datenobjekt im Detail-Report (1 Datenzeile pro Datensatz)
 
@@ -584,8 +578,8 @@ namespace SolleFen
 				TableLineData llTableLineData = new TableLineData(llSubItemTable.Lines.Data);
 				TableLineHeader llTableLineHeader = new TableLineHeader(llSubItemTable.Lines.Header);
 				
-				llTableLineHeader.DefaultFont.SetFont(newFontData);
-				llTableLineData.DefaultFont.SetFont(newFontDataHead);
+				llTableLineHeader.DefaultFont.SetFont(newFontDataHead);
+				llTableLineData.DefaultFont.SetFont(newFontData);
 
 				// Datenzeile und Kopfzeile für Grafik (Ikone), Prüfen auf Icon-Spalte (Name enthält Icon)
 				// QUASI-Datenspalten nebeneinander als Projekt- und Datenspalten zusammenfassen (mit gleicher Breite).
@@ -597,9 +591,8 @@ namespace SolleFen
 					bool appendGraph = false;
 					string LongName = ActualReport.DataColumns[i].ColumnName;
 					string shortName = ActualReport.DataColumns[i].ColumnNameShort;
-					// Despite its name, this holds the next column's short name. It is empty for
-					// the last column, which is never merged.
-					string LongName2 = (i < ActualReport.DataColumns.Count - 1) ? ActualReport.DataColumns[i + 1].ColumnNameShort : "";
+					// Empty for the last column, which is never merged.
+					string nextShortName = (i < ActualReport.DataColumns.Count - 1) ? ActualReport.DataColumns[i + 1].ColumnNameShort : "";
 
 					if (ActualReport.PrintConfig.ExportType == PrintConfigType.RptExportType.xls && (shortName.EndsWith("Icon") || shortName.EndsWith("Iconx")))
 					{
@@ -622,34 +615,34 @@ namespace SolleFen
           // spans both widths. In spreadsheet export, icon columns were already skipped, so this
           // never triggers there.
           if ((i < ActualReport.DataColumns.Count - 1) && // nicht bei der letzten Spalte prüfen
-             ((shortName2 == LongName2) ||
-              (shortName2 + "Name" == LongName2) ||
-              (shortName2 + "Text" == LongName2) ||
-              (shortName2 + "NameWithPath" == LongName2) ||
-              (shortName == "User_Icon" && LongName2 == "LastnameFirstname") ||
-              (shortName == "User_Icon" && LongName2 == "FirstnameLastname") ||
-              (shortName == "User_Icon" && LongName2 == "Firstname") ||
-              (shortName == "User_Icon" && LongName2 == "Lastname") ||
-              (shortName == "Icon" && LongName2 == "LastnameFirstname") ||
-              (shortName == "Icon" && LongName2 == "FirstnameLastname") ||
-              (shortName == "Icon" && LongName2 == "Firstname") ||
-              (shortName == "Icon" && LongName2 == "Lastname") ||
-              (shortName == "Icon" && LongName2 == "PathLastnameFirstname") ||
-              (shortName == "Icon" && LongName2 == "PathFirstnameLastname") ||
-              (shortName == "Icon" && LongName2 == "PathFirstname") ||
-              (shortName == "Icon" && LongName2 == "PathLastname") ||
-              (shortName == "User_Icon" && LongName2 == "User_LastnameFirstname") ||
-              (shortName == "User_Icon" && LongName2 == "User_FirstnameLastname") ||
-              (shortName == "User_Icon" && LongName2 == "User_Firstname") ||
-              (shortName == "User_Icon" && LongName2 == "User_Lastname") ||
-              (shortName == "Icon" && LongName2 == "User_LastnameFirstname") ||
-              (shortName == "Icon" && LongName2 == "User_FirstnameLastname") ||
-              (shortName == "Icon" && LongName2 == "User_Firstname") ||
-              (shortName == "Icon" && LongName2 == "User_Lastname") ||
-              (shortName == "Icon" && LongName2 == "User_PathLastnameFirstname") ||
-              (shortName == "Icon" && LongName2 == "User_PathFirstnameLastname") ||
-              (shortName == "Icon" && LongName2 == "User_PathFirstname") ||
-              (shortName == "Icon" && LongName2 == "User_PathLastname")))
+             ((shortName2 == nextShortName) ||
+              (shortName2 + "Name" == nextShortName) ||
+              (shortName2 + "Text" == nextShortName) ||
+              (shortName2 + "NameWithPath" == nextShortName) ||
+              (shortName == "User_Icon" && nextShortName == "LastnameFirstname") ||
+              (shortName == "User_Icon" && nextShortName == "FirstnameLastname") ||
+              (shortName == "User_Icon" && nextShortName == "Firstname") ||
+              (shortName == "User_Icon" && nextShortName == "Lastname") ||
+              (shortName == "Icon" && nextShortName == "LastnameFirstname") ||
+              (shortName == "Icon" && nextShortName == "FirstnameLastname") ||
+              (shortName == "Icon" && nextShortName == "Firstname") ||
+              (shortName == "Icon" && nextShortName == "Lastname") ||
+              (shortName == "Icon" && nextShortName == "PathLastnameFirstname") ||
+              (shortName == "Icon" && nextShortName == "PathFirstnameLastname") ||
+              (shortName == "Icon" && nextShortName == "PathFirstname") ||
+              (shortName == "Icon" && nextShortName == "PathLastname") ||
+              (shortName == "User_Icon" && nextShortName == "User_LastnameFirstname") ||
+              (shortName == "User_Icon" && nextShortName == "User_FirstnameLastname") ||
+              (shortName == "User_Icon" && nextShortName == "User_Firstname") ||
+              (shortName == "User_Icon" && nextShortName == "User_Lastname") ||
+              (shortName == "Icon" && nextShortName == "User_LastnameFirstname") ||
+              (shortName == "Icon" && nextShortName == "User_FirstnameLastname") ||
+              (shortName == "Icon" && nextShortName == "User_Firstname") ||
+              (shortName == "Icon" && nextShortName == "User_Lastname") ||
+              (shortName == "Icon" && nextShortName == "User_PathLastnameFirstname") ||
+              (shortName == "Icon" && nextShortName == "User_PathFirstnameLastname") ||
+              (shortName == "Icon" && nextShortName == "User_PathFirstname") ||
+              (shortName == "Icon" && nextShortName == "User_PathLastname")))
 					{
 						// keine eigene Kopfzelle, Grafik wird mit der folgenden Spalte zusammengefasst
 						bTypeSkip = true;
@@ -723,14 +716,14 @@ namespace SolleFen
 								llCell.Wrapping.Line = "2";
 								llCell.Contents = string.Format("\"{0}\"", CommonStaticFunctions.Make2Lines(g, ActualReport.DataHeadFont.ToFont(), lfs));
 							}
-							else if (thisWidth < 2 * lineData + lineData / 2)
+							else if (thisWidth < 2 * lineDataHeadHeight + lineDataHeadHeight / 2)
 							{
 								// Text in 2 Zeilen, falls Spaltenbreite genügt
 								
 								llCell.Wrapping.Force = "False";
 								llCell.Wrapping.Line = "2";
 							}
-							else if (thisWidth < 3 * lineData + lineData / 2)
+							else if (thisWidth < 3 * lineDataHeadHeight + lineDataHeadHeight / 2)
 							{
 								// Text in 2 Zeilen, ggf. erzwingen
 								
@@ -738,7 +731,7 @@ namespace SolleFen
 								llCell.Wrapping.Line = "2";
 								llCell.Contents = string.Format("\"{0}\"", CommonStaticFunctions.Make2Lines(g, ActualReport.DataHeadFont.ToFont(), lfs));
 							}
-							else if (thisWidth < 4 * lineData + lineData / 2)
+							else if (thisWidth < 4 * lineDataHeadHeight + lineDataHeadHeight / 2)
 							{
 								// Text in 3 Zeilen, ggf. erzwingen
 								

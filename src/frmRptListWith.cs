@@ -132,8 +132,8 @@ namespace SolleFen
 
                 // This is the minimum width of icon and rotated columns, and the width per heading
                 // line of a rotated column: the heading height plus 1 mm.
-                int halfheight = dataHeadHeight + 1000;
-                int halfwidth = 10;
+                int minColumnWidth = dataHeadHeight + 1000;
+                int textPadding = 10;
                 // Extra vertical room per data line from the line pitch, split half above and half
                 // below. Example: LinePitch 1.5 and dataHeight 4000 give 1000. iconPitch below
                 // uses the value before the clamp, so a pitch under 1 brings it below 500.
@@ -178,7 +178,7 @@ namespace SolleFen
                         if (ActualReport.GrowIconWithLinePitch)
                         {
                             // An icon column is one data line plus 2 mm wide, plus the line pitch
-                            // when icons grow with it, and never narrower than halfheight.
+                            // when icons grow with it, and never narrower than minColumnWidth.
                             tl[i] = dataHeight + 2000 + 2* halfpitch;
                         }
                         else
@@ -186,29 +186,29 @@ namespace SolleFen
                             tl[i] = dataHeight + 2000;
                         }
 
-                        if (tl[i] < halfheight)
+                        if (tl[i] < minColumnWidth)
                         {
-                            tl[i] = halfheight;
+                            tl[i] = minColumnWidth;
                         }
                     }
                     else if (ActualReport.DataColumns[i].Rotate)
                     {
-                        // A rotated heading widens by one halfheight per line, and a literal "\n"
+                        // A rotated heading widens by one minColumnWidth per line, and a literal "\n"
                         // in the heading counts as a line break.
                         int anzlines = head.Replace("\\n", "\n").Split('\n').Length;
                         if (anzlines > 1)
                         {
-                            tl[i] = halfheight * anzlines;
+                            tl[i] = minColumnWidth * anzlines;
                         }
                         else if (MekmDr2._2(name))
                         {
                             // Single-line headings for which MekmDr2._2 holds get room for two
                             // lines, matching the two-line heading written for them later.
-                            tl[i] = halfheight * 2;
+                            tl[i] = minColumnWidth * 2;
                         }
                         else
                         {
-                            tl[i] = halfheight;
+                            tl[i] = minColumnWidth;
                         }
                     }
                     else
@@ -216,10 +216,10 @@ namespace SolleFen
                         // Non-rotated headings may wrap between words, so the column needs only
                         // the widest word.
                         string[] anzwordsandlines = head.Replace("\\n", "\n").Split(' ', '\n');
-                        tl[i] = (int)(g.MeasureString(anzwordsandlines[0], dataHeadFont).Width * 1000) + halfwidth;
+                        tl[i] = (int)(g.MeasureString(anzwordsandlines[0], dataHeadFont).Width * 1000) + textPadding;
                         for (int w = 1; w < anzwordsandlines.Length; w++)
                         {
-                            int newwidth = (int)(g.MeasureString(anzwordsandlines[w], dataHeadFont).Width * 1000) + halfwidth;
+                            int newwidth = (int)(g.MeasureString(anzwordsandlines[w], dataHeadFont).Width * 1000) + textPadding;
                             if (newwidth > tl[i])
                             {
                                 tl[i] = newwidth;
@@ -248,7 +248,7 @@ namespace SolleFen
                             // by its widest line.
                             string data = GetValue(name, dr[name], false).ToString().Replace("¶", "\n");
 
-                            int newwidth = (int)(g.MeasureString(data, dataFont).Width * 1000) + halfwidth;
+                            int newwidth = (int)(g.MeasureString(data, dataFont).Width * 1000) + textPadding;
                             if (newwidth > tl[i])
                             {
                                 tl[i] = newwidth;
@@ -311,7 +311,7 @@ namespace SolleFen
                         // The label is measured with its trailing colon in the group-head-2 font,
                         // plus 3 mm. The widest label sets one label width for every group header
                         // line.
-                        int newwidth = (int)(g.MeasureString(name2 + ":", groupHead2Font).Width * 1000) + halfwidth;
+                        int newwidth = (int)(g.MeasureString(name2 + ":", groupHead2Font).Width * 1000) + textPadding;
 
                         newwidth += 3000;
 
@@ -341,7 +341,7 @@ namespace SolleFen
                             if (!name.EndsWith("Icon") && !name.EndsWith("Iconx"))
                             {
                                 string data = GetValue(name, dr[name], false).ToString().Replace("¶", "\n");
-                                int newwidth = (int)(g.MeasureString(data, groupHeadFont).Width * 1000) + halfwidth;
+                                int newwidth = (int)(g.MeasureString(data, groupHeadFont).Width * 1000) + textPadding;
                                 if (newwidth > groupheadColumnWidth)
                                 {
                                     groupheadColumnWidth = newwidth;
@@ -358,18 +358,18 @@ namespace SolleFen
 
                 #region Start Generate Template
 
-                ProjectList Ploj = new ProjectList(LL);
+                ProjectList project = new ProjectList(LL);
 
-                Ploj.Open(NewTemplateFilename, LlDomFileMode.Create, LlDomAccessMode.ReadWrite);
+                project.Open(NewTemplateFilename, LlDomFileMode.Create, LlDomAccessMode.ReadWrite);
 
-                Ploj.ProjectParameters["LL.ProjectDescription"].Contents = "LANNEZO Report List";
+                project.ProjectParameters["LL.ProjectDescription"].Contents = "LANNEZO Report List";
                 // "1" is used for portrait and "2" for landscape.
-                Ploj.Regions[0].Paper.Orientation = this.ActualReport.Orientation == PaperOrientation.Portrait ? "1" : "2";
+                project.Regions[0].Paper.Orientation = this.ActualReport.Orientation == PaperOrientation.Portrait ? "1" : "2";
 
                 #region Paper size
-                Size psize = Ploj.Regions[0].Paper.Extent.Get();
-                Size pasize = Ploj.Regions[0].Paper.PrintableArea.Extent.Get();
-                Size paoffset = Ploj.Regions[0].Paper.PrintableArea.Offset.Get();
+                Size psize = project.Regions[0].Paper.Extent.Get();
+                Size pasize = project.Regions[0].Paper.PrintableArea.Extent.Get();
+                Size paoffset = project.Regions[0].Paper.PrintableArea.Offset.Get();
 
                 // Margins that together exceed the printable width are replaced by the unprintable
                 // edges. Example: page 210000, printable 200000 and offset 4000 give left 4000 and
@@ -391,7 +391,7 @@ namespace SolleFen
                 #region Shrink Table & Head/Footer if nessesary
 
                 // This is the usable width between the margins, used by every full-width field.
-                int realwidth = Convert.ToInt32(psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight);
+                int realwidth = psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight;
                 int tableWidth = 0;
 
                 for (int i = 0; i < tl.Length; i++)
@@ -470,13 +470,13 @@ namespace SolleFen
 
                 #endregion
 
-                ObjectRectangle rhead = new ObjectRectangle(Ploj.Objects);
+                ObjectRectangle rhead = new ObjectRectangle(project.Objects);
                 rhead.Position.Set(this.ActualReport.BorderLeft, this.ActualReport.BorderTop, psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight, headHeight);
                 rhead.Filling.Style = "1";
                 rhead.Filling.Color = "RGB(192,192,192)";
                 rhead.Frame.Style = "0";
 
-                ObjectText thead = new ObjectText(Ploj.Objects);
+                ObjectText thead = new ObjectText(project.Objects);
                 // The title box ends at the date box and overlaps it by 0.1 mm.
                 thead.Position.Set(this.ActualReport.BorderLeft, this.ActualReport.BorderTop,
                     psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight - dateWidth + 100,
@@ -498,7 +498,7 @@ namespace SolleFen
                 phead.Wrapping.Line = "2";
                 phead.Font.SetFont(headFont);
 
-                ObjectText theadrd = new ObjectText(Ploj.Objects);
+                ObjectText theadrd = new ObjectText(project.Objects);
                 theadrd.Position.Set(psize.Width - this.ActualReport.BorderRight - dateWidth, this.ActualReport.BorderTop, dateWidth, headHeight);
                 theadrd.Frame.Top.Space = ptab.ToString();
                 theadrd.Frame.Left.Space = ptab.ToString();
@@ -516,13 +516,13 @@ namespace SolleFen
                 pheadrd.Wrapping.Line = "2";
                 pheadrd.Font.SetFont(headFont);
 
-                ObjectRectangle rfoot = new ObjectRectangle(Ploj.Objects);
+                ObjectRectangle rfoot = new ObjectRectangle(project.Objects);
                 rfoot.Position.Set(this.ActualReport.BorderLeft, psize.Height - this.ActualReport.BorderBottom - footHeight, psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight, footHeight);
                 rfoot.Filling.Style = "1";
                 rfoot.Filling.Color = "RGB(192,192,192)";
                 rfoot.Frame.Style = "0";
 
-                ObjectText tfoot = new ObjectText(Ploj.Objects);
+                ObjectText tfoot = new ObjectText(project.Objects);
                 tfoot.Position.Set(this.ActualReport.BorderLeft, psize.Height - this.ActualReport.BorderBottom - footHeight,
                     psize.Width - this.ActualReport.BorderLeft - this.ActualReport.BorderRight - pageWidth + 100,
                     footHeight);
@@ -541,7 +541,7 @@ namespace SolleFen
                 pfoot.Wrapping.Line = "2";
                 pfoot.Font.SetFont(footFont);
 
-                ObjectText tfootrd = new ObjectText(Ploj.Objects);
+                ObjectText tfootrd = new ObjectText(project.Objects);
                 tfootrd.Position.Set(psize.Width - this.ActualReport.BorderRight - pageWidth, psize.Height - this.ActualReport.BorderBottom - footHeight, pageWidth, footHeight);
                 tfootrd.Frame.Top.Space = ptab.ToString();
                 tfootrd.Frame.Left.Space = ptab.ToString();
@@ -561,7 +561,7 @@ namespace SolleFen
                 pfootrd.Wrapping.Line = "2";
                 pfootrd.Font.SetFont(footFont);
 
-                ObjectReportContainer Ptable = new ObjectReportContainer(Ploj.Objects);
+                ObjectReportContainer Ptable = new ObjectReportContainer(project.Objects);
                 // For xls export the container gets the largest int height. Otherwise it starts
                 // one header height below the header band and ends two header heights above the
                 // bottom margin.
@@ -596,7 +596,7 @@ namespace SolleFen
 
                 TableLineGroupHeader thead1 = null;
                 string ccheadOb = "";
-                bool push = true;
+                bool isFirstLine = true;
 
                 string backcolor = this.ActualReport.GroupHeadBackColor.ColorNum.ToString();
 
@@ -649,7 +649,7 @@ namespace SolleFen
 					// The first header line written uses the group head font and colour and sets
 					// BreakBefore and RepeatAsHeader. Every later line uses the group head 2 font,
 					// colour and background.
-					if (push)
+					if (isFirstLine)
                     {
                         thead1.DefaultFont.SetFont(groupHeadFont);
                         thead1.DefaultFont.Color = this.ActualReport.GroupHeadColor.ColorNum.ToString();
@@ -661,8 +661,8 @@ namespace SolleFen
                     }
 
                     thead1.GroupBy = groupby;
-                    thead1.BreakBefore = push.ToString();
-                    thead1.RepeatAsHeader = push.ToString();
+                    thead1.BreakBefore = isFirstLine.ToString();
+                    thead1.RepeatAsHeader = isFirstLine.ToString();
                     thead1.ReservedSpace.Top = "0";
                     // seitsp starts at the usable width and loses the label and icon widths. What
                     // remains goes to the value field.
@@ -704,7 +704,7 @@ namespace SolleFen
 
                         TableFieldDrawing Pdrw = new TableFieldDrawing(thead1.Fields);
 
-                        if (push)
+                        if (isFirstLine)
                         {
                             Pdrw.Height = groupHeadHeight.ToString();
                         }
@@ -718,7 +718,7 @@ namespace SolleFen
 
                         Pdrw.Frame.Default = "False";
 
-                        if (push)
+                        if (isFirstLine)
                         {
                             Pdrw.Width = (groupHeadHeight + 500).ToString();
                             seitsp -= groupHeadHeight;
@@ -762,7 +762,7 @@ namespace SolleFen
 
                     backcolor = this.ActualReport.GroupHead2BackColor.ColorNum.ToString();
 
-                    push = false;
+                    isFirstLine = false;
                 }
 
                 // Only the last group header line gets 2 mm below it, which separates the group
@@ -1110,8 +1110,8 @@ namespace SolleFen
 
                 // Saved and closed before the path is returned, so the caller gets a complete
                 // file.
-                Ploj.Save();
-                Ploj.Close();
+                project.Save();
+                project.Close();
 
                 #endregion
             }

@@ -85,8 +85,8 @@ namespace SolleFen
                         {
                             // Room kept left of the text for an icon. Both stay 0 unless the font
                             // is rebuilt and the field also gets an icon.
-                            float iconWidth = 0;
-                            float iconSpace = 0;
+                            float iconGap = 0;
+                            float iconSize = 0;
                             string column = null;
                             if (!Columns.TryGetValue(fld.Name, out column)) column = null;
                             var cbField = fld as PdfImportedCheckBoxField;
@@ -220,12 +220,12 @@ namespace SolleFen
                                             {
                                                 // The icon is a square as tall as one text line,
                                                 // plus the width of one space as a gap.
-                                                iconSpace = font.MeasureString(value).Height;
-                                                iconWidth = font.MeasureString(" ").Width;
+                                                iconSize = font.MeasureString(value).Height;
+                                                iconGap = font.MeasureString(" ").Width;
                                             }
                                             // Shrinks the font in 0.5 pt steps until the text and
                                             // the icon room fit the field.
-                                            while (font.MeasureString(value).Width + iconSpace + iconWidth > tbField.Size.Width
+                                            while (font.MeasureString(value).Width + iconSize + iconGap > tbField.Size.Width
                                                 || font.MeasureString(value).Height > tbField.Size.Height)
                                             {
                                                 fontSize = fontSize - 0.5f;
@@ -345,9 +345,9 @@ namespace SolleFen
                                                 // from the form, so only the drawn image remains.
                                                 if (tbField != null)
                                                 {
-                                                    tbField.Location = new PointF(tbField.Location.X + iconWidth + iconSpace, tbField.Location.Y);
-                                                    tbField.Size = new SizeF(tbField.Size.Width - iconWidth - iconSpace, tbField.Size.Height);
-                                                    size.Width = iconSpace;
+                                                    tbField.Location = new PointF(tbField.Location.X + iconGap + iconSize, tbField.Location.Y);
+                                                    tbField.Size = new SizeF(tbField.Size.Width - iconGap - iconSize, tbField.Size.Height);
+                                                    size.Width = iconSize;
                                                 }
                                                 else
                                                 {
