@@ -913,12 +913,12 @@ namespace SolleFen
         /// <summary>
         /// Formatiert das Log-Mode-Kennzeichen in text
         /// </summary>
-        /// <param name="date"></param>
+        /// <param name="obj"></param>
         /// <param name="NullText"></param>
         /// <returns></returns>
-        public static string FormatLogMode(object date, string NullText)
+        public static string FormatLogMode(object obj, string NullText)
         {
-            if ((date == null) || (date.GetType() == typeof(System.DBNull)))
+            if ((obj == null) || (obj.GetType() == typeof(System.DBNull)))
             {
                 return NullText;
             }
@@ -927,7 +927,7 @@ namespace SolleFen
             {
                 // The unbox succeeds only for a boxed byte. Any other type throws
                 // InvalidCastException, and its message becomes the cell text.
-                byte logmode = (byte)date;
+                byte logmode = (byte)obj;
 
                 switch (logmode)
                 {

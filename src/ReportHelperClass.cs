@@ -190,8 +190,7 @@ namespace SolleFen
                     System.Xml.Serialization.XmlSerializer x = new System.Xml.Serialization.XmlSerializer(typeof(ShedulerConfigType));
                     // Any deserialization failure yields a fresh default instead: PDF, LastXDays
                     // 7, TillDayY 1 and an empty ReportID.
-                    ShedulerConfigType reportConfig = (ShedulerConfigType)x.Deserialize(TextReader);
-                    return reportConfig;
+                    return (ShedulerConfigType)x.Deserialize(TextReader);
                 }
                 catch
                 {

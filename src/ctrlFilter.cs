@@ -196,16 +196,16 @@ namespace SolleFen
                 }
             }
 
-            string[] ModulFieldNames = data.ColumnNameShort.Split(new char[] { '_' });
+            string[] parts = data.ColumnNameShort.Split(new char[] { '_' });
             // Example: short name "A_B_C" gives levels A and B and leaf C. Level A is skipped when
             // DontGroupInTreeView matches "Table.A". Level B is skipped when it matches
             // "Table.A.B". Deeper parts always nest.
-            for (int i = 0; i < ModulFieldNames.Length - 1; i++)
+            for (int i = 0; i < parts.Length - 1; i++)
             {
                 // Mehrfachgruppierungszeilen wegfiltern
                 if (i == 0)
                 {
-                    if (ReportGlobals.DontGroupInTreeView(TableName + "." + ModulFieldNames[0]))
+                    if (ReportGlobals.DontGroupInTreeView(TableName + "." + parts[0]))
                     {
                         continue;
                     }
@@ -214,13 +214,13 @@ namespace SolleFen
                 {
                     if (i == 1)
                     {
-                        if (ReportGlobals.DontGroupInTreeView(TableName + "." + ModulFieldNames[0] + "." + ModulFieldNames[1]))
+                        if (ReportGlobals.DontGroupInTreeView(TableName + "." + parts[0] + "." + parts[1]))
                         {
                             continue;
                         }
                     }
                 }
-                string ID = ReportGlobals.GetPartID(ModulFieldNames[i]);
+                string ID = ReportGlobals.GetPartID(parts[i]);
                 Nodes = AddPart(Nodes, ID);
             }
 
@@ -437,12 +437,12 @@ namespace SolleFen
 
             // Selects the first root node not shown in italics. A node with no NodeFont counts as
             // unused.
-            foreach (TreeNode Nodex in tvNotFiltered.Nodes)
+            foreach (TreeNode rootNode in tvNotFiltered.Nodes)
             {
-                if (Nodex.NodeFont == null || (!Nodex.NodeFont.Italic))
+                if (rootNode.NodeFont == null || (!rootNode.NodeFont.Italic))
                 {
                     tvNotFiltered.Focus();
-                    tvNotFiltered.SelectSingleNode(Nodex, true);
+                    tvNotFiltered.SelectSingleNode(rootNode, true);
                     break;
                 }
             }
@@ -582,7 +582,7 @@ namespace SolleFen
                     object CellValue = row.Cells[e.ColumnIndex].Value;
                     if (CellValue != null && CellValue.GetType() == typeof(int))
                     {
-                        if ((int)CellValue == 0)
+                        if ((int)CellValue == (int)FilterAndOr.and)
                         {
                             row.DefaultCellStyle.Padding = new Padding(2, 1, 1, 1);
                         }
@@ -771,8 +771,7 @@ namespace SolleFen
                 {
                     e.Graphics.FillRectangle(br, new Rectangle(e.Node.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 16, e.Bounds.Height));
                 }
-                int textWidth = (int)e.Graphics.MeasureString(e.Node.Text, useFont).Width;   // HWND nimmt nicht die volle Breite an
-                Rectangle rect = new Rectangle(e.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 18, e.Node.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 18, e.Node.Bounds.Height);   // HWND nimmt nicht die volle Breite an
                 using (SolidBrush br = new SolidBrush(useForeColor))
                 {
                     e.Graphics.DrawString(e.Node.Text, useFont, br, rect);
@@ -1232,9 +1231,9 @@ namespace SolleFen
         {
             string ColumnnameShort = MekmDr2.ShortName(ColumnName);
 
-            string[] ModulFieldNames = ColumnnameShort.Split(new char[] { '_' });
+            string[] parts = ColumnnameShort.Split(new char[] { '_' });
             // Example: short name "X_M5" gives KeyPart "m5".
-            string KeyPart = ModulFieldNames[ModulFieldNames.Length - 1].ToLower(System.Globalization.CultureInfo.InvariantCulture);
+            string KeyPart = parts[parts.Length - 1].ToLower(System.Globalization.CultureInfo.InvariantCulture);
 
             string ExtraFields = null;
             int ID = IsExtraField(KeyPart, "m");
@@ -1337,17 +1336,17 @@ namespace SolleFen
             }
             if (KeyPart == "alarmstate")
             {
-                DataSetReport.DataTableDropDownItemsDataTable dtModulType = new DataSetReport.DataTableDropDownItemsDataTable();
-                dtModulType.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.OK).ToString(), CommonTranslations.OK });
+                DataSetReport.DataTableDropDownItemsDataTable dtAlarmState = new DataSetReport.DataTableDropDownItemsDataTable();
+                dtAlarmState.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.OK).ToString(), CommonTranslations.OK });
                 // Several states share one entry, and their texts are joined with '/'.
-                dtModulType.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Warning).ToString(), CommonTranslations.Warning + "/" + CommonTranslations.CrashPassive + "/" + CommonTranslations.CrashTypeI });
-                dtModulType.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Due).ToString(), CommonTranslations.Alarm + "/" + CommonTranslations.Due + "/" + CommonTranslations.CrashActive + "/" + CommonTranslations.CrashTypeII });
-                dtModulType.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Overdue).ToString(), CommonTranslations.Overdue + "/" + CommonTranslations.CrashTypeIII });
-                dtModulType.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.AlarmLimitChange).ToString(), CommonTranslations.AlarmLimitChange });
+                dtAlarmState.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Warning).ToString(), CommonTranslations.Warning + "/" + CommonTranslations.CrashPassive + "/" + CommonTranslations.CrashTypeI });
+                dtAlarmState.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Due).ToString(), CommonTranslations.Alarm + "/" + CommonTranslations.Due + "/" + CommonTranslations.CrashActive + "/" + CommonTranslations.CrashTypeII });
+                dtAlarmState.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.Overdue).ToString(), CommonTranslations.Overdue + "/" + CommonTranslations.CrashTypeIII });
+                dtAlarmState.Rows.Add(new object[] { ((int)MEKM3.AlarmStates.AlarmLimitChange).ToString(), CommonTranslations.AlarmLimitChange });
                 DataGridViewComboBoxCell cell = new DataGridViewComboBoxCell();
                 cell.ValueMember = "Value";
                 cell.DisplayMember = "Display";
-                cell.DataSource = dtModulType;
+                cell.DataSource = dtAlarmState;
                 SetValueCell(dgvRow, cell);
                 try
                 {

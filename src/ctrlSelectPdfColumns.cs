@@ -432,7 +432,6 @@ namespace SolleFen
                     {
                         if (row.Cells[colSelectedPdfField.Index].Value.ToString() == name)
                         {
-                            DataGridViewCell displayNameCell = row.Cells[colSelectedDatabaseFieldDisplayName.Index];
                             // A leading '#' marks a stored constant, and the text after it is the
                             // value.
                             if (dct.ColumnName.StartsWith("#"))
@@ -913,11 +912,10 @@ namespace SolleFen
                 {
                     e.Graphics.FillRectangle(b, new Rectangle(e.Node.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 16, e.Bounds.Height));
                 }
-                float textwidth = e.Graphics.MeasureString(e.Node.Text, font).Width;
-                Rectangle rrr = new Rectangle(e.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 18, e.Node.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 18, e.Node.Bounds.Height);
                 using (SolidBrush b = new SolidBrush(fore))
                 {
-                    e.Graphics.DrawString(e.Node.Text, font, b, rrr);
+                    e.Graphics.DrawString(e.Node.Text, font, b, rect);
                 }
             }
             else
@@ -926,10 +924,10 @@ namespace SolleFen
                 {
                     e.Graphics.FillRectangle(b, e.Node.Bounds);
                 }
-                Rectangle rrr = new Rectangle(e.Bounds.X - 1, e.Bounds.Y, e.Bounds.Width + 10, e.Node.Bounds.Height);
+                Rectangle rect = new Rectangle(e.Bounds.X - 1, e.Bounds.Y, e.Bounds.Width + 10, e.Node.Bounds.Height);
                 using (SolidBrush b = new SolidBrush(fore))
                 {
-                    e.Graphics.DrawString(e.Node.Text, font, b, rrr);
+                    e.Graphics.DrawString(e.Node.Text, font, b, rect);
                 }
             }
         }
@@ -1059,11 +1057,8 @@ namespace SolleFen
             {
                 return;
             }
-            DataGridViewCell firstCell = dgvSelected.FirstDisplayedCell;
             DataGridViewCell markCell = null;
-            int x = firstCell.ContentBounds.Location.X;
             Point cp = dgvSelected.PointToClient(new Point(e.X, e.Y));
-            int y = cp.Y;
             DataGridView.HitTestInfo hit = dgvSelected.HitTest(cp.X, cp.Y);
             if (hit.ColumnIndex == colSelectedDatabaseFieldDisplayName.Index && hit.RowIndex >= 0)
             {

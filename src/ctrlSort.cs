@@ -602,24 +602,23 @@ namespace SolleFen
         {
             if (e.Node.Bounds.Height == 0)
                 return;
-            Color ch = e.Node.BackColor.IsEmpty ? ((TreeView)sender).BackColor : e.Node.BackColor;
-            Color vg = e.Node.ForeColor.IsEmpty ? ((TreeView)sender).ForeColor : e.Node.ForeColor;
+            Color back = e.Node.BackColor.IsEmpty ? ((TreeView)sender).BackColor : e.Node.BackColor;
+            Color fore = e.Node.ForeColor.IsEmpty ? ((TreeView)sender).ForeColor : e.Node.ForeColor;
             Font font = e.Node.NodeFont != null ? e.Node.NodeFont : ((TreeView)sender).Font;
             if (e.Node.Nodes.Count == 0)
             {
-                using (SolidBrush sb = new SolidBrush(ch))
+                using (SolidBrush sb = new SolidBrush(back))
                     e.Graphics.FillRectangle(sb, new Rectangle(e.Node.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 16, e.Bounds.Height));
-                int width = (int)e.Graphics.MeasureString(e.Node.Text, font).Width;
                 Rectangle r = new Rectangle(e.Bounds.X - 16, e.Bounds.Y, e.Bounds.Width + 18, e.Node.Bounds.Height);
-                using (SolidBrush sb = new SolidBrush(vg))
+                using (SolidBrush sb = new SolidBrush(fore))
                     e.Graphics.DrawString(e.Node.Text, font, sb, r);
             }
             else
             {
-                using (SolidBrush sb = new SolidBrush(ch))
+                using (SolidBrush sb = new SolidBrush(back))
                     e.Graphics.FillRectangle(sb, e.Node.Bounds);
                 Rectangle r = new Rectangle(e.Bounds.X - 1, e.Bounds.Y, e.Bounds.Width + 10, e.Node.Bounds.Height);
-                using (SolidBrush sb = new SolidBrush(vg))
+                using (SolidBrush sb = new SolidBrush(fore))
                     e.Graphics.DrawString(e.Node.Text, font, sb, r);
             }
         }
@@ -788,17 +787,16 @@ namespace SolleFen
             // Below the last row, a thick bottom border on the last row marks appending. Both
             // match where dgvSorted_DragDrop puts rows.
             int mouseX = (dgvSorted.FirstDisplayedCell != null ? dgvSorted.FirstDisplayedCell.ContentBounds.Location.X : 0) + 6;
-            Point point = dgvSorted.PointToClient(new Point(e.X, e.Y));
-            int mousey = point.Y;
-            DataGridView.HitTestInfo info = dgvSorted.HitTest(mouseX, mousey);
+            int mouseY = dgvSorted.PointToClient(new Point(e.X, e.Y)).Y;
+            DataGridView.HitTestInfo info = dgvSorted.HitTest(mouseX, mouseY);
             RwDataGridViewTextBoxBorderCell cell = null;
             if (info.RowIndex >= 0)
             {
                 cell = dgvSorted.Rows[info.RowIndex].Cells[colSortedName.Index] as RwDataGridViewTextBoxBorderCell;
                 if (cell != null)
-                    if (cell.BorderTop != 3 || cell.BorderBottom != 0)
+                    if (cell.BorderTop != MarkWidth || cell.BorderBottom != 0)
                     {
-                        cell.BorderTop = 3;
+                        cell.BorderTop = MarkWidth;
                         cell.BorderBottom = 0;
                         cell.Invalidate();
                     }
@@ -807,10 +805,10 @@ namespace SolleFen
             {
                 cell = dgvSorted.Rows[dgvSorted.Rows.Count-1].Cells[colSortedName.Index] as RwDataGridViewTextBoxBorderCell;
                 if (cell != null)
-                    if (cell.BorderTop != 0 || cell.BorderBottom != 3)
+                    if (cell.BorderTop != 0 || cell.BorderBottom != MarkWidth)
                     {
                         cell.BorderTop = 0;
-                        cell.BorderBottom = 3;
+                        cell.BorderBottom = MarkWidth;
                         cell.Invalidate();
                     }
             }
@@ -858,8 +856,7 @@ namespace SolleFen
         {   
             RemoveLastMark();
             System.Drawing.Point p = dgvSorted.PointToClient(new System.Drawing.Point(e.X, e.Y));
-            DataGridView.HitTestInfo hit_test_info = dgvSorted.HitTest(p.X, p.Y);
-            int rowIndex = hit_test_info.RowIndex;            
+            int rowIndex = dgvSorted.HitTest(p.X, p.Y).RowIndex;
             DataGridViewRow rowToDrop = null;
             try
             {
@@ -896,8 +893,7 @@ namespace SolleFen
                     else
                     if (e.Data.GetDataPresent(typeof(ArrayList)))
                     {
-                        ArrayList al = e.Data.GetData(typeof(ArrayList)) as ArrayList;
-                        foreach (MWControlSuite.MWTreeNodeWrapper n in al)
+                        foreach (MWControlSuite.MWTreeNodeWrapper n in (e.Data.GetData(typeof(ArrayList)) as ArrayList))
                         {
                             AddNodeToSelected(rowToDrop, n.Node);
                         }
