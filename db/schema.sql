@@ -1,8 +1,8 @@
 -- The database the SolleFen reports read (SQL Server, T-SQL). Plain tables, also where the real
--- system had views; the columns are those the reports' SQL and code use (see gaps/schema.md).
+-- system had views; the columns are those the reports' SQL and code use.
 -- Encrypted columns hold MekmCrypt values (src/Mekm/MekmAes.cs); bit columns are compared with 'false'.
 
--- Report objects read by the first commit's SQL
+-- Report objects read by the report module's own SQL
 
 -- Users (a view in the real system). __key1 unlocks the four name columns, __key2 the contact,
 -- notes and Userdata columns; both are MekmCrypt row keys (NULL: no key, the row is masked).

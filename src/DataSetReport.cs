@@ -348,10 +348,10 @@ namespace SolleFen {
 			}
 		}
 
-		private static void AddShiftColumns(DataTable table, string head) {
+		private static void AddShiftColumns(DataTable table, string prefix) {
 			table.Columns.Add("__ID", typeof(Guid));
-			table.Columns.Add(head + "Shift_Icon", typeof(Guid));
-			table.Columns.Add(head + "Shift_Name", typeof(string));
+			table.Columns.Add(prefix + "Shift_Icon", typeof(Guid));
+			table.Columns.Add(prefix + "Shift_Name", typeof(string));
 			table.Columns.Add("Shift_Description", typeof(string));
 			table.Columns.Add("Shift_Weekdays", typeof(string));
 			table.Columns.Add("Shift_StartTime", typeof(int));
@@ -374,10 +374,10 @@ namespace SolleFen {
 		}
 
 		/// <summary>Finance profiles: the monthly amounts charged by operating hours (Btr) and effective hours (Eff).</summary>
-		private static void AddFiProfileColumns(DataTable table, string head) {
+		private static void AddFiProfileColumns(DataTable table, string prefix) {
 			table.Columns.Add("__FiProfileID", typeof(Guid));
-			table.Columns.Add(head + "FiProfile_Icon", typeof(Guid));
-			table.Columns.Add(head + "FiProfile_Name", typeof(string));
+			table.Columns.Add(prefix + "FiProfile_Icon", typeof(Guid));
+			table.Columns.Add(prefix + "FiProfile_Name", typeof(string));
 			table.Columns.Add("FiProfile_Description", typeof(string));
 			table.Columns.Add("FiProfileBtr_FinanceMonthBtr_R", typeof(double));
 			table.Columns.Add("FiProfileEff_FinanceMonthEff_R", typeof(double));
@@ -400,10 +400,10 @@ namespace SolleFen {
 		}
 
 		/// <summary>KPI profiles: load types as codes such as "#50", login types, departure control on or off.</summary>
-		private static void AddKpiProfileColumns(DataTable table, string head) {
+		private static void AddKpiProfileColumns(DataTable table, string prefix) {
 			table.Columns.Add("__ProfileID", typeof(Guid));
-			table.Columns.Add(head + "KpiProfile_Icon", typeof(Guid));
-			table.Columns.Add(head + "KpiProfile_Name", typeof(string));
+			table.Columns.Add(prefix + "KpiProfile_Icon", typeof(Guid));
+			table.Columns.Add(prefix + "KpiProfile_Name", typeof(string));
 			table.Columns.Add("KpiProfile_Description", typeof(string));
 			table.Columns.Add("KpiProfile_LoadTypes", typeof(string));
 			table.Columns.Add("KpiProfile_LoginTypes", typeof(string));

@@ -1,4 +1,4 @@
-// Stand-in for the generated table adapters of the Dr2 report tables that the first commit lacks: each fills
+// Stand-in for the generated table adapters of the Dr2 report tables, which the module does not include: each fills
 // its DataSetReport table with one parameterised SELECT over the tables of db/schema.sql.
 using System;
 using System.ComponentModel;
@@ -228,30 +228,30 @@ namespace SolleFen.DataSetReportTableAdapters {
 			return new[] { new SqlParameter("@Users", Users), new SqlParameter("@UserGroupIcon", UserGroupIcon), new SqlParameter("@Modules", Modules), new SqlParameter("@ModulGroupIcon", ModulGroupIcon) };
 		}
 
-		public static string Shifts(string head) {
+		public static string Shifts(string prefix) {
 			return string.Format("SELECT Shifts.ShiftID AS __ID, Shifts.Icon AS {0}Shift_Icon, Shifts.Name AS {0}Shift_Name, Shifts.Description AS Shift_Description, " +
 				"Shifts.Weekdays AS Shift_Weekdays, Shifts.StartTime AS Shift_StartTime, Shifts.EndTime AS Shift_EndTime, HolidayLists.Name AS HolidayList_Name " +
-				"FROM Dr2Shifts AS Shifts LEFT JOIN Dr2HolidayLists AS HolidayLists ON HolidayLists.HolidayListID = Shifts.HolidayListID", head);
+				"FROM Dr2Shifts AS Shifts LEFT JOIN Dr2HolidayLists AS HolidayLists ON HolidayLists.HolidayListID = Shifts.HolidayListID", prefix);
 		}
 
-		public static string FiProfiles(string head) {
+		public static string FiProfiles(string prefix) {
 			return string.Format("SELECT FiProfiles.FiProfileID AS __FiProfileID, FiProfiles.Icon AS {0}FiProfile_Icon, FiProfiles.Name AS {0}FiProfile_Name, " +
 				"FiProfiles.Description AS FiProfile_Description, FiProfiles.FinanceMonthBtr AS FiProfileBtr_FinanceMonthBtr_R, FiProfiles.FinanceMonthEff AS FiProfileEff_FinanceMonthEff_R, " +
-				"FiProfiles.CreationTime AS FiProfile_CreationTime, FiProfiles.LastChangeTime AS FiProfile_LastChangeTime FROM Dr2FiProfiles AS FiProfiles", head);
+				"FiProfiles.CreationTime AS FiProfile_CreationTime, FiProfiles.LastChangeTime AS FiProfile_LastChangeTime FROM Dr2FiProfiles AS FiProfiles", prefix);
 		}
 
-		public static string KpiProfiles(string head) {
+		public static string KpiProfiles(string prefix) {
 			return string.Format("SELECT KpiProfiles.ProfileID AS __ProfileID, KpiProfiles.Icon AS {0}KpiProfile_Icon, KpiProfiles.Name AS {0}KpiProfile_Name, " +
 				"KpiProfiles.Description AS KpiProfile_Description, KpiProfiles.LoadTypes AS KpiProfile_LoadTypes, KpiProfiles.LoginTypes AS KpiProfile_LoginTypes, " +
 				"KpiProfiles.DepartureControl AS KpiProfile_DepartureControl, KpiProfiles.CreationTime AS KpiProfile_CreationTime, KpiProfiles.LastChangeTime AS KpiProfile_LastChangeTime " +
-				"FROM Dr2KpiProfiles AS KpiProfiles", head);
+				"FROM Dr2KpiProfiles AS KpiProfiles", prefix);
 		}
 
 		/// <summary>
-		/// The 47 columns of Dr2ProfilesList/Details: head is the S_/H_ prefix of icon and name, seat the marker of
+		/// The 47 columns of Dr2ProfilesList/Details: prefix is the S_/H_ prefix of icon and name, seat the marker of
 		/// LoginWithoutSeat, twoLines the marker of four more flags (the list shows them with two-line headings).
 		/// </summary>
-		public static string Profiles(string head, string seat, string twoLines) {
+		public static string Profiles(string prefix, string seat, string twoLines) {
 			return string.Format("SELECT Profiles.ProfileID AS __ProfileID, Profiles.Icon AS {0}Profile_Icon, Profiles.Name AS {0}Profile_Name, " +
 				"Profiles.ProfileType AS Profile_ProfileTypeIconx, Profiles.ProfileType AS Profile_ProfileType, Profiles.Description AS Profile_Description, " +
 				"Profiles.IsValid AS Profile_IsValid, Profiles.CreationTime AS Profile_CreationTime, Profiles.LastChangeTime AS Profile_LastChangeTime, " +
@@ -272,7 +272,7 @@ namespace SolleFen.DataSetReportTableAdapters {
 				"Config.GPSTick AS ProfileConfigGPS_GPSTick, Config.Heartbeat AS ProfileConfigGPS_Heartbeat, Config.UseGPSCompression AS ProfileConfigGPS_UseGPSCompression, " +
 				"Config.CompressionDistance AS ProfileConfigGPS_CompressionDistance, Config.CompressionTime AS ProfileConfigGPS_CompressionTime, " +
 				"Config.LoadSensorMode AS ProfileConfigEvents_LoadSensorEvent_LoadSensorMode " +
-				"FROM Dr2Profiles AS Profiles INNER JOIN Dr2ProfileConfig AS Config ON Config.ProfileID = Profiles.ProfileID", head, seat, twoLines);
+				"FROM Dr2Profiles AS Profiles INNER JOIN Dr2ProfileConfig AS Config ON Config.ProfileID = Profiles.ProfileID", prefix, seat, twoLines);
 		}
 	}
 }

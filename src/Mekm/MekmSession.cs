@@ -17,9 +17,9 @@ namespace MekmSession {
 			Execute(command => {
 				command.CommandText = "INSERT INTO DxNmSession (SessionID, ModulID) VALUES (@SessionID, @ModulID)";
 				command.Parameters.Add("@SessionID", SqlDbType.UniqueIdentifier).Value = SessionID;
-				SqlParameter id = command.Parameters.Add("@ModulID", SqlDbType.UniqueIdentifier);
-				foreach (Guid element in ids.Distinct()) {
-					id.Value = element;
+				SqlParameter idParameter = command.Parameters.Add("@ModulID", SqlDbType.UniqueIdentifier);
+				foreach (Guid id in ids.Distinct()) {
+					idParameter.Value = id;
 					command.ExecuteNonQuery();
 				}
 			});

@@ -1,5 +1,5 @@
 // Stand-in for SQL Server's T-SQL parser: splits a batch into statements and turns the T-SQL forms that
-// the project sends (gaps/schema.md §2) into SQLite's.
+// the project sends into SQLite's.
 using System;
 using System.Collections.Generic;
 using System.Linq;
