@@ -79,9 +79,9 @@ namespace SolleFen
             ActualReport.ExtraData.TryGetValue("Paragraph1", out Paragraph1);
             ActualReport.ExtraData.TryGetValue("Paragraph2", out Paragraph2);
             ActualReport.ExtraData.TryGetValue("AddDate", out Date);
-            // Only the presence of a non-null "AddDate" value counts. Its content is replaced by
-            // today's date in the current culture's short format.
-            Date = Date == null ? "" : DateTime.Now.ToShortDateString();
+            // "0" or no "AddDate" value leaves the date out. Any other value is replaced by today's
+            // date in the current culture's short format.
+            Date = Date == null || Date == "0" ? "" : DateTime.Now.ToShortDateString();
 
             string selectBymfg = string.Format(selectByElement, EscapeSqlLiteral(Company), EscapeSqlLiteral(Paragraph1), EscapeSqlLiteral(Paragraph2), EscapeSqlLiteral(Date));
             DataTable dt = new DataTable();

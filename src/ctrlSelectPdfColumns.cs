@@ -707,9 +707,12 @@ namespace SolleFen
 
                     string oldColName = dgvSelected.SelectedRows[0].Cells[colSelectedDatabaseField.Index].Value.ToString();
                     DataElement de = tn.Tag as DataElement;
+                    bool replaced = SetDgvElement(dgvSelected.SelectedRows[0], de.ColumnName, de.DisplayName, true);
+                    // After SetDgvElement, as in btnRemove_Click: the replaced column is un-greyed
+                    // only if no remaining row uses it.
                     SetTvKursiv(oldColName, false);
                     SetTvKursiv(de.ColumnName, true);
-                    if (SetDgvElement(dgvSelected.SelectedRows[0], de.ColumnName, de.DisplayName, true))
+                    if (replaced)
                     {
                         int sel = dgvSelected.SelectedRows[0].Index;
                         for (int i = sel + 1; i < dgvSelected.RowCount; i++)

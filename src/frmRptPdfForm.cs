@@ -64,10 +64,10 @@ namespace SolleFen
             try
             {
                 var now = DateTime.Now;
-                // Collects the pages of all rows. It is saved only after every row has been
-                // filled.
+                // Collects the pages of the rows in the view, so they follow the report's sort and
+                // filter. It is saved only after every row has been filled.
                 var result = new PdfDocument();
-                foreach (DataRow row in dt.Rows)
+                foreach (DataRowView row in dt.DefaultView)
                 {
                     // The template is opened again for each row, so every page starts with empty
                     // fields.

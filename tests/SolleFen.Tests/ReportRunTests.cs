@@ -113,6 +113,12 @@ namespace SolleFen.Tests {
 			Assert.Contains("Süd", pages[1]);
 			Assert.All(pages, page => Assert.Contains("Bitte prüfen", page));
 			Assert.All(pages, page => Assert.Contains(DateTime.Now.ToString("dd.MM.yyyy"), page));
+
+			config.FilterColumns.Add(new FilterColumnType("Dr2ModulesList", "S_Modul_Name", "Süd", false, ctrlFilter.FilterAndOr.and, ctrlFilter.FilterMode.Equal));
+			Assert.Empty(TestReports.Run(config));
+			pages = TestData.PdfText(config.PrintConfig.ExportFileName).Split('\f').Where(page => page.Trim() != "").ToArray();
+			File.Delete(config.PrintConfig.ExportFileName);
+			Assert.Contains("Süd", Assert.Single(pages));
 		}
 
 		[Fact]
@@ -137,6 +143,7 @@ namespace SolleFen.Tests {
 			Assert.All(pages, page => Assert.Single(page.Split('\n'), line => line == "Gezeichnet, die Leitung"));
 			Assert.True(Line(pages[0], "Sie dürfen fahren:") < Line(pages[0], "Jungheinrich EFG 216") && Line(pages[0], "Linde E20") < Line(pages[0], "Gezeichnet, die Leitung"), pages[0]);
 			Assert.DoesNotContain("Jungheinrich", pages[1]);
+			Assert.All(pages, page => Assert.DoesNotContain(DateTime.Now.ToShortDateString(), page));
 		}
 
 		[Fact]
