@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using ComponentPro.Pdf;
@@ -83,8 +84,8 @@ namespace SolleFen
                         var hasField = 0;
                         foreach (var fld in fields)
                         {
-                            // Room kept left of the text for an icon. Both stay 0 unless the font
-                            // is rebuilt and the field also gets an icon.
+                            // Room kept left of the text for an icon. Both stay 0 unless the field
+                            // also gets an icon.
                             float iconGap = 0;
                             float iconSize = 0;
                             string column = null;
@@ -172,10 +173,10 @@ namespace SolleFen
                                                     value = now.ToString("dd.MM.yy");
                                                     break;
                                                 case "ActualDate_MMDDYYYY":
-                                                    value = now.ToString("MM/dd yyyy");
+                                                    value = now.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
                                                     break;
                                                 case "ActualDate_MMDDYY":
-                                                    value = now.ToString("MM/dd yy");
+                                                    value = now.ToString("MM/dd/yy", CultureInfo.InvariantCulture);
                                                     break;
                                                 case "ActualDate_DDMMYYYYHHmm":
                                                     value = now.ToString("dd.MM.yyyy HH:mm");
@@ -184,10 +185,10 @@ namespace SolleFen
                                                     value = now.ToString("dd.MM.yy HH:mm");
                                                     break;
                                                 case "ActualDate_MMDDYYYYHHmm":
-                                                    value = now.ToString("MM/dd yyyy HH:mm");
+                                                    value = now.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture);
                                                     break;
                                                 case "ActualDate_MMDDYYHHmm":
-                                                    value = now.ToString("MM/dd yy HH:mm");
+                                                    value = now.ToString("MM/dd/yy HH:mm", CultureInfo.InvariantCulture);
                                                     break;
                                                 default:
                                                     // "¶" in the data marks a line break.
@@ -196,11 +197,16 @@ namespace SolleFen
                                             }
                                         }
                                         // Standard PDF fonts are always replaced by a TrueType
-                                        // font. Any font is replaced when the text does not fit
-                                        // the field.
+                                        // font. Any font is replaced when the text and the icon
+                                        // room do not fit the field.
                                         var size = tbField.Font.MeasureString(value);
+                                        if (pdfField != null)
+                                        {
+                                            iconSize = size.Height;
+                                            iconGap = tbField.Font.MeasureString(" ").Width;
+                                        }
                                         if (tbField.Font is PdfStandardFont ||
-                                            size.Width > tbField.Size.Width ||
+                                            size.Width + iconSize + iconGap > tbField.Size.Width ||
                                             size.Height > tbField.Size.Height)
                                         {
                                             var fontSize = tbField.Font.Size;

@@ -94,17 +94,24 @@ namespace SolleFen.Tests {
 			TestData.AddModule(database, "Nord");
 			TestData.AddModule(database, "Süd");
 			ReportConfig config = TestReports.New(database, ReportTypes.ModulesPdfForm, PrintConfigType.RptExportType.pdf, ".pdf");
-			config.PdfFormTemplate = TestData.PdfForm("Fahrzeug", "Hinweis", "Datum");
+			config.PdfFormTemplate = TestData.PdfForm("Fahrzeug", "Hinweis", "Datum", "US");
 			config.PdfFormMode = 2;
 			config.DataColumns = new List<DataColumnType> {
 				new DataColumnType("Dr2ModulesList", "S_Modul_Name", "Fahrzeug", false),
 				new DataColumnType("Dr2ModulesList", "#Bitte prüfen", "Hinweis", false),
-				new DataColumnType("Dr2ModulesList", "ActualDate_DDMMYYYY", "Datum", false) };
+				new DataColumnType("Dr2ModulesList", "ActualDate_DDMMYYYY", "Datum", false),
+				new DataColumnType("Dr2ModulesList", "ActualDate_MMDDYYYY", "US", false) };
 
-			Assert.Empty(TestReports.Run(config));
+			var culture = System.Globalization.CultureInfo.DefaultThreadCurrentCulture;
+			System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try {
+				Assert.Empty(TestReports.Run(config));
+			} finally {
+				System.Globalization.CultureInfo.DefaultThreadCurrentCulture = culture;
+			}
 			string text = TestData.PdfText(config.PrintConfig.ExportFileName);
 			using (var pdf = PdfSharp.Pdf.IO.PdfReader.Open(config.PrintConfig.ExportFileName, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
-				Assert.Equal(6, Enumerable.Range(0, pdf.AcroForm.Fields.Count).Select(i => pdf.AcroForm.Fields[i].Name).Distinct().Count());
+				Assert.Equal(8, Enumerable.Range(0, pdf.AcroForm.Fields.Count).Select(i => pdf.AcroForm.Fields[i].Name).Distinct().Count());
 			File.Delete(config.PrintConfig.ExportFileName);
 
 			string[] pages = text.Split('\f').Where(page => page.Trim() != "").ToArray();
@@ -113,12 +120,22 @@ namespace SolleFen.Tests {
 			Assert.Contains("Süd", pages[1]);
 			Assert.All(pages, page => Assert.Contains("Bitte prüfen", page));
 			Assert.All(pages, page => Assert.Contains(DateTime.Now.ToString("dd.MM.yyyy"), page));
+			Assert.All(pages, page => Assert.Contains(DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture), page));
 
 			config.FilterColumns.Add(new FilterColumnType("Dr2ModulesList", "S_Modul_Name", "Süd", false, ctrlFilter.FilterAndOr.and, ctrlFilter.FilterMode.Equal));
 			Assert.Empty(TestReports.Run(config));
 			pages = TestData.PdfText(config.PrintConfig.ExportFileName).Split('\f').Where(page => page.Trim() != "").ToArray();
 			File.Delete(config.PrintConfig.ExportFileName);
 			Assert.Contains("Süd", Assert.Single(pages));
+
+			// A TrueType font that fits the text keeps room for the icon left of it.
+			database.Execute("UPDATE Dr3ModulesList SET M_Modul_Icon = @Icon", ("@Icon", Guid.NewGuid()));
+			config.PdfFormTemplate = System.Text.Encoding.ASCII.GetBytes(System.Text.Encoding.ASCII.GetString(TestData.PdfForm("Fahrzeug")).Replace("/BaseFont /Helvetica", "/BaseFont /Tahoma   "));
+			config.DataColumns = new List<DataColumnType> { new DataColumnType("Dr2ModulesList", "S_Modul_Icon", "Fahrzeug", false) };
+			Assert.Empty(TestReports.Run(config));
+			using (var pdf = PdfSharp.Pdf.IO.PdfReader.Open(config.PrintConfig.ExportFileName, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+				Assert.True(pdf.AcroForm.Fields[0].Elements.GetRectangle("/Rect").X1 > 50);
+			File.Delete(config.PrintConfig.ExportFileName);
 		}
 
 		[Fact]
